@@ -1,0 +1,244 @@
+namespace FendaRo.Services
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using FendaRo.Model;
+    using SqlSugar;
+    using FendaRo.Repository;
+    using FendaRo.Library;
+    using static FendaRo.Library.GlobalEnumVars;
+    using Yitter.IdGenerator;
+
+    /// <summary>
+    /// Point records for members. Unlike grades, deletion here removes the row.
+    /// </summary>
+    public class weldetouserpointServices : Repository<weldetouserpoint>, IweldetouserpointServices
+    {
+        /// <summary>
+        /// [审核通过，插入数据到正式的表]：拷贝数据到正式表
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public bool InsertAsync(weldetouserpoint entity)
+        {
+            return base.Change<weldetouserpoint>().Insert(entity);
+        }
+
+        /// <summary>
+        /// 批量插入或更新数据
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public bool InsertOrUpdate(List<weldetouserpoint> entity)
+        {
+            return base.InsertOrUpdate(entity);
+        }
+        public bool UpdateAsync(weldetouserpoint entity)
+        {
+            // Overwrites every listed column, including balance, from the given record.
+            return base.Change<weldetouserpoint>().Update(a => new weldetouserpoint()
+            {
+                id=entity.id,    
+                userId=entity.userId,    
+                corpId=entity.corpId,    
+                storeId=entity.storeId,    
+                type=entity.type,    
+                num=entity.num,
+                balance=entity.balance,    
+                remarks=entity.remarks,    
+                createTime=entity.createTime}, a => a.id == entity.id);
+        }
+        /// <summary>
+        /// [审核通过，更新数据到正式的表]：拷贝数据到正式表
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public bool UpdateAsync(List<weldetouserpoint> entity)
+        {
+            // bl reflects only the last update; an empty list returns true.
+            bool bl = true;
+            foreach(weldetouserpoint item in entity){
+               bl=base.Change<weldetouserpoint>().Update(a => new weldetouserpoint()
+            {
+                id=item.id,    
+                userId=item.userId,    
+                corpId=item.corpId,    
+                storeId=item.storeId,    
+                type=item.type,    
+                num=item.num,
+                balance=item.balance,
+                remarks = item.remarks,    
+                createTime=item.createTime}, a => a.id == item.id);
+            }
+            return bl;
+
+          
+        }
+
+        /// <summary>
+        /// [审核通过后的数据，从正式表里面删除]：根据数据ID，从正式的表里面删除
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        public bool DeleteByIdAsync(long id)
+        {
+            // Hard delete: the record is removed, not flagged.
+            return base.Change<weldetouserpoint>().DeleteById(id);
+        }
+
+        /// <summary>
+        /// [批量删除正式的表数据]：后台可能需要批量删除数据
+        /// </summary>
+        /// <param name="ids"></param>
+        /// <returns></returns>
+        public bool DeleteByIdsAsync(int[] ids)
+        {
+            // Only the last delete result is returned; an empty array returns true.
+            bool bl = true;
+            foreach (int id in ids)
+            {
+                bl = base.Change<weldetouserpoint>().DeleteById(id);
+            }
+            return bl;
+        }
+
+        /// <summary>
+        /// 获取全部数据
+        /// </summary>
+        /// <returns></returns>
+        public List<weldetouserpoint> GetCaChe()
+        {
+            return GetList();
+        }
+
+        /// <summary>
+        /// 根据前端查询到的数据进行数据查询
+        /// </summary>
+        /// <param name="corpId"></param>
+        /// <param name="storeId"></param>
+        /// <returns></returns>
+        public List<weldetouserpoint> SelectByCorpId(int corpId, int storeId)
+        {
+            // No deletion filter applies, since point rows are removed outright.
+            return GetList(a => a.corpId == corpId && a.storeId == storeId).OrderBy(a => a.id).ToList();
+        }
+        /// <summary>
+        /// 分页查询列表
+        /// </summary>
+        /// <param name="count"></param>
+        /// <param name="pageIndex"></param>
+        /// <param name="pageSize"></param>
+        /// <param name="sName"></param>
+        /// <returns></returns>
+        public List<weldetouserpoint> QueryPageAsync(ref int count, int? pageIndex, int? pageSize, string sName)
+        {
+            List<weldetouserpoint> list = new List<weldetouserpoint>();
+            // The expression has no conditions, so both branches cover the whole table; sName is
+            // not used.
+            var query = Expressionable.Create<weldetouserpoint>();
+
+            if (pageIndex >= 1 && pageSize > 0)
+            {
+                // count receives the total row count; the page is re-sorted by id only after it is
+                // fetched.
+                list = AsQueryable()
+                 .WhereIF(true, query.ToExpression())
+                 .ToPageList((int)pageIndex, (int)pageSize, ref count).OrderBy(a => a.id).ToList();
+            }
+            else
+            {
+                list = AsQueryable()
+                 .WhereIF(true, query.ToExpression())
+                .OrderBy(a => a.id, OrderByType.Asc)
+             .ToList();
+
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// 前端查询单圈列表
+        /// </summary>
+        /// <param name="typeId"></param>
+        /// <returns></returns>
+        public List<weldetouserpoint> QueryAsync(long typeId)
+        {
+            List<weldetouserpoint> list = new List<weldetouserpoint>();
+            var exp = Expressionable.Create<weldetouserpoint>();
+            // typeId 0 or below returns every point record.
+            if (typeId > 0)
+            {
+                exp = exp.And(a => a.id == typeId);
+            }
+            list = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToList();
+            return list;
+        }
+
+        /// <summary>
+        /// 修改用户积分
+        /// </summary>
+        public bool SetPoint(weldetofoodordermaster orderMaster, string url, sysuser user, weldetouser member, int type = 0)
+        {
+
+            // Any exception from building the record, the remote call or the saves is swallowed
+            // and reported as false.
+            try
+            {
+                weldetouserpoint userPoint = new weldetouserpoint();
+                // The id is built from the operator's store and a fresh Yitter id, while storeId
+                // on the record comes from the order.
+                userPoint.id = CommFunc.GetCorpNextId(user.storeId, YitIdHelper.NextId()); ;
+                userPoint.userId = orderMaster.userId;
+                userPoint.corpId = orderMaster.corpId;
+                userPoint.type = type;
+                userPoint.storeId = orderMaster.storeId;
+                userPoint.num = orderMaster.userPoint;
+                // balance starts at zero; the remote service fills it in through the ref
+                // parameter.
+                userPoint.balance = 0;
+                userPoint.remarks = EnumHelper.GetDescByValue<UserPointSourceTypes>(type);
+                if ((UserPointSourceTypes)type == UserPointSourceTypes.RefundPoint)
+                {
+                    // Refunds store the order's points as a negative change. Example: 30 points
+                    // refunded becomes num -30.
+                    userPoint.num = -userPoint.num;
+                }
+                userPoint.createTime = DateTime.Now;
+                userPoint.sourceId = orderMaster.orderId;
+                var str = "";
+                PosRemoteServices posRemoteServices = new PosRemoteServices(url);
+                // Local records change only after the remote service accepts the change, so the
+                // balance saved locally is the remote one.
+                if (posRemoteServices.DoUserPoint(ref userPoint, ref str, user.ccessToken))
+                {
+                    #region 修改会员积分
+
+                    // The member's point total is set to the remote balance, not computed from
+                    // num.
+                    member.point = userPoint.balance;
+
+                    // The member is saved before the point record; if the insert then fails, the
+                    // new balance stays and the method still returns true, since neither save
+                    // result is checked.
+                    new weldetouserServices().UpdateAsync(member);//修改会员积分
+
+
+                    new weldetouserpointServices().InsertAsync(userPoint);
+
+
+                    #endregion
+
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return false;
+        }
+    }
+}
