@@ -1,6 +1,5 @@
 using FendaRo.Library.Tools.PayTakeCard;
 using MeltaZa.Model;
-using MeltaZa.Model.Printer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
