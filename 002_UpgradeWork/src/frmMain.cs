@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using E3.CSharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace UpgradeWork
 {
@@ -142,7 +142,7 @@ namespace UpgradeWork
                     {
                         string fileName = Path.GetFileName(entry.Name);
                         string basePath = Path.GetFullPath(localPath);
-                        string basePrefix = basePath.EndsWith("\\") ? basePath : basePath + "\\";
+                        string basePrefix = basePath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? basePath : basePath + Path.DirectorySeparatorChar;
                         string targetPath = Path.GetFullPath(Path.Combine(basePath, entry.Name));
                         if (!targetPath.StartsWith(basePrefix, StringComparison.OrdinalIgnoreCase))
                         {
@@ -152,7 +152,7 @@ namespace UpgradeWork
                         {
                             Directory.CreateDirectory(localPath); //创建目录
                         }
-                        string path = (entry.Name.LastIndexOf(fileName) == 0 ? "" : entry.Name.Substring(0, entry.Name.LastIndexOf(fileName) - 1));
+                        string path = entry.Name.Substring(0, Math.Max(0, entry.Name.Length - fileName.Length - 1));
                         string dir = localPath + "\\" + path;
                         if (!Directory.Exists(dir))
                         {
