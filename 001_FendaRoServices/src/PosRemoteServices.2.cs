@@ -1315,33 +1315,6 @@ namespace FendaRo.Services
             return false;
         }
 
-        /// <summary>
-        /// The member entity is replaced by the server's copy when the credit succeeds.
-        /// </summary>
-        public bool DoCredit(ref weldetouser entity, ref string msg, string token)
-        {
-            try
-            {
-                msg = "会员赊账失败。";
-                string url = sUrl + "/Api/WeldeToUserBalance/DoCredit";
-                Hashtable ht = new Hashtable();
-                string sendParam = JsonConvert.SerializeObject(entity);
-                string retStr = HttpHelper.httpPost(url, sendParam, token);
-                AdminUiCallBack dynObj = JsonConvert.DeserializeObject<AdminUiCallBack>(retStr);
-                msg = dynObj.msg;
-                if (dynObj.code == 0)
-                {
-                    var json = JsonConvert.SerializeObject(dynObj.data);
-                    entity = JsonConvert.DeserializeObject<weldetouser>(json);
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                msg = "系统出错：" + ex.Message;
-            }
-            return false;
-        }
 
         public bool DoRefund(ref weldetouserbalance balance, ref string msg, string token)
         {
@@ -1370,33 +1343,6 @@ namespace FendaRo.Services
             return false;
         }
 
-        /// <summary>
-        /// Exceptions leave msg at "积分支付失败。" with no exception detail. A server rejection sets msg
-        /// to the server message.
-        /// </summary>
-        public bool DoMemberPoint(ref weldetouserpoint userpoint, ref string msg, string token)
-        {
-            try
-            {
-                msg = "积分支付失败。";
-                string url = sUrl + "/Api/WeldeToUserPoint/Docreate";
-                Hashtable ht = new Hashtable();
-                string sendParam = JsonConvert.SerializeObject(userpoint);
-                string retStr = HttpHelper.httpPost(url, sendParam, token);
-                AdminUiCallBack dynObj = JsonConvert.DeserializeObject<AdminUiCallBack>(retStr);
-                msg = dynObj.msg;
-                if (dynObj.code == 0)
-                {
-                    var json = JsonConvert.SerializeObject(dynObj.data);
-                    userpoint = JsonConvert.DeserializeObject<weldetouserpoint>(json);
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-            }
-            return false;
-        }
 
         public int GetFoodCategory(weldetostore store, sysuser user, weldetoexchange exchange)
         {
@@ -2786,44 +2732,6 @@ namespace FendaRo.Services
             return false;
         }
 
-        /// <summary>
-        /// This is a points payment. On entry, paymentCode holds the number of points to spend as
-        /// an integer string, and on success it is replaced by the point record id.
-        /// </summary>
-        public  bool SetPaymentPoint(weldetofoodorderpayment orderpayment, weldetouser member, sysuser sysUser, ref string msg)
-        {
-            if (member == null)
-            {
-                msg = "没有选择会员卡，不能用积分支付。";
-                return false;
-            }
-            weldetouserpoint userpoint = new weldetouserpoint();
-            userpoint.userId = member.id;
-            userpoint.corpId = sysUser.corpId;
-            userpoint.type = Convert.ToInt32(GlobalEnumVars.UserPointSourceTypes.会员消费);
-            userpoint.storeId = sysUser.storeId;
-            // The point change is stored as a negative number. A paymentCode of "120" sends num =
-            // -120. A non-numeric paymentCode throws here and is not caught.
-            userpoint.num = -Convert.ToInt32(orderpayment.paymentCode);
-            userpoint.balance = 0;
-            userpoint.remarks = EnumHelper.GetDescByValue<GlobalEnumVars.UserPointSourceTypes>((int)GlobalEnumVars.UserPointSourceTypes.会员消费);
-            userpoint.createTime = DateTime.Now;
-            userpoint.id = CommFunc.GetCorpNextId(sysUser.storeId, YitIdHelper.NextId());
-            msg = "消费数据保存失败。";
-            // Unlike the balance payment, the point record is saved locally only after the server
-            // accepts it, together with the balance the server returns.
-            if (DoMemberPoint(ref userpoint, ref msg, sysUser.ccessToken))
-            {
-                // userpoint.balance comes from the server reply and is taken as the member's new
-                // point total.
-                member.point = userpoint.balance;//积分总数
-                new weldetouserServices().UpdateAsync(member);
-                orderpayment.paymentCode = userpoint.id.ToString();
-                new weldetouserpointServices().InsertAsync(userpoint);
-                return true;
-            }
-            return false;
-        }
         #region (Post)Api/Goods
         /// <summary>
         /// This is the only form-encoded and awaited call in this class. An empty name is sent, and
@@ -3043,98 +2951,8 @@ namespace FendaRo.Services
             }
         }
 
-        /// <summary>
-        /// This uploads one order that has not been uploaded, along with its detail lines, its
-        /// process rows and its payments. It returns false when the order is missing or already
-        /// uploaded.
-        /// </summary>
-        public bool A_UpLoadData(long orderId, sysuser user)
-        {
-            try
-            {
-                Expression<Func<weldetofoodordermaster,weldetouser,weldetofooddesk,weldetofooddeskcategory,sysuser, bool>> filter =
-                    (a, u, d, c,su) => a.isUpload == false && a.orderId==orderId;
-                var masterService = new weldetofoodordermasterServices();
-                var masterList = masterService.QueryUpdataMaster(user, filter);
-                if (masterList == null || masterList.Count == 0) return false;
-                List<long> orderIds = masterList.Select(p => p.orderId).ToList();
-                //细单
-                var DetailList = new weldetofoodorderdetailServices().QueryUpdataDetail( orderIds ,user);
-                //加工
-                var ClassList = new weldetofoodorderclassServices().QueryUpdataOrderClass();
-                //付款方式
-                var opList = new weldetofoodorderpaymentServices().QueryOrderpayments(orderIds, user);
-                // The ids are captured before sending, so only the rows in this payload are
-                // flagged afterwards.
-                List<long> classIds = ClassList.Select(p => p.id).ToList();
-                var url = sUrl+ "/Api/weldetofoodsalemaster/ReceiveDataList";
-                var fm = new { DetailList, masterList, ClassList, opList };
-                string sendParam = JsonConvert.SerializeObject(fm);
-                var retStr = HttpHelper.httpPost(url, sendParam, user.ccessToken);
-                AdminUiCallBack dynObj = JsonConvert.DeserializeObject<AdminUiCallBack>(retStr);
-                if (dynObj == null) return false;
-                if (dynObj.code == 0)
-                {
-                    // The upload flags are set only after the server replies with code 0. A failed
-                    // or unparsed reply leaves the rows pending for a retry.
-                    masterService.UpdateAsync(a => new weldetofoodordermaster { isUpload = true }, a => orderIds.Contains(a.orderId));
-                    new weldetofoodorderclassServices().UpdateAsync(a => new weldetofoodorderclass { isUpload = true }, a => classIds.Contains(a.id));
-                    return true;
-                }
-                return false;
-            }
-            catch (Exception ex)
-            {
-                return false;
-            }
 
-        }
 
-        /// <summary>
-        /// Written-off orders are looked up by mobile and order number. An empty value in either is
-        /// still sent.
-        /// </summary>
-        public AdminUiCallBack GetWrittenOffOrders(string mobile, string orderNo, string token)
-        {
-            AdminUiCallBack rm = new AdminUiCallBack();
-            try
-            {
-                var url = sUrl + "/api/weldetofoodsalemaster/GetWrittenOffOrders";
-                var sendParam = JsonConvert.SerializeObject(new { mobile, orderNo });
-
-                var retStr = HttpHelper.httpPost(url, sendParam,token);
-                rm = JsonConvert.DeserializeObject<AdminUiCallBack>(retStr);
-                return rm;
-            }
-            catch (Exception ex)
-            {
-                rm.code = 1;
-                rm.msg = ex.Message;
-                return rm;
-            }
-        }
-
-        /// <summary>
-        /// The whole payment entity is posted, and the server's callback is returned unchanged.
-        /// </summary>
-        public AdminUiCallBack WrittenOffOrder(weldetofoodorderpayment entity, string token)
-        {
-            AdminUiCallBack rm = new AdminUiCallBack();
-            try
-            {
-                var url = sUrl + "/api/weldetofoodsalemaster/WrittenOffOrder";
-                var sendParam = JsonConvert.SerializeObject(entity);
-                var retStr = HttpHelper.httpPost(url, sendParam,token);
-                rm = JsonConvert.DeserializeObject<AdminUiCallBack>(retStr);
-                return rm;
-            }
-            catch (Exception ex)
-            {
-                rm.code = 1;
-                rm.msg = ex.Message;
-                return rm;
-            }
-        }
 
     }
 }

@@ -1,4 +1,3 @@
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

@@ -315,41 +315,6 @@ namespace FendaRo.Services
         }
 
 
-        /// <summary>
-        /// 根据传入的值返回菜品
-        /// </summary>
-        public List<weldetofood> QueryPageAsync(ref int count, int? pageIndex, int? pageSize, Expressionable<weldetofood, weldetofoodspec> where)
-        {
-            List<weldetofood> list = new List<weldetofood>();
-            // The caller's filter alone decides which rows match. Deleted items are not excluded
-            // here unless that filter does it. Both page values must have values.
-            list = AsQueryable().LeftJoin<weldetofoodspec>((f, s) => f.foodSpecId == s.id)
-            .WhereIF(true, where.ToExpression())
-           .Select((f, s) => new weldetofood
-           {
-               id = f.id,
-               number = f.number,
-               name = f.name,
-               byName = f.byName,
-               helpCode = f.helpCode,
-               pinYin = f.pinYin,
-               isChangePrice = f.isChangePrice,
-               isDiscount = f.isDiscount,
-               minDiscount = f.minDiscount,
-               image = f.image,
-               foodSpecName = s.specName,
-               posPrice = s.posPrice,
-               isHeft = f.isHeft,
-               code = s.code,
-               foodSpecIds = s.id,
-               foodSpecId = s.id,
-               vipPrice = s.vipPrice,
-               purPrice = s.purPrice,
-               rmoPrice = s.rmoPrice,
-               type = f.type,
-           }).OrderBy(f => f.sort).ToPageList(pageIndex.Value, pageSize.Value, ref count);
-            return list;
-        }
 
         public List<weldetofood> QueryAsync(long typeId, string foodName)
         {

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using SqlSugar;
 using Yitter.IdGenerator;
-using static FendaRo.Model.CmsEnum;
 using Newtonsoft.Json;
 using FendaRo.Library;
-using FendaRo.Model.ViewModel;
-using FendaRo.Model.ReqRes.Request;
 
 namespace FendaRo.Services
 {

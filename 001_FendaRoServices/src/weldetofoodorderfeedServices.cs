@@ -4,7 +4,6 @@
  * and price on the row with a matching id. Reads return either the rows for a set of order ids or
  * the whole table.
  */
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

@@ -1661,5 +1661,53 @@ namespace FendaRo.Services
 
             }
         }
+        /// <summary>
+        /// Reprints the given lines as kitchen tasks titled with a reprint prefix. Tasks are always
+        /// status 3, and stock and line status are left unchanged.
+        /// </summary>
+        public bool SetOrderingCheckRepair(weldetofoodorderingmaster orderMaster, List<long> detailIds, bool isOrder = true)
+        {
+            bool result = false;
+            string title =  "(补)" ;            
+            var detailData = Change<weldetofoodordering>().GetList(p => detailIds.Contains(p.id)).ToList();
+            //获取订单子项            
+            if (detailData == null || detailData.Count == 0) return true;
+            var foodIds = detailData.Select(p => p.foodId).ToList();
+            //获取最新打印方案            
+            List<weldetofoodprintscheme> weldetofoodprintschemes = new weldetofoodprintschemeServices().AsQueryable().Where(p => foodIds.Contains(p.foodId)).ToList();
+            //获取标签方案
+            var schemeIdslist = weldetofoodprintschemes.Select(p => p.printSchemeId).ToList();
+            var schemeIds = new HashSet<int>(schemeIdslist);
+            var printSchemelist = new weldetoprintschemedetailServices().AsQueryable().Where(p => schemeIds.Contains(p.printSchemeId) && p.selectedFlag == true && p.billtypeId == 4).ToList();
+            //创建打印任务
+            var billerInfo = new sysuserServices().GetById(orderMaster.sysUserId);
+            var deskInfo = new weldetofooddeskServices().GetById(orderMaster.deskId);
+            long bathcId = YitIdHelper.NextId();
+            // 获取厨打任务        
+            List<weldetoprinttaskdetail> weldetoprinttaskdetails = new List<weldetoprinttaskdetail>();
+            foreach (var schemeInfo in printSchemelist)
+            {
+                bathcId = YitIdHelper.NextId();
+                foreach (var item in detailData)
+                {
+                    item.deskName = deskInfo?.name;
+                    var foodprints = weldetofoodprintschemes.Find(p => p.printSchemeId == schemeInfo.printSchemeId && p.foodId == item.foodId);
+                    if (foodprints != null && !item.unPrint.ObjToBool())
+                    {
+                        var weldetoprinttask = GePrintTaskItem(orderMaster, schemeInfo, item, bathcId, billerInfo, deskInfo, 4, title);
+                        weldetoprinttask.printStatus = 3;
+                        weldetoprinttaskdetails.Add(weldetoprinttask);
+                    }
+                }
+            }
+            result = new weldetoprinttaskdetailServices().InsertOrUpdate(weldetoprinttaskdetails);
+            if (result || weldetoprinttaskdetails == null || weldetoprinttaskdetails.Count == 0)
+            {
+                result = base.UpdateRange(detailData);
+            }
+            //更新桌台状态
+            new weldetofooddesktagServices().UpdateDeskTag(orderMaster.deskId);
+            return result;
+        }
     }
 }

@@ -5,7 +5,6 @@
  * unchanged. Reads return the rows of one order, or the whole table either in full or one page at
  * a time.
  */
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

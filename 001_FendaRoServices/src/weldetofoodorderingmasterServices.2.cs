@@ -279,11 +279,11 @@ namespace FendaRo.Services
             orderingmaster.sumFeedAmount = 0;
             orderingmaster.sumAllAmount = 0;
             orderingmaster.telephone = "";
-            orderingmaster.ordertype = (int)eatSheetType.HandSheetFood;
+            orderingmaster.ordertype = (int)GlobalEnumVars.ordertype.DineIn;
             orderingmaster.deskId = deskId;
             orderingmaster.userId = memberId;
-            orderingmaster.payStatus = (int)orderPayStatuss.NotPaid;
-            orderingmaster.status = (int)orderSheetStatuss.Checking;
+            orderingmaster.payStatus = (int)GlobalEnumVars.OrderPayStatus.UnPay;
+            orderingmaster.status = (int)GlobalEnumVars.TableStatus.TobePlaced;
             orderingmaster.sysUserId = sysUserId;
             var bResult = Change<weldetofoodorderingmaster>().Insert(orderingmaster);
             if (bResult && isBindFoods)
@@ -434,7 +434,7 @@ namespace FendaRo.Services
             // whose user is missing, and their sysUserName is then empty.
             var billModel = this.AsQueryable()
                 .LeftJoin<sysuser>((p, u) => p.sysUserId == u.id)
-                .Where((p, u) => p.payStatus == (int)orderPayStatuss.NotPaid || p.status == (int)orderSheetStatuss.Over)
+                .Where((p, u) => p.payStatus == (int)GlobalEnumVars.OrderPayStatus.UnPay || p.status == (int)GlobalEnumVars.TableStatus.TobeSettled)
                 .Select((p, u) => new OrderModel()
                 {
                     orderId = p.orderId,

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FendaRo.IRepository;
 using FendaRo.Model;
 using FendaRo.Library;
 using SqlSugar;

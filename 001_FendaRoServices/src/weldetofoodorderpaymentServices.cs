@@ -1,4 +1,3 @@
-using FendaRo.IRepository;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

@@ -5,8 +5,6 @@
  * Expressionable that starts with no conditions, so every row matches until a filter is added, and
  * then sort by id.
  */
-using FendaRo.IRepository;
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

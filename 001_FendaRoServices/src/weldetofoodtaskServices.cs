@@ -8,7 +8,6 @@
  * already flagged.
  */
 using FendaRo.Library;
-using FendaRo.IRepository;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

@@ -1,6 +1,3 @@
-using FendaRo.Interfaces;
-using FendaRo.IRepository;
-using FendaRo.IRepository.UnitOfWorks;
 using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.Repository;

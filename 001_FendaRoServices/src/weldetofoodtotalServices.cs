@@ -5,7 +5,6 @@
  * other services in this code, removal deletes the row rather than setting a flag.
  */
 using FendaRo.Library;
-using FendaRo.IRepository;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

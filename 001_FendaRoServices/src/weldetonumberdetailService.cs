@@ -2,7 +2,6 @@
  * Keeps the last issued serial number for each numberType in a row of its own and creates that row
  * the first time it is read.
  */
-using FendaRo.IRepository;
 using FendaRo.Repository;
 using SqlSugar;
 using FendaRo.Model;

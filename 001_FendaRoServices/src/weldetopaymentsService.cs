@@ -1,7 +1,6 @@
 /*
  * Stores payment methods and looks them up by id or by part of their code.
  */
-using FendaRo.IRepository;
 using FendaRo.Repository;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,8 +6,6 @@
  * off, it first loads the allowed bill types from weldetoprintbilltypeServices and then limits the
  * templates to those types.
  */
-using FendaRo.IRepository;
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

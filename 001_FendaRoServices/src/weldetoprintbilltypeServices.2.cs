@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using SqlSugar;
-using FendaRo.Common;
 using FendaRo.Model;
 using FendaRo.Repository;
 namespace FendaRo.Services

@@ -5,8 +5,6 @@
  * per call in the batch loops. Reads build an Expressionable that matches every row until a filter
  * is added. QueryPageAsync can narrow the result by printer name and QueryAsync by record id.
  */
-using FendaRo.IRepository;
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

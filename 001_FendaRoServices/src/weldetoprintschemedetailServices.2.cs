@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FendaRo.Repository;
 using FendaRo.Model;
-using FendaRo.Common;
 using SqlSugar;
 
 namespace FendaRo.Services

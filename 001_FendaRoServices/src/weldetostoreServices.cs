@@ -6,7 +6,6 @@
  * once per item and report only the final call's result.
  */
 using FendaRo.Library;
-using FendaRo.IRepository;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;

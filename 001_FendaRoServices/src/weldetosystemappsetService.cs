@@ -1,7 +1,6 @@
 /*
  * Updates the app print settings kept for each system user.
  */
-using FendaRo.IRepository;
 using FendaRo.Repository;
 using SqlSugar;
 using FendaRo.Model;

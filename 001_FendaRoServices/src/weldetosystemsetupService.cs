@@ -2,7 +2,6 @@
  * Reads and writes per-store system settings. One call changes a store's orderNumberType, and the
  * others list the settings rows that have positive store ids or fetch a single row.
  */
-using FendaRo.IRepository;
 using FendaRo.Repository;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,11 +3,8 @@ using FendaRo.Repository;
 using System;
 using SqlSugar;
 using Yitter.IdGenerator;
-using static FendaRo.Model.CmsEnum;
 using Newtonsoft.Json;
 using FendaRo.Library;
-using FendaRo.Model.ViewModel;
-using FendaRo.Model.ReqRes.Request;
 
 namespace FendaRo.Services
 {

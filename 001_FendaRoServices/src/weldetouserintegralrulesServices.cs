@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Repository;
 

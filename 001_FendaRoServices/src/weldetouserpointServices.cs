@@ -6,6 +6,10 @@
  * a positive typeId, they return the whole table sorted by id.
  */
 using FendaRo.Model;
+using FendaRo.Library;
+using static FendaRo.Library.GlobalEnumVars;
+using Yitter.IdGenerator;
+using System;
 using FendaRo.Repository;
 using SqlSugar;
 using System.Collections.Generic;
@@ -201,6 +205,69 @@ namespace FendaRo.Services
             dataList = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id).ToList();
 
             return dataList;
+        }
+        /// <summary>
+        /// 修改用户积分
+        /// </summary>
+        public bool SetPoint(weldetofoodordermaster orderMaster, string url, sysuser user, weldetouser member, int type = 0)
+        {
+
+            // Any exception from building the record, the remote call or the saves is swallowed
+            // and reported as false.
+            try
+            {
+                weldetouserpoint userPoint = new weldetouserpoint();
+                // The id is built from the operator's store and a fresh Yitter id, while storeId
+                // on the record comes from the order.
+                userPoint.id = CommFunc.GetCorpNextId(user.storeId, YitIdHelper.NextId()); ;
+                userPoint.userId = orderMaster.userId;
+                userPoint.corpId = orderMaster.corpId;
+                userPoint.type = type;
+                userPoint.storeId = orderMaster.storeId;
+                userPoint.num = orderMaster.userPoint;
+                // balance starts at zero; the remote service fills it in through the ref
+                // parameter.
+                userPoint.balance = 0;
+                userPoint.remarks = EnumHelper.GetDescByValue<UserPointSourceTypes>(type);
+                if ((UserPointSourceTypes)type == UserPointSourceTypes.PointRefundReturn)
+                {
+                    // Refunds store the order's points as a negative change. Example: 30 points
+                    // refunded becomes num -30.
+                    userPoint.num = -userPoint.num;
+                }
+                userPoint.createTime = DateTime.Now;
+                userPoint.sourceId = orderMaster.orderId;
+                var str = "";
+                PosRemoteServices posRemoteServices = new PosRemoteServices(url);
+                // Local records change only after the remote service accepts the change, so the
+                // balance saved locally is the remote one.
+                if (posRemoteServices.DoUserPoint(ref userPoint, ref str, user.ccessToken))
+                {
+                    #region 修改会员积分
+
+                    // The member's point total is set to the remote balance, not computed from
+                    // num.
+                    member.point = userPoint.balance;
+
+                    // The member is saved before the point record; if the insert then fails, the
+                    // new balance stays and the method still returns true, since neither save
+                    // result is checked.
+                    new weldetouserServices().UpdateAsync(member);//修改会员积分
+
+
+                    new weldetouserpointServices().InsertAsync(userPoint);
+
+
+                    #endregion
+
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            return false;
         }
     }
 }

@@ -1,5 +1,4 @@
 using FendaRo.Model;
-using FendaRo.Model.Base;
 using FendaRo.Model.UI;
 using FendaRo.Repository;
 using SqlSugar;

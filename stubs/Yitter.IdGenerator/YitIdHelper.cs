@@ -1,0 +1,41 @@
+// Stand-in for the Yitter.IdGenerator package (not served by the package registry): written from
+// this project's calls of YitIdHelper.NextId(), which it uses for order, payment and balance ids.
+using System;
+using System.Threading;
+
+namespace Yitter.IdGenerator
+{
+    /// <summary>
+    /// Unique, increasing 64-bit ids: milliseconds since 2020-02-20 (UTC) shifted left by 12 bits,
+    /// plus a sequence number within the millisecond.
+    /// </summary>
+    public static class YitIdHelper
+    {
+        private static readonly DateTime BaseTime = new DateTime(2020, 2, 20, 0, 0, 0, DateTimeKind.Utc);
+        private const int SequenceBits = 12;
+        private static readonly object Gate = new object();
+        private static long lastId;
+
+        private static long Now()
+        {
+            return (long)(DateTime.UtcNow - BaseTime).TotalMilliseconds;
+        }
+
+        public static long NextId()
+        {
+            lock (Gate)
+            {
+                long id = Now() << SequenceBits;
+                if (id <= lastId)
+                {
+                    id = lastId + 1;
+                    // The sequence of this millisecond is used up: wait for the clock to catch up.
+                    while ((id >> SequenceBits) > Now())
+                        Thread.Sleep(0);
+                }
+                lastId = id;
+                return id;
+            }
+        }
+    }
+}
