@@ -83,8 +83,8 @@ namespace SqlSugar
             return cols;
         }
 
-        /// <summary>SELECT {columns or the projection} FROM ... JOIN ... WHERE ... GROUP BY ... [ORDER BY ...] {tail}.</summary>
-        private string Build(SqlTranslator tr, string columns, bool ordered, string tail = "")
+        /// <summary>SELECT {columns or the projection} FROM ... JOIN ... WHERE ... GROUP BY ... [ORDER BY ...] [LIMIT skip, take].</summary>
+        private string Build(SqlTranslator tr, string columns, bool ordered, int take = 0, int skip = 0)
         {
             var proj = Projection(tr);
             var sql = new List<string> { "SELECT " + (columns ?? string.Join(", ", proj.Select(c => $"{c.Key} AS {Sql.Quote(c.Value)}"))) };
@@ -99,8 +99,8 @@ namespace SqlSugar
                 sql.Add("GROUP BY " + string.Join(", ", keys.Select(k => tr.Sql(k))));
             }
             if (ordered && orders.Count > 0) sql.Add("ORDER BY " + string.Join(", ", orders.Select(o => OrderSql(tr, o, proj))));
-            sql.Add(tail);
-            return string.Join(" ", sql).Trim();
+            if (take > 0) sql.Add($"LIMIT {tr.Param(skip)}, {tr.Param(take)}");
+            return string.Join(" ", sql);
         }
 
         private string OrderSql(SqlTranslator tr, Clause o, List<KeyValuePair<string, string>> proj)
@@ -116,10 +116,10 @@ namespace SqlSugar
             return select?.Body is NewExpression n && n.Arguments.Count > 0 ? n.Constructor : null;
         }
 
-        public List<TResult> ToList<TResult>(string tail = "")
+        public List<TResult> ToList<TResult>(int take = 0, int skip = 0)
         {
             var tr = new SqlTranslator();
-            string sql = Build(tr, null, true, tail);
+            string sql = Build(tr, null, true, take, skip);
             return ado.Run(sql, tr.Pars, cmd => { using (var r = cmd.ExecuteReader()) return Sql.Read<TResult>(r, Constructor()); });
         }
 
@@ -128,18 +128,18 @@ namespace SqlSugar
             var tr = new SqlTranslator();
             string countSql = $"SELECT COUNT(*) FROM ({Build(tr, null, false)}) `c`";
             totalCount = Convert.ToInt32(ado.Run(countSql, tr.Pars, cmd => cmd.ExecuteScalar()));
-            return ToList<TResult>($"LIMIT {(Math.Max(pageIndex, 1) - 1) * pageSize}, {pageSize}");
+            return ToList<TResult>(pageSize, (Math.Max(pageIndex, 1) - 1) * pageSize);
         }
 
         public TResult First<TResult>()
         {
-            return ToList<TResult>("LIMIT 1").FirstOrDefault();
+            return ToList<TResult>(1).FirstOrDefault();
         }
 
         public bool Any()
         {
             var tr = new SqlTranslator();
-            return ado.Run(Build(tr, "1", false, "LIMIT 1"), tr.Pars, cmd => cmd.ExecuteScalar() != null);
+            return ado.Run(Build(tr, "1", false, 1), tr.Pars, cmd => cmd.ExecuteScalar() != null);
         }
 
         /// <summary>MAX of the expression; no rows give the default (0 for numbers).</summary>
