@@ -117,7 +117,7 @@ namespace SqlSugar
         }
 
         /// <summary>One INSERT for all entities; identity columns are left to the database.</summary>
-        public static int Insert<T>(AdoProvider ado, IList<T> entities, bool returnIdentity, out long identity)
+        public static int Insert<T>(AdoProvider ado, IList<T> entities, out long identity)
         {
             identity = 0;
             if (entities.Count == 0) return 0;
@@ -161,7 +161,7 @@ namespace SqlSugar
         /// <summary>Updates the entity when a row with its primary key exists, otherwise inserts it.</summary>
         public static int InsertOrUpdate<T>(AdoProvider ado, T entity)
         {
-            return Exists(ado, entity) ? UpdateByKey(ado, entity) : Insert(ado, new[] { entity }, false, out _);
+            return Exists(ado, entity) ? UpdateByKey(ado, entity) : Insert(ado, new[] { entity }, out _);
         }
     }
 }

@@ -86,18 +86,18 @@ namespace SqlSugar
 
         public bool Insert(T insertObj)
         {
-            return Crud.Insert(Ado, new[] { insertObj }, false, out _) > 0;
+            return Crud.Insert(Ado, new[] { insertObj }, out _) > 0;
         }
 
         public virtual bool InsertRange(List<T> insertObjs)
         {
-            return Crud.Insert(Ado, insertObjs, false, out _) > 0;
+            return Crud.Insert(Ado, insertObjs, out _) > 0;
         }
 
         /// <summary>Inserts without the identity column and returns the id the database gave it.</summary>
         public virtual long InsertReturnBigIdentity(T insertObj)
         {
-            Crud.Insert(Ado, new[] { insertObj }, true, out long id);
+            Crud.Insert(Ado, new[] { insertObj }, out long id);
             return id;
         }
 
