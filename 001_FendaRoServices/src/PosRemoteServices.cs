@@ -16,6 +16,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using System.Linq;
+using System.Linq.Expressions;
 
 
 using System.Net.Http;

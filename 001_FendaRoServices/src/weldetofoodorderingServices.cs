@@ -12,6 +12,7 @@ using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.Repository;
 using SqlSugar;
+using SqlSugar.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
