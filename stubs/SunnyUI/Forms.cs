@@ -41,6 +41,18 @@ namespace Sunny.UI
             }
         }
 
+        /// <summary>Full screen also sets the bounds: without a window manager maximizing does nothing.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (showFullScreen)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Bounds = Screen.FromControl(this).Bounds;
+                WindowState = FormWindowState.Maximized;
+            }
+            base.OnLoad(e);
+        }
+
         private void ApplyBorder()
         {
             FormBorderStyle = showTitle && !showFullScreen ? FormBorderStyle.Sizable : FormBorderStyle.None;
@@ -200,7 +212,7 @@ namespace Sunny.UI
         public event OnMenuItemClick MenuItemClick;
         public TabControl TabControl { get; set; }
         internal UIAsideMainFrame Frame;
-        private bool selecting;
+        private TreeNode shown;
 
         public UINavMenu()
         {
@@ -231,15 +243,16 @@ namespace Sunny.UI
 
         private void Select(TreeNode node)
         {
-            selecting = true;
-            try { SelectedNode = node; } finally { selecting = false; }
+            shown = node;
+            SelectedNode = node;
             ShowNode(node);
         }
 
+        /// <summary>A node the user selects shows its page (once per change of node).</summary>
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            if (!selecting && e.Node != null) ShowNode(e.Node);
+            if (e.Node != null && e.Node != shown) { shown = e.Node; ShowNode(e.Node); }
         }
 
         private void ShowNode(TreeNode node)
