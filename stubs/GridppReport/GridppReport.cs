@@ -80,8 +80,10 @@ namespace grproLib
         /// <summary>Raised by Print/PrintPreview before output, so the caller can fill the records.</summary>
         public event Action FetchRecord;
 
+        /// <summary>false (and nothing loaded) when the file does not exist.</summary>
         public bool LoadFromFile(string fileName)
         {
+            if (!File.Exists(fileName)) return false;
             TemplateFile = fileName;
             return LoadFromStr(File.ReadAllText(fileName));
         }

@@ -166,6 +166,7 @@ namespace Sunny.UI
             MainTabControl.TabPages.Add(tab);
             pages[pageIndex] = page;
             page.Show();
+            MainTabControl.BringToFront(); // docked last, after the menu, header and footer
             return page;
         }
 
