@@ -294,6 +294,88 @@ namespace FendaRo.Services
         }
 
         /// <summary>
+        /// 按类型、时间段、关键字查询实单列表（营业数据）
+        /// </summary>
+        /// <param name="ordertype">订单类型，null 或 0(全部) 不过滤</param>
+        /// <param name="str">关键字：流水号、单号或电话的一部分</param>
+        /// <param name="sSysUserId">操作员，0 不过滤</param>
+        /// <param name="sourceType">来源方式，-1 不过滤</param>
+        /// <param name="isReport">报表用：只取已支付的单</param>
+        public List<weldetofoodsalemaster> SelectByOrdertype(ref int count, int? pageIndex, int? pageSize, int? ordertype, DateTime? startDate, DateTime? endDate, string str, long sSysUserId = 0, int sourceType = -1, bool isReport = false)
+        {
+            var where = Expressionable.Create<weldetofoodordermaster>();
+            if (ordertype.HasValue && ordertype.Value != (int)GlobalEnumVars.ordertype.All)
+            {
+                int type = ordertype.Value;
+                where = where.And(a => a.ordertype == type);
+            }
+            // Both bounds are inclusive; a null bound leaves that side open.
+            if (startDate.HasValue) where = where.And(a => a.orderDate >= startDate);
+            if (endDate.HasValue) where = where.And(a => a.orderDate <= endDate);
+            if (!string.IsNullOrEmpty(str)) where = where.And(a => a.orderNo.Contains(str) || a.number.Contains(str) || a.telephone.Contains(str));
+            if (sSysUserId > 0)
+            {
+                int userId = (int)sSysUserId;
+                where = where.And(a => a.sysUserId == userId);
+            }
+            if (sourceType >= 0) where = where.And(a => a.sourceType == sourceType);
+            if (isReport) where = where.And(a => a.payStatus == (int)GlobalEnumVars.OrderPayStatus.IsPay);
+
+            // Left joins, so an order without a desk, member or operator row is still listed;
+            // newest first.
+            var query = AsQueryable().WhereIF(true, where.ToExpression())
+                .LeftJoin<weldetofooddesk>((a, d) => a.deskId == d.id)
+                .LeftJoin<weldetouser>((a, d, u) => a.userId == u.id)
+                .LeftJoin<sysuser>((a, d, u, su) => a.sysUserId == su.id)
+                .OrderBy(a => a.orderDate, OrderByType.Desc)
+                .Select((a, d, u, su) => new weldetofoodsalemaster
+                {
+                    orderId = a.orderId,
+                    orderNo = a.orderNo,
+                    number = a.number,
+                    orderDate = a.orderDate,
+                    corpId = a.corpId,
+                    storeId = a.storeId,
+                    storeName = a.storeName,
+                    sumQuantity = a.sumQuantity,
+                    sumAmount = a.sumAmount,
+                    sumRealAmount = a.sumRealAmount,
+                    sumTaskAmount = a.sumTaskAmount,
+                    sumFeedAmount = a.sumFeedAmount,
+                    sumPresentAmount = a.sumPresentAmount,
+                    sumReduceAmount = a.sumReduceAmount,
+                    sumDiscountAmount = a.sumDiscountAmount,
+                    sumAllAmount = a.sumAllAmount,
+                    telephone = a.telephone ?? "",
+                    ordertype = a.ordertype,
+                    deskId = a.deskId,
+                    deskCategoryId = d.typeId,
+                    deskName = d.name,
+                    userId = a.userId ?? 0,
+                    userName = u.userName ?? "",
+                    payStatus = a.payStatus,
+                    status = a.status,
+                    sysUserId = a.sysUserId ?? 0,
+                    sysUserName = su.userName,
+                    isUpload = a.isUpload ?? false,
+                    person = a.person,
+                    userPoint = a.userPoint,
+                    sourceType = a.sourceType,
+                    takeOutStatus = a.takeOutStatus,
+                    sumCostAmount = a.sumCostAmount,
+                    sumFeedCostAamount = a.sumFeedCostAmount,
+                    sumAllCostAmount = a.sumAllCostAmount,
+                    isCredit = a.isCredit,
+                    writtenOff = a.writtenOff
+                })
+                .With(SqlWith.NoLock);
+            // Unpaged (count left as passed in) unless both paging values are set.
+            if (pageIndex >= 1 && pageSize > 0)
+                return query.ToPageList(pageIndex.Value, pageSize.Value, ref count);
+            return query.ToList();
+        }
+
+        /// <summary>
         /// 创建订单
         /// </summary>
         /// <param name="model"></param>
