@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Linq;
 using FendaRo.Repository;
 using FendaRo.Model;
+using FendaRo.Library;
+using FendaRo.Services.Services.Report;
 using SqlSugar;
 
 namespace FendaRo.Services
@@ -149,6 +151,144 @@ namespace FendaRo.Services
             }
             return list;
         }
+        /// <summary>
+        /// 交班数据：班次信息、已付单合计、付款方式、充值、菜品类别和出品部门汇总
+        /// </summary>
+        public ClassDataDto GetClassData(long classId)
+        {
+            ClassDataDto data = AsQueryable()
+                .LeftJoin<weldetostoremarket>((a, m) => a.marketId == m.id)
+                .LeftJoin<sysuser>((a, m, u) => a.sysUserId == u.id)
+                .Where((a, m, u) => a.id == classId)
+                .Select((a, m, u) => new ClassDataDto
+                {
+                    classId = a.id,
+                    classNumber = a.classNumber,
+                    userName = u.userName,
+                    starDate = a.starDate,
+                    endDate = a.endDate ?? DateTime.Now,
+                    marketName = m.name,
+                    cashBoxMoney = a.cashBoxMoney
+                }).First();
+            if (data == null) return null;
+            FillTotals(new List<ClassDataDto> { data });
+
+            // Orders still open on this shift are the ones not yet settled.
+            data.settlementUn = Change<weldetofoodorderingmaster>().Count(p => p.classId == classId);
+            // One line per payment method, order payments and top-ups side by side.
+            data.payments = data.Consumption.Select(p => p.payMentName)
+                .Union(data.userDeposits.Select(p => p.payMentName))
+                .Select(name => new ClassPayment
+                {
+                    payName = name,
+                    posAmount = data.Consumption.Where(p => p.payMentName == name).Sum(p => p.Amount),
+                    payCount = data.Consumption.Where(p => p.payMentName == name).Sum(p => p.payCount)
+                               + data.userDeposits.Where(p => p.payMentName == name).Sum(p => p.Count),
+                    depAmount = data.userDeposits.Where(p => p.payMentName == name).Sum(p => p.Amount)
+                }).ToList();
+            data.payments.ForEach(p => p.allAmount = p.posAmount + p.depAmount);
+            data.foodTypes = new corereportServices().GetClassFoodType(classId);
+
+            // Paid, not refunded lines per producing department of the dish.
+            var lines = Change<weldetofoodorderdetail>().AsQueryable()
+                .InnerJoin<weldetofoodordermaster>((a, b) => a.orderId == b.orderId)
+                .LeftJoin<weldetofood>((a, b, f) => a.foodId == f.id)
+                .LeftJoin<weldetodepartment>((a, b, f, d) => f.departId == d.id)
+                .Where((a, b, f, d) => b.classId == classId && b.payStatus == (int)GlobalEnumVars.OrderPayStatus.IsPay
+                                       && a.dataType != (int)GlobalEnumVars.OrderingDataType.Refund)
+                .Select((a, b, f, d) => new ClassDeparts
+                {
+                    dptName = d.name,
+                    dptQuantity = a.quantity,
+                    dptAmount = a.amount,
+                    dptRealAmount = a.realAmount
+                }).ToList();
+            data.departList = lines.GroupBy(p => p.dptName ?? "").Select(g => new ClassDeparts
+            {
+                dptName = g.Key,
+                dptQuantity = g.Sum(p => p.dptQuantity),
+                dptAmount = g.Sum(p => p.dptAmount),
+                dptRealAmount = g.Sum(p => p.dptRealAmount),
+                dptPrice = g.Sum(p => p.dptQuantity) == 0 ? 0 : Math.Round(g.Sum(p => p.dptAmount) / g.Sum(p => p.dptQuantity), 2)
+            }).OrderBy(p => p.dptName).ToList();
+            return data;
+        }
+
+        /// <summary>
+        /// 为各班次汇总已付单、付款、会员充值与消费（一次查询各表，按班次在内存中分组）
+        /// </summary>
+        internal static void FillTotals(List<ClassDataDto> rows)
+        {
+            if (rows.Count == 0) return;
+            List<long> ids = rows.Select(p => p.classId).ToList();
+            int paid = (int)GlobalEnumVars.OrderPayStatus.IsPay;
+            var orders = new weldetofoodordermasterServices().AsQueryable()
+                .Where(p => ids.Contains(p.classId) && p.payStatus == paid).ToList();
+            var pays = new weldetofoodorderpaymentServices().AsQueryable()
+                .InnerJoin<weldetofoodordermaster>((a, b) => a.orderId == b.orderId)
+                .LeftJoin<weldetopayments>((a, b, c) => a.paymentId == c.id)
+                .Where((a, b, c) => ids.Contains(b.classId) && b.payStatus == paid)
+                .Select((a, b, c) => new Consumption { classId = b.classId, paymentId = a.paymentId, payMentName = c.name, payCount = 1, Amount = a.payAmount })
+                .ToList();
+            int valid = (int)GlobalEnumVars.BalanceStatus.IsCheck;
+            var balances = new weldetouserbalanceServices().AsQueryable()
+                .Where(p => ids.Contains(p.classId) && p.status == valid).ToList();
+            var payNames = new weldetopaymentsService().AsQueryable().ToList();
+            var lines = new weldetofoodorderdetailServices().AsQueryable()
+                .InnerJoin<weldetofoodordermaster>((a, b) => a.orderId == b.orderId)
+                .Where((a, b) => ids.Contains(b.classId) && b.payStatus == paid && a.dataType != (int)GlobalEnumVars.OrderingDataType.Normal)
+                .Select((a, b) => new weldetofoodorderdetail { orderId = b.classId, dataType = a.dataType, quantity = a.quantity, amount = a.amount })
+                .ToList();
+
+            foreach (var row in rows)
+            {
+                var o = orders.Where(p => p.classId == row.classId).ToList();
+                row.allCount = o.Count;
+                row.allPerson = o.Sum(p => p.person);
+                row.allFoodCount = o.Sum(p => p.sumQuantity);
+                row.sunReduceAmount = o.Sum(p => p.sumReduceAmount);
+                row.sumShouldAmount = o.Sum(p => p.sumAllAmount) + row.sunReduceAmount;
+                row.sumRealAmount = o.Sum(p => p.sumAllAmount);
+                row.sumFloorAmount = o.Sum(p => p.sumFloorAmount);
+                row.sumAllAmount = row.sumRealAmount + row.sumFloorAmount;
+                row.sumDiscountAmount = o.Sum(p => p.sumDiscountAmount);
+                row.sumFreeAmount = o.Sum(p => p.sumFreeAmount);
+                row.presentAmount = o.Sum(p => p.sumPresentAmount);
+                row.avgBillPrice = row.allCount == 0 ? 0 : Math.Round(row.sumRealAmount / row.allCount, 2);
+                row.avgPersonPrice = row.allPerson == 0 ? 0 : Math.Round(row.sumRealAmount / row.allPerson, 2);
+
+                // Lines carry the shift id in orderId (see the projection above).
+                var l = lines.Where(p => p.orderId == row.classId).ToList();
+                row.presentCount = l.Where(p => p.dataType == (int)GlobalEnumVars.OrderingDataType.Present).Sum(p => p.quantity);
+                row.refundQuantity = l.Where(p => p.dataType == (int)GlobalEnumVars.OrderingDataType.Refund).Sum(p => p.quantity);
+                row.refundFoodCount = row.refundQuantity;
+                row.refundAmount = l.Where(p => p.dataType == (int)GlobalEnumVars.OrderingDataType.Refund).Sum(p => p.amount);
+
+                row.Consumption = pays.Where(p => p.classId == row.classId).GroupBy(p => new { p.paymentId, p.payMentName })
+                    .Select(g => new Consumption { classId = row.classId, paymentId = g.Key.paymentId, payMentName = g.Key.payMentName, payCount = g.Count(), Amount = g.Sum(p => p.Amount) })
+                    .ToList();
+                var b = balances.Where(p => p.classId == row.classId).ToList();
+                var deposits = b.Where(p => p.type == (int)GlobalEnumVars.UserBalanceSourceTypes.Deposit).ToList();
+                row.userDeposits = deposits.GroupBy(p => p.paymentId).Select(g => new userDeposit
+                {
+                    classId = row.classId,
+                    paymentId = g.Key,
+                    payMentName = payNames.Where(p => p.id == g.Key).Select(p => p.name).FirstOrDefault(),
+                    Count = g.Count(),
+                    Amount = g.Sum(p => p.money),
+                    giftAmount = g.Sum(p => p.giftAmount)
+                }).ToList();
+                row.sum_depCount = deposits.Count;
+                row.userGiftAmount = deposits.Sum(p => p.giftAmount);
+                var consumes = b.Where(p => p.type == (int)GlobalEnumVars.UserBalanceSourceTypes.Consume).ToList();
+                row.Sum_consumeCount = consumes.Count;
+                row.sum_consumeAmount = consumes.Sum(p => p.money);
+                row.sum_posAmount = row.Consumption.Sum(p => p.Amount);
+                row.sum_depAmount = row.userDeposits.Sum(p => p.Amount);
+                row.sum_allAmount = row.sum_posAmount + row.sum_depAmount;
+            }
+        }
+
         public List<weldetofoodorderclass> QueryUpdataOrderClass( )
         {
             // A left join keeps a shift even when no market matches its marketId; in that case
