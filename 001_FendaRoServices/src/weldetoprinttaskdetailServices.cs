@@ -452,6 +452,137 @@ namespace FendaRo.Services
         }
 
         /// <summary>
+        /// 预结账小票：未结单(点菜行)的打印行，不含退菜行；首行带主单合计供 SumPrintTaskDetail 计算优惠
+        /// </summary>
+        public List<weldetoprinttaskdetail> QueryFromOrdering(weldetofoodorderingmaster orderMaster, weldetoprintbilltemplate billtemplate)
+        {
+            string deskName = DeskName(orderMaster.deskId, orderMaster.number);
+            string orderNo = orderMaster.orderNo ?? "", orderNumber = orderMaster.number ?? "", remark = orderMaster.remark ?? "";
+            int refund = (int)GlobalEnumVars.OrderingDataType.Refund;
+            var lst = new weldetofoodorderingServices().AsQueryable()
+                .LeftJoin<sysuser>((p, u) => p.billerId == u.id)
+                .Where((p, u) => p.orderId == orderMaster.orderId && p.dataType != refund)
+                .OrderBy(p => p.rowId)
+                .Select((p, u) => new weldetoprinttaskdetail
+                {
+                    detailId = p.id,
+                    billtypeId = billtemplate.billtypeId,
+                    templateId = billtemplate.id,
+                    batchId = 0,
+                    orderNo = orderNo,
+                    orderNumber = orderNumber,
+                    person = orderMaster.person,
+                    deskName = deskName,
+                    createTime = orderMaster.orderDate,
+                    quantity = p.quantity,
+                    price = p.price,
+                    discount = p.discount,
+                    realPrice = p.realPrice,
+                    amount = p.amount,
+                    realAmount = p.realAmount,
+                    taskAmount = p.taskAmount,
+                    feedAmount = p.feedAmount,
+                    allAmount = p.allAmount,
+                    foodId = p.foodId,
+                    foodSpecId = p.foodSpecId,
+                    foodTypeId = p.foodTypeId,
+                    foodPackId = p.foodPackId,
+                    foodPackName = p.foodPackName ?? "",
+                    number = p.number,
+                    name = p.name,
+                    specName = p.specName,
+                    taskTitle = p.taskTitle,
+                    feedTitle = p.feedTitle,
+                    parcel = p.parcel,
+                    detailRemark = p.remark ?? "",
+                    remark = remark,
+                    billerName = u.nickName ?? "",
+                    callType = p.callType.ToString(),
+                    billTitle = "",
+                    sumQuantity = orderMaster.sumQuantity,
+                    sumAmount = orderMaster.sumAmount,
+                    sumRealAmount = orderMaster.sumRealAmount,
+                    sumTaskAmount = orderMaster.sumTaskAmount,
+                    sumFeedAmount = orderMaster.sumFeedAmount,
+                    sumAllAmount = orderMaster.sumAllAmount
+                }).With(SqlWith.NoLock).ToList();
+            // The call type comes back as its number; as in GePrintTaskItem only a positive one
+            // prints, as its description.
+            foreach (var item in lst)
+            {
+                int.TryParse(item.callType, out int callType);
+                item.callType = callType > 0 ? EnumHelper.GetDescByValue<GlobalEnumVars.CallType>(callType) : "";
+            }
+            return lst;
+        }
+
+        /// <summary>
+        /// 结账小票：已结单(细单)的打印行，不含退菜行；首行带主单合计供 SumPrintTaskDetail 计算优惠
+        /// </summary>
+        public List<weldetoprinttaskdetail> QueryFromOrderDetail(weldetofoodordermaster orderMaster, weldetoprintbilltemplate billtemplate)
+        {
+            string deskName = DeskName(orderMaster.deskId, orderMaster.number);
+            string orderNo = orderMaster.orderNo ?? "", orderNumber = orderMaster.number ?? "", remark = orderMaster.remark ?? "";
+            int refund = (int)GlobalEnumVars.OrderingDataType.Refund;
+            return new weldetofoodorderdetailServices().AsQueryable()
+                .LeftJoin<sysuser>((p, u) => p.billerId == u.id)
+                .Where((p, u) => p.orderId == orderMaster.orderId && p.dataType != refund)
+                .OrderBy(p => p.entryNo)
+                .Select((p, u) => new weldetoprinttaskdetail
+                {
+                    detailId = p.id,
+                    billtypeId = billtemplate.billtypeId,
+                    templateId = billtemplate.id,
+                    batchId = 0,
+                    orderNo = orderNo,
+                    orderNumber = orderNumber,
+                    person = orderMaster.person,
+                    deskName = deskName,
+                    createTime = orderMaster.orderDate,
+                    quantity = p.quantity,
+                    price = p.price,
+                    discount = p.discount,
+                    realPrice = p.realPrice,
+                    amount = p.amount,
+                    realAmount = p.realAmount,
+                    taskAmount = p.taskAmount,
+                    feedAmount = p.feedAmount,
+                    allAmount = p.allAmount,
+                    foodId = p.foodId,
+                    foodSpecId = p.foodSpecId,
+                    foodTypeId = p.foodTypeId,
+                    foodPackId = p.foodPackId,
+                    foodPackName = "",
+                    number = p.number,
+                    name = p.name,
+                    specName = p.specName,
+                    taskTitle = p.taskTitle,
+                    feedTitle = p.feedTitle,
+                    parcel = p.parcel,
+                    detailRemark = p.remark ?? "",
+                    remark = remark,
+                    billerName = u.nickName ?? "",
+                    callType = "",
+                    billTitle = "",
+                    sumQuantity = orderMaster.sumQuantity,
+                    sumAmount = orderMaster.sumAmount,
+                    sumRealAmount = orderMaster.sumRealAmount,
+                    sumTaskAmount = orderMaster.sumTaskAmount,
+                    sumFeedAmount = orderMaster.sumFeedAmount,
+                    sumAllAmount = orderMaster.sumAllAmount
+                }).With(SqlWith.NoLock).ToList();
+        }
+
+        /// <summary>
+        /// 桌台名(带流水号)，桌台不存在时为空串
+        /// </summary>
+        private static string DeskName(long deskId, string number)
+        {
+            var desk = new weldetofooddeskServices().GetById(deskId);
+            return desk == null ? "" : CommFunc.FormatDeskSpellNumber(desk.name, number);
+        }
+
+        /// <summary>
         /// 保存任务单
         /// </summary>
         /// <param name="orderings"></param>
