@@ -170,13 +170,15 @@ namespace FendaRo.Services.Services.Report
         /// </summary>
         private ISugarQueryable<Reportsweldetofoodorderpayment> PaymentRows(DateTime? startDate, DateTime? endDate, int Status, int Payment)
         {
-            var where = Expressionable.Create<weldetofoodorderpayment>();
-            if (Payment > 0) where = where.And(a => a.paymentId == Payment);
-            return new weldetofoodorderpaymentServices().AsQueryable().WhereIF(true, where.ToExpression())
+            var where = Expressionable.Create<weldetofoodorderpayment, weldetofoodordermaster, weldetopayments>();
+            if (Payment > 0) where = where.And((a, b, c) => a.paymentId == Payment);
+            if (Status > 0) where = where.And((a, b, c) => b.payStatus == Status);
+            if (startDate.HasValue) where = where.And((a, b, c) => b.orderDate >= startDate);
+            if (endDate.HasValue) where = where.And((a, b, c) => b.orderDate <= endDate);
+            return new weldetofoodorderpaymentServices().AsQueryable()
                 .InnerJoin<weldetofoodordermaster>((a, b) => a.orderId == b.orderId)
                 .LeftJoin<weldetopayments>((a, b, c) => a.paymentId == c.id)
-                .Where((a, b, c) => (startDate == null || b.orderDate >= startDate) && (endDate == null || b.orderDate <= endDate)
-                                    && (Status <= 0 || b.payStatus == Status))
+                .WhereIF(true, where.ToExpression())
                 .OrderBy(a => a.orderId)
                 .Select((a, b, c) => new Reportsweldetofoodorderpayment
                 {
@@ -275,12 +277,12 @@ namespace FendaRo.Services.Services.Report
             var where = Expressionable.Create<weldetofoodordermaster>();
             if (startDate.HasValue) where = where.And(a => a.orderDate >= startDate);
             if (endDate.HasValue) where = where.And(a => a.orderDate <= endDate);
-            var rows = new weldetofoodordermasterServices().AsQueryable().WhereIF(true, where.ToExpression())
+            var query = new weldetofoodordermasterServices().AsQueryable().WhereIF(true, where.ToExpression())
                 .LeftJoin<weldetofoodorderclass>((a, c) => a.classId == c.id)
                 .LeftJoin<weldetofooddesk>((a, c, d) => a.deskId == d.id)
-                .LeftJoin<sysuser>((a, c, d, u) => a.sysUserId == u.id)
-                .Where((a, c, d, u) => marketId <= 0 || c.marketId == marketId)
-                .OrderBy(a => a.orderDate, OrderByType.Desc)
+                .LeftJoin<sysuser>((a, c, d, u) => a.sysUserId == u.id);
+            if (marketId > 0) query = query.Where((a, c, d, u) => c.marketId == marketId);
+            var rows = query.OrderBy(a => a.orderDate, OrderByType.Desc)
                 .Select((a, c, d, u) => new Reportsweldetofoodordermaster
                 {
                     orderId = a.orderId, orderNo = a.orderNo, number = a.number, orderDate = a.orderDate,
