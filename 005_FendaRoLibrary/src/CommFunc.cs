@@ -112,10 +112,12 @@ namespace FendaRo.Library
             return string.IsNullOrEmpty(number) ? deskName : $"{deskName}<拼{number}>";
         }
 
-        /// <summary>门店内的唯一 Id：门店号在前，雪花 Id 在后</summary>
+        /// <summary>集团内唯一的 Id：门店号在前，雪花 Id 在后（位数超出 long 时只取雪花 Id 的末位）</summary>
         public static long GetCorpNextId(int storeId, long nextId)
         {
-            return long.Parse(storeId.ToString() + nextId.ToString());
+            string store = storeId.ToString(), id = nextId.ToString();
+            int room = 18 - store.Length;
+            return long.Parse(store + (id.Length > room ? id.Substring(id.Length - room) : id));
         }
     }
 }

@@ -76,6 +76,17 @@ namespace SqlSugar
             return System.Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The property of that name, the most derived one where a subclass hides its base's.</summary>
+        private static PropertyInfo FindProperty(Type type, string name)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+            {
+                var p = t.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (p != null) return p;
+            }
+            return null;
+        }
+
         /// <summary>Reads every row into TResult: a simple type from the first column, a constructor call when
         /// ctor is given, otherwise a new object whose settable properties are filled by column name.</summary>
         public static List<TResult> Read<TResult>(MySqlDataReader reader, ConstructorInfo ctor)
@@ -87,7 +98,7 @@ namespace SqlSugar
             if (!scalar && ctor == null)
                 for (int i = 0; i < props.Length; i++)
                 {
-                    var p = type.GetProperty(reader.GetName(i), BindingFlags.Public | BindingFlags.Instance);
+                    var p = FindProperty(type, reader.GetName(i));
                     props[i] = p != null && p.CanWrite && p.GetIndexParameters().Length == 0 ? p : null;
                 }
             var ctorTypes = ctor?.GetParameters().Select(p => p.ParameterType).ToArray();

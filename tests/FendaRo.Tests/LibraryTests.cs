@@ -109,6 +109,7 @@ namespace FendaRo.Tests
             Assert.Equal("A1", CommFunc.FormatDeskSpellNumber("A1", ""));
             Assert.Equal("A1<拼2>", CommFunc.FormatDeskSpellNumber("A1", "2"));
             Assert.Equal(12345L, CommFunc.GetCorpNextId(12, 345));
+            Assert.Equal(990031567890123456L, CommFunc.GetCorpNextId(990031, 1234567890123456));
             Assert.Equal("3.5", CommFunc.FormatDecimal(3.50m));
             Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc).ToLocalTime(), CommFunc.ToDateTime("1704164645"));
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using FendaRo.Model;
 using FendaRo.Repository;
+using FendaRo.Services;
 using SqlSugar;
 using Xunit;
 
@@ -32,22 +33,27 @@ namespace FendaRo.Tests
         }
 
         [Fact]
-        public void InsertUpdateListedColumnsSoftDeleteAndPage()
+        public void ServiceInsertUpdateListedColumnsSoftDeleteAndPage()
         {
-            Assert.True(categories.Insert(Category(Id1, "热菜", 10)));
+            var services = new weldetofoodcategoryServices();
+            Assert.True(services.InsertAsync(Category(Id1, "热菜", 10)));
             Assert.True(categories.InsertRange(new List<weldetofoodcategory> { Category(Id2, "凉菜", 20), Category(Id3, "汤", 30) }));
 
+            var edit = Category(Id1, "主食", 99);
+            Assert.True(services.UpdateAsync(edit));
             int offset = 5;
-            Assert.True(categories.Change<weldetofoodcategory>().Update(a => new weldetofoodcategory { name = "主食", sort = a.sort + offset }, a => a.id == Id1));
+            Assert.True(categories.Change<weldetofoodcategory>().Update(a => new weldetofoodcategory { sort = a.sort + offset }, a => a.id == Id1));
             Assert.False(categories.Update(a => new weldetofoodcategory { name = "x" }, a => a.id == Id1 + 50));
             var first = categories.GetById(Id1);
             Assert.Equal(("主食", 15, "b" + Id1), (first.name, first.sort.Value, first.byName));
 
-            categories.Update(a => new weldetofoodcategory { isDelete = true }, a => a.id == Id2);
+            Assert.True(services.DeleteByIdAsync(Id2));
+            Assert.True(categories.GetById(Id2).isDelete);
             int total = 0;
-            var page = categories.AsQueryable().Where(a => a.storeId == S && a.isDelete == false).OrderBy(a => a.sort, OrderByType.Desc).ToPageList(2, 1, ref total);
+            var page = services.QueryPageAsync(ref total, 2, 1, "", new weldetostore { id = S });
             Assert.Equal(2, total);
-            Assert.Equal(new[] { Id1 }, page.Select(c => c.id));
+            Assert.Equal(new[] { Id3 }, page.Select(c => c.id));
+            Assert.Equal(new[] { Id1, Id3 }, services.QueryPageAsync(ref total, null, null, "", new weldetostore { id = S }).Select(c => c.id));
 
             var printers = new Repository<weldetoprintinfo>();
             long id1 = printers.InsertReturnBigIdentity(new weldetoprintinfo { id = Id1, storeId = S, printName = "厨房" });
