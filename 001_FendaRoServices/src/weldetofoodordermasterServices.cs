@@ -240,15 +240,15 @@ namespace FendaRo.Services
         {
             // Receives the total row count from ToPageList; it is not returned.
             int totalNumber = 0;
-            // Joins each order to weldetouser on sysUserId, to the desk on deskId, to the desk
-            // category through the desk's typeId, and to sysuser on userId. The result is
+            // Joins each order to its member (weldetouser) on userId, to the desk on deskId, to the
+            // desk category through the desk's typeId, and to its cashier (sysuser) on sysUserId. The result is
             // projected into the sale-master shape, with storeName taken from the sysUser argument
             // rather than the database.
             var info =new weldetofoodordermasterServices().AsQueryable()
-                .LeftJoin<weldetouser>((a, u) => u.id == a.sysUserId)
+                .LeftJoin<weldetouser>((a, u) => u.id == a.userId)
                 .LeftJoin<weldetofooddesk>((a,u,d)=>a.deskId==d.id)
                 .LeftJoin<weldetofooddeskcategory>((a,u,d,c)=>d.typeId==c.id)
-                .LeftJoin<sysuser>((a, u,d,c,su) => a.userId == su.id)
+                .LeftJoin<sysuser>((a, u,d,c,su) => a.sysUserId == su.id)
                 .Where(predicate)
                 .Select((a, u,d,c,su) => new weldetofoodsalemaster
                 {
