@@ -9,7 +9,7 @@ using grproLib;
 
 namespace FendaRo.PrintService
 {
-    public class ClassBillServices
+    public partial class ClassBillServices
     {
 
 

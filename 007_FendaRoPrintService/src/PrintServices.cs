@@ -260,7 +260,7 @@ namespace FendaRo.PrintService
                 {
                     case 2://星印
                         {
-                            if (PrinterManager.xyPrinter == null) PrinterManager.xyPrinter = new XyPrinter();
+                            if (PrinterManager.xyPrinter == null) PrinterManager.xyPrinter = new JbPrinter();
                             // m_Inited is converted to int, and any positive value counts as
                             // connected. The same rule is used for both brands.
                             PrinterManager.xyPrinter.m_Inited = PrinterManager.xyPrinter.ConnectNetPort(_printerIP);
@@ -505,7 +505,7 @@ namespace FendaRo.PrintService
                     case 2://星印
                         {
                             if (PrinterManager.xyPrinter == null)
-                                PrinterManager.xyPrinter = new XyPrinter();
+                                PrinterManager.xyPrinter = new JbPrinter();
                             else
                                 LoadPOSDll.POS_Close();
 
@@ -556,7 +556,7 @@ namespace FendaRo.PrintService
                     case 2://星印
                         {
                             if (PrinterManager.xyPrinter == null)
-                                PrinterManager.xyPrinter = new XyPrinter();
+                                PrinterManager.xyPrinter = new JbPrinter();
                             else
                                 LoadPOSDll.POS_Close();
 

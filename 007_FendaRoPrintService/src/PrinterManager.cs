@@ -19,7 +19,7 @@ namespace FendaRo.PrintService
         /// <summary>第二代打印驱动</summary>
         public static JsPrinter jsPrinter = null;
         /// <summary>第一代打印驱动</summary>
-        public static XyPrinter xyPrinter = null;
+        public static JbPrinter xyPrinter = null;
         /// <summary> 厨打打印驱动，点菜宝厨打模式，连分纸厨打命令</summary>
         public static JbPrinter jbPrinter = null;
         #endregion

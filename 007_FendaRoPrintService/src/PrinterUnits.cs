@@ -99,29 +99,29 @@ namespace FendaRo.PrintService
             // The operation is declared outside the loop and never reset, so once one row sets it
             // (refund, call-up or urgent) every later row in the batch keeps that value unless
             // overwritten.
-            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.新增;
+            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.即;
 
             StringBuilder content = new StringBuilder();
             foreach (weldetoprinttaskdetail item in printtaskdetail)
             {
                 if (item.billtypeId == 5)
                 {
-                    KDSOperation = GlobalEnumVars.KDSOperationType.退菜;
+                    KDSOperation = GlobalEnumVars.KDSOperationType.退;
                 }
                 else
                 {
-                    if (item.callType == EnumHelper.GetEnumDescriptionByKey<GlobalEnumVars.CallType>(GlobalEnumVars.CallType.叫起.ToString()))
-                        KDSOperation = GlobalEnumVars.KDSOperationType.叫起;
+                    if (item.callType == EnumHelper.GetEnumDescriptionByKey<GlobalEnumVars.CallType>(GlobalEnumVars.CallType.Await.ToString()))
+                        KDSOperation = GlobalEnumVars.KDSOperationType.叫;
 
                     if (!string.IsNullOrEmpty(item.remark))
                     {
                         // Urgent is checked after call-up, so a row that is both called up and
                         // contains the urgent mark prints as urgent.
-                        if (item.remark.Contains("急")) KDSOperation = GlobalEnumVars.KDSOperationType.加急;
+                        if (item.remark.Contains("急")) KDSOperation = GlobalEnumVars.KDSOperationType.急;
                     }
                     if (!string.IsNullOrEmpty(item.detailRemark))
                     {
-                        if (item.detailRemark.Contains("急")) KDSOperation = GlobalEnumVars.KDSOperationType.加急;
+                        if (item.detailRemark.Contains("急")) KDSOperation = GlobalEnumVars.KDSOperationType.急;
                     }
                 }
 
@@ -138,7 +138,7 @@ namespace FendaRo.PrintService
                 content.AppendLine(item.name);
                 // Refund rows print a negated quantity, e.g. quantity 2 on a refund ticket shows
                 // "数量:-2" followed by the spec name.
-                content.AppendLine("数量:" + (KDSOperation.ToString() == GlobalEnumVars.KDSOperationType.退菜.ToString() ? -item.quantity : item.quantity) + item.specName);
+                content.AppendLine("数量:" + (KDSOperation.ToString() == GlobalEnumVars.KDSOperationType.退.ToString() ? -item.quantity : item.quantity) + item.specName);
                 content.AppendLine("人数:" + item.person);
                 List<string> notes = new List<string>();
                 if (!string.IsNullOrEmpty(item.taskTitle)) notes.Add(item.taskTitle);
@@ -161,14 +161,14 @@ namespace FendaRo.PrintService
         {
             // Bill type 8 switches to the 划菜 notice; as in Ordering, the value persists for the
             // remaining rows once set.
-            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.通知上菜;
+            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.催;
 
             StringBuilder content = new StringBuilder();
             foreach (weldetoprinttaskdetail item in printtaskdetail)
             {
                 if (item.billtypeId == 8)
                 {
-                    KDSOperation = GlobalEnumVars.KDSOperationType.通知划菜;
+                    KDSOperation = GlobalEnumVars.KDSOperationType.起菜;
                 }
 
                 string remark = EnumHelper.GetEnumDescriptionByKey<GlobalEnumVars.KDSOperationType>(KDSOperation.ToString());
@@ -197,7 +197,7 @@ namespace FendaRo.PrintService
 
         public StringBuilder DeskTransfer(List<weldetoprinttaskdetail> printtaskdetail, List<weldetofoodcategory> categoryList)
         {
-            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.换桌;
+            GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.换台;
 
             StringBuilder content = new StringBuilder();
             foreach (weldetoprinttaskdetail item in printtaskdetail)

@@ -65,7 +65,7 @@ namespace FendaRo.PrintService
 
                     // Replaces the stored call-type code with display text in place, so the same
                     // row objects cannot be processed a second time and still keep their code.
-                    if (printtaskdetail.callType == ((int)GlobalEnumVars.CallType.叫起).ToString())
+                    if (printtaskdetail.callType == ((int)GlobalEnumVars.CallType.Await).ToString())
                         printtaskdetail.callType = "叫起";
                     else
                         printtaskdetail.callType = "";
@@ -211,7 +211,7 @@ namespace FendaRo.PrintService
                     if (string.IsNullOrEmpty(printtaskdetail.deskName))
                         printtaskdetail.deskName = orderMaster.deskName;
 
-                    if (printtaskdetail.callType == ((int)GlobalEnumVars.CallType.叫起).ToString())
+                    if (printtaskdetail.callType == ((int)GlobalEnumVars.CallType.Await).ToString())
                         printtaskdetail.callType = "叫起";
                     else
                         printtaskdetail.callType = "";

@@ -1,3 +1,4 @@
+using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.PrintService;
 using FendaRo.Services;
@@ -68,7 +69,7 @@ namespace FendaRo.PrintService
 
             // Only driver printers are printed from here; any other send mode is refused rather
             // than sent elsewhere.
-            if (printer.sendPrintWay != (int)SendPrintWay.驱动)
+            if (printer.sendPrintWay != (int)GlobalEnumVars.SendPrintWay.Drive)
             {
                 msg = "无法打印，请设置一个驱动打印机。";
                 return 1;
@@ -135,7 +136,7 @@ namespace FendaRo.PrintService
                 return 1;
             }
 
-            if (printer.sendPrintWay != (int)SendPrintWay.驱动)
+            if (printer.sendPrintWay != (int)GlobalEnumVars.SendPrintWay.Drive)
             {
                 msg = "无法打印，请设置一个驱动打印机。";
                 return 1;
@@ -185,7 +186,7 @@ namespace FendaRo.PrintService
                 return 1;
             }
 
-            if (printer.sendPrintWay != (int)SendPrintWay.驱动)
+            if (printer.sendPrintWay != (int)GlobalEnumVars.SendPrintWay.Drive)
             {
                 msg = "无法打印，请设置一个驱动打印机。";
                 return 1;
