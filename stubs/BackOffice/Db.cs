@@ -107,9 +107,34 @@ namespace BackOffice
             return row;
         }
 
-        /// <summary>Reports data-file fields that are not in the table's model class, and rows without an id.</summary>
+        /// <summary>Fields that name a row of another table: table.field -> table referred to.</summary>
+        static readonly string[][] References =
+        {
+            new[] { "sysuser", "storeId", "weldetostore" }, new[] { "weldetofood", "foodTypeId", "weldetofoodcategory" },
+            new[] { "weldetofood", "foodSpecId", "weldetofoodspec" }, new[] { "weldetofoodspec", "foodId", "weldetofood" },
+            new[] { "weldetofoodgradeprice", "specId", "weldetofoodspec" }, new[] { "weldetofoodgradeprice", "gradeId", "weldetousergrade" },
+            new[] { "weldetofoodtask", "taskTypeId", "weldetofoodtaskcategory" }, new[] { "weldetofoodfeed", "feedTypeId", "weldetofoodfeedcategory" },
+            new[] { "weldetofooddetailtask", "foodId", "weldetofood" }, new[] { "weldetofooddetailtask", "taskId", "weldetofoodtask" },
+            new[] { "weldetofooddetailfeed", "foodId", "weldetofood" }, new[] { "weldetofooddetailfeed", "feedId", "weldetofoodfeed" },
+            new[] { "weldetofoodpack", "foodId", "weldetofood" }, new[] { "weldetofoodpackdetail", "packId", "weldetofoodpack" },
+            new[] { "weldetofoodpackdetail", "foodSpecId", "weldetofoodspec" }, new[] { "weldetofooddesk", "typeId", "weldetofooddeskcategory" },
+            new[] { "weldetouser", "grade", "weldetousergrade" }, new[] { "weldetouser", "userCategoryId", "weldetousercategory" },
+            new[] { "weldetouserdepositrules", "userCategoryId", "weldetousercategory" }, new[] { "weldetofoodcouponuser", "userId", "weldetouser" },
+            new[] { "weldetodepositary", "userId", "weldetouser" }, new[] { "weldetodepositary", "foodSpecId", "weldetofoodspec" },
+            new[] { "weldetofoodsoldout", "foodSpecId", "weldetofoodspec" }, new[] { "weldetofoodorderdetail", "foodSpecId", "weldetofoodspec" },
+            new[] { "weldetostoreorganization", "storeId", "weldetostore" },
+        };
+
+        /// <summary>Reports data-file fields that are not in the table's model class, and references to missing rows.</summary>
         public IEnumerable<string> Check()
         {
+            foreach (var f in References)
+            {
+                var ids = new HashSet<long>(Rows(f[2]).Select(r => (long?)r["id"] ?? 0));
+                foreach (var row in Rows(f[0]))
+                    if (((long?)row[f[1]] ?? 0) != 0 && !ids.Contains((long)row[f[1]]))
+                        yield return f[0] + " " + row["id"] + ": " + f[1] + " " + row[f[1]] + " is not in " + f[2];
+            }
             foreach (var pair in Models)
             {
                 var names = new HashSet<string>(pair.Value.GetProperties().Select(p => p.Name));

@@ -79,8 +79,8 @@ namespace BackOffice
                 HttpListenerContext ctx;
                 try { ctx = listener.GetContext(); }
                 catch (Exception) { break; }
-                // One request at a time keeps the data files consistent; the POS never calls in parallel much.
-                lock (Db) Serve(ctx);
+                // One request at a time keeps the data files consistent.
+                Serve(ctx);
             }
             return 0;
         }
@@ -92,7 +92,8 @@ namespace BackOffice
             int status = 200;
             try
             {
-                req.Path = ctx.Request.Url.AbsolutePath.TrimEnd('/').ToLowerInvariant();
+                // An adminApiUrl ending in "/" gives "//api/…": repeated slashes count as one.
+                req.Path = System.Text.RegularExpressions.Regex.Replace(ctx.Request.Url.AbsolutePath, "/+", "/").TrimEnd('/').ToLowerInvariant();
                 req.Query = HttpUtility.ParseQueryString(ctx.Request.Url.Query);
                 using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                     req.Raw = reader.ReadToEnd();

@@ -54,7 +54,7 @@ namespace BackOffice
             Routes["/api/weldetofoodcouponuser/getcouponbyorder"] = Coupons;
             Routes["/api/weldetofoodcouponuser/doedit"] = r => Ok(Edit("weldetofoodcouponuser", r.Obj, r), "修改成功");
             Routes["/api/weldetofoodcouponuser/douse"] = UseCoupons;
-            Routes["/api/weldetopayments/getlist"] = r => Ok(new JArray(Page(Scoped("weldetopayments", r).OrderBy(p => I(p, "sort")), r)), "获取成功");
+            Routes["/api/weldetopayments/getlist"] = r => Ok(new JArray(Page(Scoped("weldetopayments", r).Where(p => !Deleted(p)).OrderBy(p => I(p, "sort")), r)), "获取成功");
             Routes["/api/weldetoprintbilltemplate/docreatebatch"] = SaveTemplates;
             Routes["/api/weldetoprintbilltemplate/getpagelist"] = Templates;
             Routes["/api/weldetoprintbilltemplatetype/getpagelist"] = r => PageList(Db.Rows("weldetoprintbilltemplatetype"), r);
@@ -92,7 +92,7 @@ namespace BackOffice
             row["storeId"] = r.StoreId;
             row["corpId"] = r.CorpId;
             row["isDelete"] = false;
-            row["createTime"] = DateTime.Now;
+            if (Db.Models[table].GetProperty("createTime") != null) row["createTime"] = DateTime.Now;
             string name = S(row, "name") + S(row, "title");
             if (table == "weldetouser")
             {
