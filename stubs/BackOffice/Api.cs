@@ -125,7 +125,9 @@ namespace BackOffice
                 {
                     if (table == "weldetofoodspec")   // grade prices travel inside their spec
                         row["gradePriceList"] = new JArray(Db.Rows("weldetofoodgradeprice").Where(g => L(g, "specId") == L(row, "id")));
-                    if (table == "sysuser") row.Remove("passWord");
+                    // The POS keeps a staff password as Security.Encrypt gives it (GetJwtToken) and checks
+                    // offline logins against that, and this pull overwrites its staff rows: so they carry it so.
+                    if (table == "sysuser") row["passWord"] = FendaRo.Library.Security.Encrypt((string)row["passWord"] ?? "");
                     if (table == "sysrole" && row["rolePos"] is JObject pos)   // the POS reads rolePos as JSON text
                         row["rolePos"] = pos.ToString(Newtonsoft.Json.Formatting.None);
                 }
