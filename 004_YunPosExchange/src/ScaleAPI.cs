@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.IO;
 using System.Text;
-using E3.CSharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using SqlSugar;
