@@ -211,7 +211,12 @@ namespace YunPosExchange
 
         private bool ExistsNewFile()
         {
-            return false;
+            using (AppUpdater wc = new AppUpdater { UpdaterUrl = AppConstVars.updateUrl + "/" + AppConstVars.softName + "/UpdateListEx.xml" })
+            {
+                wc.DownAutoUpdateFile(Application.StartupPath + "//Temp");
+                Hashtable table;
+                return (File.Exists(oldUpdateListXml) ? wc.CheckForUpdate(newUpdateListXml, oldUpdateListXml, out table) : wc.CheckForUpdate(newUpdateListXml, out table)) > 0;
+            }
         }
 
         private string oldUpdateListXml = Application.StartupPath + "\\UpdateListEx.xml";
