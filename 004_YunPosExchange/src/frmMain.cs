@@ -54,8 +54,10 @@ namespace YunPosExchange
             {
                 AutoStartHelper helper = new AutoStartHelper();
                 helper.SetAutoRun("YunPosExchange", Application.ExecutablePath, true);
-                helper.SetAutoStarShortCut(true);
-                AddLog(Stamp("已设置开机启动。"));
+                // Mono has no Startup folder (""): there the Run key is the only autostart.
+                if (Environment.GetFolderPath(Environment.SpecialFolder.Startup) != "")
+                    helper.SetAutoStarShortCut(true);
+                AddLog(Stamp(helper.GetAutoRun() ? "已设置开机启动。" : "开机启动未能写入注册表。"));
             }
             catch (Exception ex)
             {
