@@ -66,10 +66,13 @@ namespace YunPosExchange
             FlushLog();
         }
 
-        /// <summary>One update round in the background; a round still running is not doubled.</summary>
+        /// <summary>
+        /// One update round in the background; a round still running is not doubled, and without
+        /// an update server ([FilesUpdate] https, read by GetSysPara) there is none.
+        /// </summary>
         private void StartDownLoad()
         {
-            if (AppConstVars.DownFileFlag)
+            if (AppConstVars.DownFileFlag || AppConstVars.updateUrl == "")
                 return;
             AppConstVars.DownFileFlag = true;
             DownFile down = new DownFile();
