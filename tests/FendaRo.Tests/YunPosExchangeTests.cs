@@ -19,24 +19,15 @@ namespace FendaRo.Tests
     /// database is shared, so the tests touch only rows of store Store (print tasks: batch Store)
     /// and the setup row id 1, which the console reads first.
     /// </summary>
-    public class YunPosExchangeDbTests : IDisposable
+    public class YunPosExchangeDbTests : IClassFixture<Database>, IDisposable
     {
         private const int Store = 990041;
-        private readonly string oldPath = IniFiles.path;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "fendaro-exchange-" + Guid.NewGuid().ToString("N"));
-        private readonly Repository<weldetoprinttaskdetail> tasks;
+        private readonly Repository<weldetoprinttaskdetail> tasks = new Repository<weldetoprinttaskdetail>();
 
-        public YunPosExchangeDbTests()
+        public YunPosExchangeDbTests(Database db)
         {
-            Directory.CreateDirectory(dir);
-            IniFiles.path = dir + "\\appconfig.ini";
-            IniFiles.IniWriteValue("Connect", "server", "127.0.0.1");
-            IniFiles.IniWriteValue("Connect", "uid", Environment.GetEnvironmentVariable("FENDARO_DB_USER") ?? "fendaro");
-            IniFiles.IniWriteValue("Connect", "password", Security.Encrypt(Environment.GetEnvironmentVariable("FENDARO_DB_PASSWORD") ?? "fendaro"));
             IniFiles.IniWriteValue("FilesUpdate", "https", "http://127.0.0.1:8");
             IniFiles.IniWriteValue("FilesUpdate", "name", "pos");
-            MySqlHelper.mysqlConnect = "";
-            tasks = new Repository<weldetoprinttaskdetail>();
             if (tasks.Context.Ado.GetDataTable("SHOW TABLES LIKE 'weldetosystemsetup'").Rows.Count == 0)
                 tasks.Context.Ado.ExecuteCommand(File.ReadAllText(SchemaFile()));
             Clear();
@@ -67,9 +58,6 @@ namespace FendaRo.Tests
             Clear();
             AppConstVars.systemsetup = null;
             AppConstVars.sysUser = null;
-            IniFiles.path = oldPath;
-            MySqlHelper.mysqlConnect = "";
-            Directory.Delete(dir, true);
         }
 
         [Fact]
