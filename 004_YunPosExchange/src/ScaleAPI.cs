@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.IO;
 using System.Text;
-using E3.CSharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using SqlSugar;
@@ -211,7 +211,12 @@ namespace YunPosExchange
 
         private bool ExistsNewFile()
         {
-            return false;
+            using (AppUpdater wc = new AppUpdater { UpdaterUrl = AppConstVars.updateUrl + "/" + AppConstVars.softName + "/UpdateListEx.xml" })
+            {
+                wc.DownAutoUpdateFile(Application.StartupPath + "//Temp");
+                Hashtable table;
+                return (File.Exists(oldUpdateListXml) ? wc.CheckForUpdate(newUpdateListXml, oldUpdateListXml, out table) : wc.CheckForUpdate(newUpdateListXml, out table)) > 0;
+            }
         }
 
         private string oldUpdateListXml = Application.StartupPath + "\\UpdateListEx.xml";

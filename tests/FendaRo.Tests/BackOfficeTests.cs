@@ -91,7 +91,7 @@ namespace FendaRo.Tests
             var db = new Repository<sysuser>().Context;
             foreach (var type in Tables)
             {
-                string column = type == typeof(weldetostore) ? "id" : type == typeof(sysrolepos) || type == typeof(weldetosystemsetup) ? null : "storeId";
+                string column = type == typeof(weldetostore) ? "id" : type == typeof(sysrolepos) ? null : "storeId";
                 if (column != null) db.Ado.ExecuteCommand($"DELETE FROM `{TableName(type)}` WHERE `{column}` IN ({string.Join(",", Stores)})");
             }
             db.Ado.ExecuteCommand("DELETE FROM `sysrolepos` WHERE `id` IN (1, 2)");
