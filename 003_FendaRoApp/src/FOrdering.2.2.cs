@@ -1,7 +1,3 @@
-using FendaRo.App.Controls;
-using FendaRo.Cloud.U8Api;
-using FendaRo.Enums;
-using FendaRo.Extends;
 using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.Model.UI;
@@ -237,7 +233,7 @@ namespace FendaRo.App
             // Only lines still marked new and unprinted are checked against the sold-out limits.
             // Lines already sent to the kitchen are not counted again, so an order cannot fail on
             // dishes it has already placed.
-            var itemsOrdering = orderingDetail.Where(a => a.itemStatus == BillPrintStatus.NoPrint_New).ToList();
+            var itemsOrdering = orderingDetail.Where(a => a.itemStatus == (int)GlobalEnumVars.OrderingItemStatus.TobePlaced).ToList();
             if (itemsOrdering.Count > 0)
             {
                 var soldoutService = new weldetofoodsoldoutServices();
@@ -359,7 +355,7 @@ namespace FendaRo.App
             }
             // Refunding needs the permission-management role. The check comes after the selection
             // check, so the role prompt is shown only when a row is selected.
-            if (!ProcessUtil.GetUserRole(RoleType.权限管理, decimal.Zero)) return;
+            if (!ProcessUtil.GetUserRole((int)GlobalEnumVars.UserRoleType.isFoodRefund, decimal.Zero)) return;
             var frmFoodRefund = new frmFoodRefund(orderingSelected);
             frmFoodRefund.Owner = this;
             if (frmFoodRefund.ShowDialog() == DialogResult.OK)
@@ -419,12 +415,12 @@ namespace FendaRo.App
                 ShowInfoTip("没有选择行,无法操作。", 1000);
                 return;
             }
-            if (orderingSelected.itemType == FendaRo.Enums.FoodOrderingType.套餐明细)
+            if (orderingSelected.itemType == (int)GlobalEnumVars.FoodType.PackChild)
             {
                 ShowInfoTip("套餐内菜品,无法操作", 1000);
                 return;
             }
-            if (orderingSelected.itemType == FendaRo.Enums.FoodOrderingType.配菜明细)
+            if (orderingSelected.itemType == (int)GlobalEnumVars.FoodType.GroupChild)
             {
                 ShowInfoTip("配菜明细菜品,无法操作", 1000);
                 return;
@@ -454,7 +450,7 @@ namespace FendaRo.App
                 Program.frmMainWin.SetClearScale();//清一下秤的缓冲区数据
                 // The line is saved as modified and not yet printed, so the change is sent to the
                 // kitchen again.
-                SaveOrdering(BillPrintStatus.NoPrint_Modify, BillPrintStatus.NoPrint_Modify);
+                SaveOrdering(1, 1);
                 ShowInfoTip("修改成功。", 1000);
             }
         }

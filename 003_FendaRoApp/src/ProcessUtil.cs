@@ -1,6 +1,5 @@
 using FendaRo.Library;
 using FendaRo.Model;
-using FendaRo.PrintService.Bill;
 using FendaRo.Services;
 using SqlSugar;
 using SqlSugar.Extensions;
@@ -374,7 +373,7 @@ namespace FendaRo.App
             return sNumber;
         }
 
-        public static bool GetUserRole(int type,decimal value)
+        public static bool GetUserRole(int type,decimal value = 0)
         {
             if (!GetUserRoleAny(type,value))
             {
@@ -713,7 +712,7 @@ namespace FendaRo.App
             if (lsFDG.Count > 0)
             {
                 orderingInfo.hasGroup = true;
-                orderingInfo.itemType = (int)SalesItemType.dishesTime;
+                orderingInfo.itemType = (int)GlobalEnumVars.FoodType.GroupParent;
             }
 
             //设置菜品折扣
@@ -886,7 +885,7 @@ namespace FendaRo.App
                 {
                     AppConstVars.printServices.ClosePrinter();
                 }
-                var schemeDetailList = new weldetoprintschemedetailServices().QueryPrintBilltemplate(schemeModel, (int)PrintMachineType.前台收银);
+                var schemeDetailList = new weldetoprintschemedetailServices().QueryPrintBilltemplate(schemeModel, (int)GlobalEnumVars.ClientType.PosApp);
                 schemeModel.printschemedetails = schemeDetailList;
                 AppConstVars.printServices.PrintSchemeInfo = schemeModel;
                 AppConstVars.printServices.IPAddress = schemeModel.printerIP;

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using FendaRo.Common;
 using NAudio.Wave;
 using NAudio.Wave.SampleProviders;
 namespace FendaRo.App

@@ -1,8 +1,5 @@
-using FendaRo.Common;
-using FendaRo.Common.Helper;
 using FendaRo.Library;
 using FendaRo.Model;
-using FendaRo.Repository.Foods;
 using Sunny.UI;
 using SqlSugar.Extensions;
 using System;

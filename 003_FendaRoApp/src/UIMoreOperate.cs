@@ -357,7 +357,7 @@ namespace FendaRo.App
 
             // Skipping kitchen printing is allowed only for dishes not yet submitted, since a
             // submitted dish may already have a ticket.
-            if (orderingSelected.itemStatus != (int)FoodStatus.NotSubmit.GetHashCode())
+            if (orderingSelected.itemStatus != (int)GlobalEnumVars.OrderingItemStatus.TobePlaced)
             {
                 UIMessageBox.Show("选择的菜品不是待下单状态，不能进行操作。", "提示:", UIStyle.Orange);
                 return;

@@ -3,7 +3,6 @@ using NAudio.Wave.SampleProviders;
 using System;
 using System.IO;
 using System.Threading;
-using FendaRo.Common;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
 

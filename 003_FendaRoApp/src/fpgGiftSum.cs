@@ -3,14 +3,12 @@ using Sunny.UI.Win32;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FendaRo.Business;
 using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.App.Units;
 using static System.Collections.Specialized.BitVector32;
 using FendaRo.Services.Services.Report;
 using FendaRo.Model.FromBody;
-using FendaRo.Repository.Repositories.Report;
 
 namespace FendaRo.App
 {

@@ -1,11 +1,10 @@
-using FendaRo.Infrastructure;
-using FendaRo.IServices;
 using FendaRo.Model;
 using FendaRo.Services;
 using AxgrproLib;
 using grproLib;
 using Sunny.UI;
 using System;
+using System.Linq;
 using System.Drawing;
 
 using System.Reflection;

@@ -49,7 +49,7 @@ namespace FendaRo.App
             // through Security.Decrypt, so both must stay matched.
             IniFiles.IniWriteValue("Connect", "password", Security.Encrypt(this.txtpassword.Text));
             IniFiles.IniWriteValue("Connect", "uid", this.txtuid.Text);
-            var result = false;
+            var result = Program.CanConnect(out _);
             ProcessUtil.SetWebUrlInit();
 
             if (result)

@@ -35,7 +35,7 @@ namespace FendaRo.App {
             this.specName3 = new Sunny.UI.UIButton();
             this.specName2 = new Sunny.UI.UIButton();
             this.specName1 = new Sunny.UI.UIButton();
-            this.numPad = new UINumPad();
+            this.numPad = new UINumKeybord();
             this.uiPanel5.SuspendLayout();
             this.uiPanel6.SuspendLayout();
             this.uiPanel7.SuspendLayout();
@@ -547,7 +547,7 @@ namespace FendaRo.App {
             this.numPad.TabIndex = 254;
             this.numPad.Text = null;
             this.numPad.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.numPad.OKButtonClick += new UINumPad.OnOKButtonClick(this.numPad_OKButtonClick);
+            this.numPad.OKButtonClick += new UINumKeybord.OnOKButtonClick(this.numPad_OKButtonClick);
             // 
             // frmFoodSpecWeigh
             // 
@@ -608,7 +608,7 @@ namespace FendaRo.App {
         private Sunny.UI.UIPanel uiPanel2;
         private Sunny.UI.UIPanel uiPanel5;
         public System.Windows.Forms.Label txtSpecName;
-        private UINumPad numPad;
+        private UINumKeybord numPad;
         private Sunny.UI.UIPanel uiPanel4;
         private Sunny.UI.UIPanel uiPanel6;
         private System.Windows.Forms.Label lblFoodName;

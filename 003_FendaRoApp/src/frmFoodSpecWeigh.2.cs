@@ -2,6 +2,7 @@ using FendaRo.Library;
 using FendaRo.Model;
 using Sunny.UI;
 using SqlSugar;
+using SqlSugar.Extensions;
 using System;
 using System.Windows.Forms;
 using System.Media;

@@ -18,7 +18,7 @@ namespace FendaRo.App
             this.btnExit = new System.Windows.Forms.Button();
             this.txtNumber = new Sunny.UI.UITextBox();
             this.uiPanel3 = new Sunny.UI.UIPanel();
-            this.numPad = new FendaRo.App.UINumPad();
+            this.numPad = new FendaRo.App.UINumKeybord();
             this.SuspendLayout();
             // 
             // btnExit
@@ -94,7 +94,7 @@ namespace FendaRo.App
             this.numPad.TabIndex = 195;
             this.numPad.Text = null;
             this.numPad.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.numPad.OKButtonClick += new FendaRo.App.UINumPad.OnOKButtonClick(this.numPad_OKButtonClick);
+            this.numPad.OKButtonClick += new FendaRo.App.UINumKeybord.OnOKButtonClick(this.numPad_OKButtonClick);
             // 
             // frmInputNumber
             // 
@@ -122,6 +122,6 @@ namespace FendaRo.App
         private System.Windows.Forms.Button btnExit;
         public Sunny.UI.UITextBox txtNumber;
         private Sunny.UI.UIPanel uiPanel3;
-        private UINumPad numPad;
+        private UINumKeybord numPad;
     }
 }

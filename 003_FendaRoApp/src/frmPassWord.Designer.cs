@@ -13,7 +13,7 @@ namespace FendaRo.App
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private UINumPad numPad;
+        private UINumKeybord numPad;
 
         /// <summary>
         /// 清理所有正在使用的资源。
@@ -43,7 +43,7 @@ namespace FendaRo.App
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.numPad = new UINumPad();
+            this.numPad = new UINumKeybord();
             this.SuspendLayout();
             // 
             // btnExit
@@ -185,7 +185,7 @@ namespace FendaRo.App
             this.numPad.TabIndex = 195;
             this.numPad.Text = null;
             this.numPad.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-            this.numPad.OKButtonClick += new UINumPad.OnOKButtonClick(this.numPad_OKButtonClick);
+            this.numPad.OKButtonClick += new UINumKeybord.OnOKButtonClick(this.numPad_OKButtonClick);
             // 
             // frmPassword
             // 

@@ -7,8 +7,6 @@
  */
 using FendaRo.Library;
 using FendaRo.Model;
-using FendaRo.Model.Request;
-using FendaRo.Repository.Base;
 using FendaRo.Services;
 using Newtonsoft.Json;
 using Sunny.UI;

@@ -1,4 +1,3 @@
-using FendaRo.GBPrint;
 using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.Model.FromBody;
@@ -10,7 +9,7 @@ namespace FendaRo.App
 {
     public partial class frmReportPage : Sunny.UI.UIAsideHeaderMainFooterFrame
     {
-        public int mPageIndex=(int)enumReportPage.fgpOrderDetail;
+        public int mPageIndex=(int)GlobalEnumVars.RptPageIndex.Page1001;
 
         public frmReportPage()
         {
@@ -20,30 +19,30 @@ namespace FendaRo.App
             this.Aside.TabControl = this.MainTabControl;
 
             //添加订单列表
-            AddPage(new fpgOrderList(),(int)enumReportPage.fpgOrderList);
+            AddPage(new fpgOrderList(),(int)GlobalEnumVars.RptPageIndex.Page1000);
             //添加订单明细
-            AddPage(new fpgOrderDetail(),(int)enumReportPage.fgpOrderDetail);
+            AddPage(new fpgOrderDetail(),(int)GlobalEnumVars.RptPageIndex.Page1001);
             //添加订单统计
-            AddPage(new fpgOrderSum(), (int)enumReportPage.fgpOrderSum);
+            AddPage(new fpgOrderSum(), (int)GlobalEnumVars.RptPageIndex.Page1002);
             //添加支付明细
-            AddPage(new fpgPaymentDetail(), (int)enumReportPage.fgpPaymentDetail);
+            AddPage(new fpgPaymentDetail(), (int)GlobalEnumVars.RptPageIndex.Page1003);
             //添加支付统计
-            AddPage(new fpgPaymentSum(), (int)enumReportPage.fgpPaymentSum);
+            AddPage(new fpgPaymentSum(), (int)GlobalEnumVars.RptPageIndex.Page1004);
             //添加赠品统计
-            AddPage(new fpgGiftSum(), (int)enumReportPage.fpgGiftSum);
+            AddPage(new fpgGiftSum(), (int)GlobalEnumVars.RptPageIndex.Page1005);
             //分类销售统计
-            AddPage(new fpgClassList(), (int)enumReportPage.fpgClassList);
+            AddPage(new fpgClassList(), (int)GlobalEnumVars.RptPageIndex.Page1006);
             //收银员交接班统计
-            AddPage(new fpgSysUserSum(), (int)enumReportPage.fpgSysUserSum);
+            AddPage(new fpgSysUserSum(), (int)GlobalEnumVars.RptPageIndex.Page1007);
 
-            this.Aside.CreateNode("", (int)enumReportPage.fpgOrderList);
-            this.Aside.CreateNode("", (int)enumReportPage.fgpOrderDetail);
-            this.Aside.CreateNode("", (int)enumReportPage.fgpOrderSum);
-            this.Aside.CreateNode("", (int)enumReportPage.fgpPaymentDetail);
-            this.Aside.CreateNode("", (int)enumReportPage.fgpPaymentSum);
-            this.Aside.CreateNode("", (int)enumReportPage.fpgGiftSum);
-            this.Aside.CreateNode("", (int)enumReportPage.fpgClassList);
-            this.Aside.CreateNode("", (int)enumReportPage.fpgSysUserSum);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1000);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1001);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1002);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1003);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1004);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1005);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1006);
+            this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1007);
 
             this.Aside.SelectFirst();
         }
@@ -81,29 +80,29 @@ namespace FendaRo.App
 
             switch (mPageIndex)
             {
-                case (int)enumReportPage.fpgOrderList:
-                    SendParamToPage((int)enumReportPage.fpgOrderList, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1000:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1000, postData);
                     break;
-                case (int)enumReportPage.fgpOrderDetail:
-                    SendParamToPage((int)enumReportPage.fgpOrderDetail, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1001:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1001, postData);
                     break;
-                case (int)enumReportPage.fgpOrderSum:
-                    SendParamToPage((int)enumReportPage.fgpOrderSum, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1002:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1002, postData);
                     break;
-                case (int)enumReportPage.fgpPaymentDetail:
-                    SendParamToPage((int)enumReportPage.fgpPaymentDetail, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1003:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1003, postData);
                     break;
-                case (int)enumReportPage.fgpPaymentSum:
-                    SendParamToPage((int)enumReportPage.fgpPaymentSum, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1004:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1004, postData);
                     break;
-                case (int)enumReportPage.fpgGiftSum:
-                    SendParamToPage((int)enumReportPage.fpgGiftSum, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1005:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1005, postData);
                     break;
-                case (int)enumReportPage.fpgClassList:
-                    SendParamToPage((int)enumReportPage.fpgClassList, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1006:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1006, postData);
                     break;
-                case (int)enumReportPage.fpgSysUserSum:
-                    SendParamToPage((int)enumReportPage.fpgSysUserSum, postData);
+                case (int)GlobalEnumVars.RptPageIndex.Page1007:
+                    SendParamToPage((int)GlobalEnumVars.RptPageIndex.Page1007, postData);
                     break;
                 default:
                     break;

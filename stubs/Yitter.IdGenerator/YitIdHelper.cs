@@ -21,6 +21,14 @@ namespace Yitter.IdGenerator
             return (long)(DateTime.UtcNow - BaseTime).TotalMilliseconds;
         }
 
+        /// <summary>Options the program sets once at start; the stand-in's ids need no worker id.</summary>
+        public static IdGeneratorOptions Options { get; private set; }
+
+        public static void SetIdGenerator(IdGeneratorOptions options)
+        {
+            Options = options ?? throw new ArgumentNullException(nameof(options));
+        }
+
         public static long NextId()
         {
             lock (Gate)
@@ -37,5 +45,13 @@ namespace Yitter.IdGenerator
                 return id;
             }
         }
+    }
+
+    /// <summary>Set-up of the generator (worker id of this till).</summary>
+    public class IdGeneratorOptions
+    {
+        public IdGeneratorOptions() { }
+        public IdGeneratorOptions(ushort workerId) { WorkerId = workerId; }
+        public ushort WorkerId { get; set; }
     }
 }
