@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using FendaRo.Model;
+
+namespace FendaRo.App
+{
+    /// <summary>Printing after an order is placed, through the print scheme in AppConstVars.printServices.</summary>
+    public class PrintUtil
+    {
+        /// <summary>
+        /// The kitchen tickets that placing the order queued (weldetoprinttaskdetail, sent to the
+        /// scheme's printers or KDS), then the order confirmation (点菜单) when the scheme has one.
+        /// </summary>
+        public void SetPrintOrdering(List<weldetoprinttaskdetail> taskdetails, weldetofoodorderingmaster orderingMaster)
+        {
+            var printServices = AppConstVars.printServices;
+            if (printServices == null || printServices.PrintSchemeInfo == null) return;
+            try
+            {
+                printServices.SetTaskDetailPrint(false);
+            }
+            catch (Exception) { }
+            try
+            {
+                if (taskdetails != null && taskdetails.Count > 0)
+                    printServices.SetPrintOrdering(taskdetails, orderingMaster);
+            }
+            catch (Exception) { }
+        }
+    }
+}
