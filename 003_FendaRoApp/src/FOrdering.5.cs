@@ -229,7 +229,7 @@ namespace FendaRo.App
                 if (member == null && AppConstVars.sysStore.corpId>0)
                 {
                     PosRemoteServices posRemote = new PosRemoteServices(AppConstVars.sUrl);
-                    var list = posRemote.QueryShareMemberList(AppConstVars.sysUser.ccessToken, userId: orderingMaster.userId.ToString());
+                    var list = posRemote.QueryShareMemberList(AppConstVars.sysUser.ccessToken, orderingMaster.userId.ToString());
 
                     if(list.Count >0)
                     {

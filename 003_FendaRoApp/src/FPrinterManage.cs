@@ -1,3 +1,4 @@
+using FendaRo.PrintService;
 using Sunny.UI;
 using System;
 using System.ComponentModel;

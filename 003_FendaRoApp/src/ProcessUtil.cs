@@ -587,7 +587,7 @@ namespace FendaRo.App
         public static string GetNumberClass(long classId)
         {
             var service = new weldetonumberdetailService();
-            var OrderDetail = service.SelectDataById((int)SerialNumberType.boardNo);
+            var OrderDetail = service.SelectDataById((int)SerialNumberType.交班单号);
 
             // The pickup counter starts again each calendar day. The shift id is still written
             // every time.
@@ -891,7 +891,7 @@ namespace FendaRo.App
                 AppConstVars.printServices.IPAddress = schemeModel.printerIP;
                 // The printer is opened here only for the local direct send mode. Other modes
                 // leave it closed.
-                if (schemeModel.sendPrintWay == (int)GlobalEnumVars.SendPrintWay.LocalSideway) AppConstVars.printServices.OpenPrinter();
+                if (schemeModel.sendPrintWay == (int)GlobalEnumVars.SendPrintWay.Command) AppConstVars.printServices.OpenPrinter();
             }
         }
     }

@@ -26,6 +26,7 @@ namespace FendaRo.App
         public int mPageIndex = 0;//当前页码
         List<ClassDataDto> classDataList = new List<ClassDataDto>();
         ClassDataDto classData;
+        AxgrproLib.AxGRPrintViewer axGRPrintViewer1;
 
         bool isLoadData = false;
 

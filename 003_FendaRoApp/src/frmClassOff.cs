@@ -21,6 +21,7 @@ namespace FendaRo.App
 
         protected grproLib.GridppReport SubFoodDepart;
         private ClassDataDto classData = new ClassDataDto();
+        private AxGRPrintViewer axGRPrintViewer1;
         private Sunny.UI.UIButton btnPrint;
         private Sunny.UI.UIButton btnSettlementUn;
         private Sunny.UI.UIFlowLayoutPanel layOrderDetail;
@@ -271,6 +272,39 @@ namespace FendaRo.App
         private void FOrders_Shown(object sender, EventArgs e)
         {
             LoadOrderDetail();
+        }
+
+        /// <summary>
+        /// Reads the current shift's figures (AppConstVars.classId), lists them and fills the
+        /// shift slip in the viewer.
+        /// </summary>
+        private void LoadOrderDetail()
+        {
+            try
+            {
+                classData = new weldetofoodorderclassServices().GetClassData(AppConstVars.classId);
+                if (classData == null) { classData = new ClassDataDto(); return; }
+                layOrderDetail.Clear();
+                string M(decimal? v) => (v ?? 0).ToString("0.00");
+                AddClassItem(0, "收银员", classData.userName, "班次号", classData.classNumber);
+                AddClassItem(0, "开班时间", classData.starDate.ToString("MM-dd HH:mm"), "当前时间", DateTime.Now.ToString("MM-dd HH:mm"));
+                AddClassItem(0, "单数", classData.allCount.ToString("0"), "人数", classData.allPerson.ToString("0"));
+                AddClassItem(0, "应收金额", M(classData.sumShouldAmount), "实收金额", M(classData.sumRealAmount));
+                AddClassItem(0, "优惠金额", M(classData.sumDiscountAmount), "抹零金额", M(classData.sumFloorAmount));
+                AddClassItem(0, "退菜数量", classData.refundQuantity.ToString("0.##"), "退菜金额", M(classData.refundAmount));
+                AddClassItem(0, "赠菜数量", classData.presentCount.ToString("0.##"), "赠菜金额", M(classData.presentAmount));
+                AddClassItem(0, "会员充值", M(classData.sum_depAmount), "备用金", M(classData.cashBoxMoney));
+                if (classData.payments != null)
+                    foreach (var pay in classData.payments)
+                        AddClassItem(1, pay.payName, pay.payCount + "笔", M(pay.allAmount));
+                ReportFetchRecord();
+                ReportFetchRecord_SubFoodType();
+                ReportFetchRecord_SubFoodDepart();
+                axGRPrintViewer1.Report = Report;
+            }
+            catch
+            {
+            }
         }
 
         private void AddClassItem(int sItemType, string sField1, string sField2, string sField3 = "", string sField4 = "")

@@ -37,11 +37,12 @@ namespace FendaRo.App
         public static long StartClass(decimal cashBoxMoney)
         {
             var user = AppConstVars.sysUser;
+            long id = YitIdHelper.NextId();
             var model = new weldetofoodorderclass
             {
-                id = YitIdHelper.NextId(),
+                id = id,
                 storeId = user.storeId,
-                classNumber = ProcessUtil.GetNumberPos((int)GlobalEnumVars.SerialNumberType.交班单号),
+                classNumber = ProcessUtil.GetNumberClass(id),
                 sysUserId = user.id,
                 starDate = DateTime.Now,
                 createTime = DateTime.Now,

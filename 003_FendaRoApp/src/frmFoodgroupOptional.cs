@@ -82,7 +82,7 @@ namespace FendaRo.App
 
         public void AddType(string type)
         {
-            var item = new UIMenuItemSeparator(type, SizeLW: 40);
+            var item = new UIMenuItemSeparator(type, height: 40);
             item.SetOtherMode();
             item.Width = layFoodList.Width- 30;
             layFoodList.Add(item);

@@ -128,7 +128,7 @@ namespace FendaRo.App
 
                 try
                 {
-                    isSuccess = sxfPay.SetPay(PaymentModel.paymentCode, txtPayCode.Text, txtAmount.Text.ConvertToDecimal(), out retCode, out msg, out responseCode);
+                    isSuccess = sxfPay.SetPay(PaymentModel.paymentCode, txtPayCode.Text, txtAmount.Text.ConvertToDecimal(), ref retCode, ref msg, ref responseCode);
                 }
                 catch (Exception ex)
                 {
@@ -306,7 +306,7 @@ namespace FendaRo.App
                 string responseCode = ""; //微信平台返回单号
                 bool isQuery = false;
 
-                isPay = sxfPay.tradeQuery(sBillCode, out retCode, out msg, out responseCode, out isQuery);
+                isPay = sxfPay.tradeQuery(sBillCode, ref msg, ref responseCode, ref retCode, ref isQuery);
 
                 if (isPay)
                 {
@@ -622,7 +622,7 @@ namespace FendaRo.App
 
             try
             {
-                isSuccess = sxfPay.SetPay(PaymentModel.paymentCode, txtPayCode.Text, txtAmount.Text.ConvertToDecimal(), out retCode, out msg, out responseCode);
+                isSuccess = sxfPay.SetPay(PaymentModel.paymentCode, txtPayCode.Text, txtAmount.Text.ConvertToDecimal(), ref retCode, ref msg, ref responseCode);
             }
             catch (Exception ex)
             {
