@@ -372,55 +372,55 @@ namespace FendaRo.App
             // is always denied without a prompt.
             switch (type)
             {
-                case (int)GlobalEnumVars.UserRoleType.Sys_ClassOff:
+                case (int)GlobalEnumVars.UserRoleType.isClassOff:
                     if (AppConstVars.sysUserRole.isClassOff) return true;
                     // The supervisor override is asked for only after the logged-in role lacks the
                     // right. A cancelled dialog denies the action, and the supervisor's role is
                     // checked on this one call only.
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isClassOff;
-                case (int)GlobalEnumVars.UserRoleType.Sys_FoodRefund:
+                case (int)GlobalEnumVars.UserRoleType.isFoodRefund:
                     if (AppConstVars.sysUserRole.isFoodRefund) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isFoodRefund;
-                case (int)GlobalEnumVars.UserRoleType.Sys_FoodDiscount:
+                case (int)GlobalEnumVars.UserRoleType.isFoodDiscount:
                     if (AppConstVars.sysUserRole.isFoodDiscount) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isFoodDiscount;
-                case (int)GlobalEnumVars.UserRoleType.Sys_AllDiscount:
+                case (int)GlobalEnumVars.UserRoleType.isAllDiscount:
                     if (AppConstVars.sysUserRole.isAllDiscount) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isAllDiscount;
-                case (int)GlobalEnumVars.UserRoleType.Sys_PrintRepair:
+                case (int)GlobalEnumVars.UserRoleType.isPrintRepair:
                     if (AppConstVars.sysUserRole.isPrintRepair) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isPrintRepair;
-                case (int)GlobalEnumVars.UserRoleType.Sys_SysSetup:
+                case (int)GlobalEnumVars.UserRoleType.isSysSetup:
                     if (AppConstVars.sysUserRole.isSysSetup) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isSysSetup;
-                case (int)GlobalEnumVars.UserRoleType.Sys_FoodGift:
+                case (int)GlobalEnumVars.UserRoleType.isFoodGift:
                     if (AppConstVars.sysUserRole.isFoodGift) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isFoodGift;
-                case (int)GlobalEnumVars.UserRoleType.Sys_UserDeposit:
+                case (int)GlobalEnumVars.UserRoleType.isUserDeposit:
                     if (AppConstVars.sysUserRole.isUserDeposit) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isUserDeposit;
-                case (int)GlobalEnumVars.UserRoleType.Sys_SettlementUn:
+                case (int)GlobalEnumVars.UserRoleType.isSettlementUn:
                     if (AppConstVars.sysUserRole.isSettlementUn) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isSettlementUn;
-                case (int)GlobalEnumVars.UserRoleType.Sys_UserDepositRefund:
+                case (int)GlobalEnumVars.UserRoleType.isUserDepositRefund:
                     if (AppConstVars.sysUserRole.isUserDepositRefund) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isUserDepositRefund;
-                case (int)GlobalEnumVars.UserRoleType.Sys_ClearData:
+                case (int)GlobalEnumVars.UserRoleType.isClearData:
                     if (AppConstVars.sysUserRole.isClearData) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isClearData;
 
-                case (int)GlobalEnumVars.UserRoleType.Sys_DiscountMaxValue:
+                case (int)GlobalEnumVars.UserRoleType.maxDiscountValue:
                     // Passes when the role's maxDiscountValue is strictly below the requested
                     // value, checking the logged-in role first and then a supervisor's role from
                     // the override dialog.
@@ -428,7 +428,7 @@ namespace FendaRo.App
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     if (checkUserRole.maxDiscountValue < value) return true;
                     return false;
-                case (int)GlobalEnumVars.UserRoleType.Sys_ReduceMaxValue:
+                case (int)GlobalEnumVars.UserRoleType.maxReduceAmount:
                     // Passes only when the role's maxReduceAmount is strictly greater than the
                     // requested amount. An amount equal to the limit falls through to the
                     // supervisor prompt.
@@ -436,11 +436,11 @@ namespace FendaRo.App
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     if (checkUserRole.maxReduceAmount > value) return true;
                     return false;
-                case (int)GlobalEnumVars.UserRoleType.Sys_AddUserInfo:
+                case (int)GlobalEnumVars.UserRoleType.isAddUserInfo:
                     if (AppConstVars.sysUserRole.isAddUserInfo) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isAddUserInfo;
-                case (int)GlobalEnumVars.UserRoleType.Sys_AddFoodInfo:
+                case (int)GlobalEnumVars.UserRoleType.isAddFoodInfo:
                     if (AppConstVars.sysUserRole.isAddFoodInfo) return true;
                     if (!GetUserRoleMore(ref checkUserRole)) return false;
                     return checkUserRole.isAddFoodInfo;

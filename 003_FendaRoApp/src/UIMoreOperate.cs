@@ -59,19 +59,19 @@ namespace FendaRo.App
             {
                 // The button offers the next step: a held dish shows the release text, a released
                 // dish shows its own state and is disabled, any other dish shows the hold text.
-                if (orderingSelected.callType == (int)CallType.CallUp.GetHashCode())
+                if (orderingSelected.callType == (int)CallType.Await.GetHashCode())
                 {
-                    btnCallFood.Text = EnumHelper.GetDescByValue<CallType>(CallType.CallUpClose.GetHashCode());
+                    btnCallFood.Text = EnumHelper.GetDescByValue<CallType>(CallType.SendDishes.GetHashCode());
                     btnCallFood.Enabled = true;
                 }
-                else if (orderingSelected.callType == (int)CallType.CallUpClose.GetHashCode())
+                else if (orderingSelected.callType == (int)CallType.SendDishes.GetHashCode())
                 {
                     btnCallFood.Text = EnumHelper.GetDescByValue<CallType>(orderingSelected.callType);
                     btnCallFood.Enabled = false;
                 }
                 else
                 {
-                    btnCallFood.Text = EnumHelper.GetDescByValue<CallType>(CallType.CallUp.GetHashCode());
+                    btnCallFood.Text = EnumHelper.GetDescByValue<CallType>(CallType.Await.GetHashCode());
                     btnCallFood.Enabled = true;
                 }
             }
@@ -109,7 +109,7 @@ namespace FendaRo.App
             }
             // Holding a dish writes no print task; only release, urge and similar bill types reach
             // the kitchen.
-            if (billtypeId == (int)BillType.FoodCallup.GetHashCode())
+            if (billtypeId == (int)PrintbillType.Await.GetHashCode())
             {
                 return true;
             }
@@ -150,15 +150,15 @@ namespace FendaRo.App
             // released, so a released dish is not released again from here.
             if (orderingSelected.callType==0)
             {
-                billtypeId = (int)BillType.FoodCallup.GetHashCode();                                
+                billtypeId = (int)PrintbillType.Await.GetHashCode();                                
                 orderingSelected.batchId = batchId;
-                orderingSelected.callType = (int)CallType.CallUp.GetHashCode();
+                orderingSelected.callType = (int)CallType.Await.GetHashCode();
             }
             else
             {
-                   billtypeId = (int)BillType.FoodCallClose.GetHashCode();  
+                   billtypeId = (int)PrintbillType.SendDishes.GetHashCode();  
                    orderingSelected.batchId = batchId;
-                   orderingSelected.callType = (int)CallType.CallUpClose.GetHashCode();               
+                   orderingSelected.callType = (int)CallType.SendDishes.GetHashCode();               
             }
 
 
@@ -199,10 +199,10 @@ namespace FendaRo.App
             foreach (var rdr in orderingDetails)
             {
                 // Only dishes not yet held are stamped, though the whole list is saved back.
-                if (rdr.callType == (int)CallType.CallNot.GetHashCode())
+                if (rdr.callType == (int)CallType.Default.GetHashCode())
                 {                    
                     rdr.batchId = batchId;
-                    rdr.callType = (int)CallType.CallUp.GetHashCode();                    
+                    rdr.callType = (int)CallType.Await.GetHashCode();                    
                 }
             }
            
@@ -214,7 +214,7 @@ namespace FendaRo.App
                     return;
                 }
             
-            SetPrintTask(batchId, 0, (int)BillType.FoodCallup.GetHashCode());
+            SetPrintTask(batchId, 0, (int)PrintbillType.Await.GetHashCode());
             btnSetResult(sender, (int)ActionMode.Add.GetHashCode());
         }
 
@@ -232,10 +232,10 @@ namespace FendaRo.App
             {
                 // Only held dishes are released and stamped, so dishes that were never held or
                 // were already released get no new ticket.
-                if (rdr.callType == (int)CallType.CallUp.GetHashCode())
+                if (rdr.callType == (int)CallType.Await.GetHashCode())
                 {                    
                     rdr.batchId = batchId;
-                    rdr.callType = (int)CallType.CallUpClose.GetHashCode();                    
+                    rdr.callType = (int)CallType.SendDishes.GetHashCode();                    
                 }
             }
 
@@ -248,7 +248,7 @@ namespace FendaRo.App
             }
             
 
-            SetPrintTask(batchId, 0, (int)BillType.FoodCallClose.GetHashCode());
+            SetPrintTask(batchId, 0, (int)PrintbillType.SendDishes.GetHashCode());
             btnSetResult(sender, (int)ActionMode.Add.GetHashCode());
         }
 
@@ -269,7 +269,7 @@ namespace FendaRo.App
                 rdr.batchId = batchId;                
             }
             
-            SetPrintTask(batchId, 0, (int)BillType.FoodUrge.GetHashCode());
+            SetPrintTask(batchId, 0, (int)PrintbillType.Urge.GetHashCode());
             btnSetResult(sender, (int)ActionMode.Add.GetHashCode());
         }
 
@@ -283,7 +283,7 @@ namespace FendaRo.App
             long batchId = YitIdHelper.NextId();            
             // The batch id stays in memory and only groups this urge ticket.
             orderingSelected.batchId = batchId;
-            SetPrintTask(batchId, 1, (int)BillType.FoodUrge.GetHashCode());
+            SetPrintTask(batchId, 1, (int)PrintbillType.Urge.GetHashCode());
             btnSetResult(sender, (int)ActionMode.Edit.GetHashCode());
         }
 
@@ -295,7 +295,7 @@ namespace FendaRo.App
                 return;
             }
            
-            orderingSelected.callType = (int)CallType.FoodDraw.GetHashCode();
+            orderingSelected.callType = (int)CallType.CheckSend.GetHashCode();
             var falg = new weldetofoodorderingServices().InsertOrUpdate(orderingSelected);
             if (!falg)
             {
@@ -314,7 +314,7 @@ namespace FendaRo.App
                 UIMessageBox.Show("没有选择行,无法操作。", "提示:", UIStyle.Orange);
                 return;
             }
-            bool falg = new weldetofoodorderingServices().Update(p => new weldetofoodordering() {  callType=CallType.FoodDraw.GetHashCode() }, p => p.orderId== orderingMaster.orderId);            
+            bool falg = new weldetofoodorderingServices().Update(p => new weldetofoodordering() {  callType=CallType.CheckSend.GetHashCode() }, p => p.orderId== orderingMaster.orderId);            
             if (!falg)
             {
                 UIMessageBox.Show("保存失败。", "系统出错:", UIStyle.Orange);

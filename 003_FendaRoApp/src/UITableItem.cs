@@ -14,7 +14,7 @@ public class UITableItem : UIUserControl
     /// Entries can be replaced at runtime to change a tile's colours.
     /// </summary>
     public readonly System.Collections.Generic.Dictionary<GlobalEnumVars.TableStatus, TableColors> Colors = new System.Collections.Generic.Dictionary<GlobalEnumVars.TableStatus, TableColors>();
-    private GlobalEnumVars.TableStatus tableStatus = GlobalEnumVars.TableStatus.Free;
+    private GlobalEnumVars.TableStatus tableStatus = GlobalEnumVars.TableStatus.Empty;
     private string tableName = "";
     private string money = "";
     private IContainer components = null;
@@ -38,13 +38,13 @@ public class UITableItem : UIUserControl
         // One entry per status. Dictionary.Add throws on a duplicate key, so each status may be
         // added only once.
         Colors.Add(GlobalEnumVars.TableStatus.Empty, new TableColors(GlobalEnumVars.TableStatus.Empty, Color.FromArgb(34, 35, 51), Color.Black, Color.White));
-        Colors.Add(GlobalEnumVars.TableStatus.Free, new TableColors(GlobalEnumVars.TableStatus.Free, Color.White, Color.FromArgb(243, 242, 239), Color.Black));
-        Colors.Add(GlobalEnumVars.TableStatus.GroupAndFinish, new TableColors(GlobalEnumVars.TableStatus.GroupAndFinish, Color.FromArgb(28, 153, 69), Color.FromArgb(24, 130, 59), Color.White));
+        Colors[GlobalEnumVars.TableStatus.Empty] = (new TableColors(GlobalEnumVars.TableStatus.Empty, Color.White, Color.FromArgb(243, 242, 239), Color.Black));
+        Colors.Add(GlobalEnumVars.TableStatus.PreSettled, new TableColors(GlobalEnumVars.TableStatus.PreSettled, Color.FromArgb(28, 153, 69), Color.FromArgb(24, 130, 59), Color.White));
         Colors.Add(GlobalEnumVars.TableStatus.GroupCooking, new TableColors(GlobalEnumVars.TableStatus.GroupCooking, Color.FromArgb(58, 116, 194), Color.FromArgb(50, 101, 168), Color.White));
-        Colors.Add(GlobalEnumVars.TableStatus.GroupWaiting, new TableColors(GlobalEnumVars.TableStatus.GroupWaiting, Color.Goldenrod, Color.FromArgb(226, 98, 13), Color.White));
-        Colors.Add(GlobalEnumVars.TableStatus.Joining, new TableColors(GlobalEnumVars.TableStatus.Joining, Color.FromArgb(58, 116, 194), Color.FromArgb(50, 101, 168), Color.White));
-        Colors.Add(GlobalEnumVars.TableStatus.NeedPay, new TableColors(GlobalEnumVars.TableStatus.NeedPay, Color.FromArgb(82, 82, 82), Color.FromArgb(103, 103, 103), Color.Yellow));
-        Colors.Add(GlobalEnumVars.TableStatus.Occupy, new TableColors(GlobalEnumVars.TableStatus.Occupy, Color.FromArgb(123, 123, 123), Color.FromArgb(103, 103, 103), Color.Yellow));
+        Colors.Add(GlobalEnumVars.TableStatus.TobePlaced, new TableColors(GlobalEnumVars.TableStatus.TobePlaced, Color.Goldenrod, Color.FromArgb(226, 98, 13), Color.White));
+        Colors.Add(GlobalEnumVars.TableStatus.TobeOperate, new TableColors(GlobalEnumVars.TableStatus.TobeOperate, Color.FromArgb(58, 116, 194), Color.FromArgb(50, 101, 168), Color.White));
+        Colors.Add(GlobalEnumVars.TableStatus.TobeSettled, new TableColors(GlobalEnumVars.TableStatus.TobeSettled, Color.FromArgb(82, 82, 82), Color.FromArgb(103, 103, 103), Color.Yellow));
+        Colors.Add(GlobalEnumVars.TableStatus.InUse, new TableColors(GlobalEnumVars.TableStatus.InUse, Color.FromArgb(123, 123, 123), Color.FromArgb(103, 103, 103), Color.Yellow));
     }
 
     private void UITableItem_Paint(object sender, PaintEventArgs e)
@@ -65,7 +65,7 @@ public class UITableItem : UIUserControl
             GraphicsEx.DrawString(e.Graphics, TableName, font, tableColors.ForeColor, new Rectangle(12, 18, base.Width, base.Height), ContentAlignment.TopLeft);
         }
         // A table waiting to pay shows its amount larger, bold and further right.
-        if (tableStatus == GlobalEnumVars.TableStatus.NeedPay)
+        if (tableStatus == GlobalEnumVars.TableStatus.TobeSettled)
         {
             using Font font2 = new Font("微软雅黑", 18f, FontStyle.Bold);
             GraphicsEx.DrawString(e.Graphics, Money, font2, tableColors.ForeColor, new Rectangle(20, 48, base.Width, base.Height), ContentAlignment.TopLeft);

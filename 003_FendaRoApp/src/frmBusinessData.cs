@@ -389,8 +389,8 @@ namespace FendaRo.App
             // The filter keeps only this order's WeChat, Alipay and UnionPay payment rows.
             var express = global::SqlSugar.Expressionable.Create<weldetofoodorderpayment>();
             express = express.And(p => (p.orderId == SelectOrderMaster.orderId));
-            express = express.And(p => (p.paymentId == (int)GlobalEnumVars.Payment.WechatPay ||
-                p.paymentId == (int)GlobalEnumVars.Payment.AliPay || p.paymentId == (int)GlobalEnumVars.Payment.UnionPay));
+            express = express.And(p => (p.paymentId == (int)GlobalEnumVars.Payment.wechatpay ||
+                p.paymentId == (int)GlobalEnumVars.Payment.alipay || p.paymentId == (int)GlobalEnumVars.Payment.unionPay));
 
             List<weldetofoodorderpayment> list_payment = new weldetofoodorderpaymentServices().AsQueryable().Where(express.ToExpression()).ToList();
 
@@ -462,7 +462,7 @@ namespace FendaRo.App
             // 会员余额退款 
             var express = global::SqlSugar.Expressionable.Create<weldetofoodorderpayment>();
             express = express.And(p => (p.orderId == SelectOrderMaster.orderId));
-            express = express.And(p => (p.paymentId == (int)GlobalEnumVars.Payment.Wallet));
+            express = express.And(p => (p.paymentId == (int)GlobalEnumVars.Payment.balancepay));
             List<weldetofoodorderpayment> list_MemPayment = new weldetofoodorderpaymentServices().AsQueryable().Where(express.ToExpression()).ToList();
 
             if (list_MemPayment != null && list_MemPayment.Count > 0)
@@ -503,9 +503,9 @@ namespace FendaRo.App
                 balance.quantity = 0;
                 balance.balanceQuantity = 0;
                 balance.sysUserId = AppConstVars.sysUser.id;
-                balance.paymentId = (int)GlobalEnumVars.Payment.Wallet;
+                balance.paymentId = (int)GlobalEnumVars.Payment.balancepay;
                 balance.paymentCode = "";
-                balance.payStatus = (int)GlobalEnumVars.PayStatus.UnPaid;// 0
+                balance.payStatus = (int)GlobalEnumVars.BalanceStatus.UnCheck;// 0
                 balance.status = 0;
 
                 // The refund record is saved as unpaid before the remote call, so a remote failure
@@ -524,15 +524,15 @@ namespace FendaRo.App
                         member.giftBalance = balance.giftBalance;
                         new weldetouserServices().UpdateAsync(member);
 
-                        balance.payStatus = (int)GlobalEnumVars.PayStatus.Paid;
-                        balance.status = (int)GlobalEnumVars.UserBalancePostType.Completed;// 3
+                        balance.payStatus = (int)GlobalEnumVars.BalanceStatus.IsCheck;
+                        balance.status = (int)GlobalEnumVars.BalanceStatus.SuccessRefund;// 3
                         balance.paymentTime = DateTime.Now;
                         userSasetServices.UpdateAsync(balance);
 
                         // Sets the source balance record, found by sourceId, to the return status.
                         userSasetServices.Update(p => new weldetouserbalance()
                         {
-                            status = (int)GlobalEnumVars.UserBalanceRetrunType.Retrun //2
+                            status = (int)GlobalEnumVars.BalanceStatus.IsRefund //2
                         }, p => p.id == sourceId);
 
                         return true;
@@ -623,7 +623,7 @@ namespace FendaRo.App
             string ordertaskJsonString = JsonConvert.SerializeObject(weldetofoodordertasks);
 
             weldetofoodorderingmaster masterRecordOrderIng = JsonConvert.DeserializeObject<weldetofoodorderingmaster>(orderJsonString);
-            masterRecordOrderIng.status = (int)GlobalEnumVars.OrderPayStatus.Order;
+            masterRecordOrderIng.status = (int)GlobalEnumVars.TableStatus.TobeSettled;
             List<weldetofoodordering> detailOrderIngS = JsonConvert.DeserializeObject<List<weldetofoodordering>>(orderDetailJsonString);
             List<weldetofoodorderingfeed> weldetofoodorderingfeeds = JsonConvert.DeserializeObject<List<weldetofoodorderingfeed>>(orderfeedJsonString);
             List<weldetofoodorderingtask> weldetofoodorderingtasks = JsonConvert.DeserializeObject<List<weldetofoodorderingtask>>(ordertaskJsonString);
@@ -707,7 +707,7 @@ namespace FendaRo.App
             string strMessage = "";
             // Only PayOver orders can be cancelled; for any other status, the refusal message
             // names that status.
-            if (masterRecordOrder.status != (int)GlobalEnumVars.OrderPayStatus.PayOver)
+            if (masterRecordOrder.status != (int)GlobalEnumVars.OrderPayStatus.IsPay)
             {
                 strMessage = "订单状态为["+EnumHelper.GetEnumByValue<GlobalEnumVars.OrderPayStatus>(((int)masterRecordOrder.status).ObjToInt(0)) +"]，不能退单。";
                 UIMessageBox.Show(strMessage, "出错:");

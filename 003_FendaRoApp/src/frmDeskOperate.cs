@@ -189,7 +189,7 @@ namespace FendaRo.App
 
                     // The operation type is also written onto the desk model that stays in desks.
                     item.operateType = this.operateType;
-                    tabelItem.TableStatus = EnumHelper.ToObject<TableStatus>((int)TableStatus.Processing);
+                    tabelItem.TableStatus = EnumHelper.ToObject<TableStatus>((int)TableStatus.TobeOperate);
                     tabelItem.Money = string.Format("...{0}...", EnumHelper.GetDescByValue<DeskOperate>(this.operateType));
                 }
 
@@ -218,7 +218,7 @@ namespace FendaRo.App
             long sTableId = CommFunc.ConvertToInt64(item.Tag);
 
             //开台-空台才能操作
-            if (item.TableStatus == TableStatus.Free)
+            if (item.TableStatus == TableStatus.Empty)
             {
                 //重置上一次选中的桌台状态
                 RestoreLastDesk();
@@ -226,8 +226,8 @@ namespace FendaRo.App
                 // The picked table is marked Processing, so a second click on it is refused like
                 // any occupied table. RestoreLastDesk must run before selectTableItem is replaced,
                 // or the previous pick would stay marked.
-                item.TableStatus = EnumHelper.ToObject<TableStatus>((int)TableStatus.Processing);
-                item.Money = string.Format("...{0}...", EnumHelper.GetDescByValue<DeskOperate>((int)DeskOperate.DeskOpen));
+                item.TableStatus = EnumHelper.ToObject<TableStatus>((int)TableStatus.TobeOperate);
+                item.Money = string.Format("...{0}...", EnumHelper.GetDescByValue<DeskOperate>((int)DeskOperate.TransferIn));
                 item.Refresh();
 
                 this.selectTableItem = item;
@@ -336,7 +336,7 @@ namespace FendaRo.App
         private void btnTableOpt_Click(object sender, EventArgs e)
         {
             //转台
-            if (this.operateType == (int)DeskOperate.TableTransfer)
+            if (this.operateType == (int)DeskOperate.TransferOut)
             {
                 // Only a table transfer is handled; for any other operateType, confirming does
                 // nothing.

@@ -57,11 +57,11 @@ namespace FendaRo.App
                 if (string.IsNullOrEmpty(packGroupName))
                     packGroupName = item.id.ToString();
                 var subPackDetail = packdetailList.Where(p => p.packGroupId == item.groupId).ToList();
-                if (item.selectType == (int)GlobalEnumVars.FoodGroupSelectType.任意选择)
+                if (item.selectType == (int)GlobalEnumVars.FoodGroupSelectType.UnLimit)
                 {
                     packTypeName = $"{packGroupName} ---(说明:{selectType})";
                 }
-                else if (item.selectType == (int)GlobalEnumVars.FoodGroupSelectType.单选)
+                else if (item.selectType == (int)GlobalEnumVars.FoodGroupSelectType.@required)
                 {
                     packTypeName = $"{packGroupName} ---(说明:{selectType}{item.minQuantity}项)";
                 }
@@ -100,7 +100,7 @@ namespace FendaRo.App
                 // one is set to zero. The chosen list is sorted descending, so minPriceItem is
                 // actually the most expensive item. Because && binds tighter than ||, the
                 // foodSpecId test applies only to the single-choice case.
-                if (packItem.selectType != (int)GlobalEnumVars.FoodGroupSelectType.单选  || (packItem.selectType == (int)GlobalEnumVars.FoodGroupSelectType.单选 && packItem.collectType == (int)GlobalEnumVars.FoodGroupCollectType.单选两者中价格离高的那个收费) && food.foodSpecId != minPriceItem.foodSpecId)
+                if (packItem.selectType != (int)GlobalEnumVars.FoodGroupSelectType.@required  || (packItem.selectType == (int)GlobalEnumVars.FoodGroupSelectType.@required && packItem.collectType == (int)GlobalEnumVars.FoodGroupCollectType.单选两者中价格离高的那个收费) && food.foodSpecId != minPriceItem.foodSpecId)
                 {
                     food.price = 0;
                     food.allAmount = 0;
@@ -255,7 +255,7 @@ namespace FendaRo.App
                     addItem.amount = addItem.quantity * addItem.price;
                     addItem.realAmount = addItem.quantity * addItem.price;
                     addItem.allAmount = addItem.quantity * addItem.price;
-                    addItem.itemType = (int)GlobalEnumVars.OrderingItemType.菜品套餐搭配款式;
+                    addItem.itemType = (int)GlobalEnumVars.FoodType.GroupChild;
                     addedItem.Add(addItem);
                 }
             }

@@ -130,7 +130,12 @@ namespace FendaRo.Library
             /// <summary>
             /// 使用中
             /// </summary>
-            [Description("使用中")] InUse = 7
+            [Description("使用中")] InUse = 7,
+
+            /// <summary>
+            /// 制作中 (a table whose dishes are being cooked; the table map's colour for it)
+            /// </summary>
+            [Description("制作中")] GroupCooking = 8
 
         }
 
@@ -1428,6 +1433,14 @@ namespace FendaRo.Library
             /// not a single exact count.
             /// </summary>
             [Description("数量范围")] Range = 3
+        }
+        /// <summary>
+        /// 分组收取金额方式 (weldetofooddetailgroup.collectType)
+        /// </summary>
+        public enum FoodGroupCollectType
+        {
+            [Description("明细合计")] 明细合计 = 1,
+            [Description("最高价明细")] 单选两者中价格离高的那个收费 = 2
         }
 
         /// <summary>
