@@ -78,6 +78,8 @@ namespace FendaRo.App
             Text = "结账 - " + (string.IsNullOrEmpty(master.deskName) ? master.number : master.deskName);
             foreach (var pay in AppConstVars.sysPayments ?? new List<weldetopayments>())
             {
+                // Point pay has no points-to-money rate anywhere in the settings, so it is not offered.
+                if (pay.code == "point") continue;
                 var btn = new UIButton { Text = pay.name, Tag = pay, Size = new Size(120, 60), Margin = new Padding(4) };
                 btn.Click += (s, e) => AddPayment((weldetopayments)((Control)s).Tag);
                 pnlPayments.Controls.Add(btn);
@@ -137,6 +139,9 @@ namespace FendaRo.App
                 case (int)GlobalEnumVars.Payment.OnlinePay:
                     AddMobile(pay.id, pay.name);
                     break;
+                case CreditPaymentId:
+                    AddCredit(pay, Math.Min(typed, Left));
+                    break;
                 default:
                     if (pay.isOnline) { AddMobile(pay.id, pay.name); break; }
                     payments.Add(NewPayment(pay.id, pay.name, Math.Min(typed, Left)));
@@ -147,17 +152,37 @@ namespace FendaRo.App
 
         private void AddBalance(weldetopayments pay, decimal amount)
         {
-            if (member == null)
-            {
-                using (var frm = new FrmUserGetInfo(null) { Owner = this })
-                    if (frm.ShowDialog() == DialogResult.OK) member = frm.member;
-                if (member == null) return;
-                master.userId = member.id;
-            }
+            if (!LoginMember()) return;
             decimal booked = payments.Where(p => p.paymentId == pay.id).Sum(p => p.payAmount);
             decimal balance = member.balance + (member.giftBalance ?? 0);
             if (balance - booked < amount) { UIMessageBox.Show($"会员余额不足，可用 {balance - booked:0.00}", "系统提示", UIStyle.Orange); return; }
             payments.Add(NewPayment(pay.id, pay.name, amount));
+        }
+
+        /// <summary>Payment 106 (赊账): on the member's credit, within the credit limit, for users with the 挂账 right.</summary>
+        private const int CreditPaymentId = 106;
+
+        private void AddCredit(weldetopayments pay, decimal amount)
+        {
+            if (!ProcessUtil.GetUserRole(9, 0)) return;
+            if (!LoginMember()) return;
+            decimal booked = payments.Where(p => p.paymentId == pay.id).Sum(p => p.payAmount);
+            if (!member.enableCredit || member.creditLimit - member.creditAmount - booked < amount)
+            {
+                UIMessageBox.Show($"会员不能赊账或赊账额度不足，可用 {Math.Max(0, member.creditLimit - member.creditAmount - booked):0.00}", "系统提示", UIStyle.Orange);
+                return;
+            }
+            payments.Add(NewPayment(pay.id, pay.name, amount));
+        }
+
+        private bool LoginMember()
+        {
+            if (member != null) return true;
+            using (var frm = new FrmUserGetInfo(null) { Owner = this })
+                if (frm.ShowDialog() == DialogResult.OK) member = frm.member;
+            if (member == null) return false;
+            master.userId = member.id;
+            return true;
         }
 
         private void AddCoupon(weldetopayments pay)
@@ -201,7 +226,7 @@ namespace FendaRo.App
         {
             var payment = FormKit.Current<weldetofoodorderpayment>(gridPay);
             if (payment == null) return;
-            if (payment.status == 1) { ShowWarningTip("移动支付已收款，不能删除"); return; }
+            if (payment.status == 1) { ShowWarningTip("该付款已收款，不能删除"); return; }
             payments.Remove(payment);
             ShowAmounts();
         }
@@ -214,11 +239,18 @@ namespace FendaRo.App
             string msg = "";
 
             // Coupons and member balance are spent at the back office before the order is closed.
-            var coupons = payments.Where(p => p.couponList != null).SelectMany(p => p.couponList).ToList();
-            if (coupons.Count > 0 && !remote.SetCouponUsers(coupons, ref msg, AppConstVars.sysUser.ccessToken))
+            // A payment already spent (status 1) is not sent again when a later step fails and
+            // the cashier presses 结账 once more; it can no longer be deleted either.
+            var couponPays = payments.Where(p => p.couponList != null && p.status != 1).ToList();
+            var coupons = couponPays.SelectMany(p => p.couponList).ToList();
+            if (coupons.Count > 0)
             {
-                UIMessageBox.Show(msg, "系统提示", UIStyle.Red);
-                return;
+                if (!remote.SetCouponUsers(coupons, ref msg, AppConstVars.sysUser.ccessToken))
+                {
+                    UIMessageBox.Show(msg, "系统提示", UIStyle.Red);
+                    return;
+                }
+                couponPays.ForEach(p => p.status = 1);
             }
             foreach (var payment in payments.Where(p => p.paymentId == (int)GlobalEnumVars.Payment.balancepay && p.status != 1))
             {
@@ -229,6 +261,20 @@ namespace FendaRo.App
                     return;
                 }
                 payment.status = 1;
+            }
+            var credit = payments.Where(p => p.paymentId == CreditPaymentId && p.status != 1).Sum(p => p.payAmount);
+            if (credit > 0)
+            {
+                var debtor = member;
+                debtor.creditMoney = credit;
+                if (!remote.DoCredit(ref debtor, ref msg, AppConstVars.sysUser.ccessToken))
+                {
+                    UIMessageBox.Show("会员赊账失败：" + msg, "系统提示", UIStyle.Red);
+                    return;
+                }
+                member = debtor;
+                new weldetouserServices().UpdateAsync(member);
+                payments.Where(p => p.paymentId == CreditPaymentId).ToList().ForEach(p => p.status = 1);
             }
             foreach (var payment in payments) payment.status = 1;
 
