@@ -56,7 +56,15 @@ namespace FendaRo.App
             pnlPayments = new FlowLayoutPanel { Location = new Point(440, 45), Size = new Size(400, 400), AutoScroll = true };
             Controls.Add(pnlPayments);
             btnSettle = FormKit.OkCancel(this, (s, e) => DoSettle(), "结账");
-            AcceptButton = btnSettle;
+            // Enter takes the typed amount in cash while something is due, then settles.
+            txtAmount.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode != Keys.Enter) return;
+                e.SuppressKeyPress = true;
+                var cash = AppConstVars.sysPayments?.FirstOrDefault(p => p.id == (int)GlobalEnumVars.Payment.cash);
+                if (Left > 0 && cash != null) AddPayment(cash);
+                else if (Left == 0) DoSettle();
+            };
             Load += (s, e) => LoadOrder();
             Shown += (s, e) =>
             {
@@ -129,7 +137,9 @@ namespace FendaRo.App
                     payments.Add(cash);
                     break;
                 case (int)GlobalEnumVars.Payment.balancepay:
-                    AddBalance(pay, Math.Min(typed, Left));
+                    // A member logging in here may change the prices; the amount is read after it.
+                    if (!LoginMember()) break;
+                    AddBalance(pay, Math.Min(CommFunc.ConvertToDecimal(txtAmount.Text), Left));
                     break;
                 case (int)GlobalEnumVars.Payment.coupon:
                     AddCoupon(pay);
@@ -140,7 +150,8 @@ namespace FendaRo.App
                     AddMobile(pay.id, pay.name);
                     break;
                 case CreditPaymentId:
-                    AddCredit(pay, Math.Min(typed, Left));
+                    if (!ProcessUtil.GetUserRole(9, 0) || !LoginMember()) break;
+                    AddCredit(pay, Math.Min(CommFunc.ConvertToDecimal(txtAmount.Text), Left));
                     break;
                 default:
                     if (pay.isOnline) { AddMobile(pay.id, pay.name); break; }
@@ -152,7 +163,6 @@ namespace FendaRo.App
 
         private void AddBalance(weldetopayments pay, decimal amount)
         {
-            if (!LoginMember()) return;
             decimal booked = payments.Where(p => p.paymentId == pay.id).Sum(p => p.payAmount);
             decimal balance = member.balance + (member.giftBalance ?? 0);
             if (balance - booked < amount) { UIMessageBox.Show($"会员余额不足，可用 {balance - booked:0.00}", "系统提示", UIStyle.Orange); return; }
@@ -164,8 +174,6 @@ namespace FendaRo.App
 
         private void AddCredit(weldetopayments pay, decimal amount)
         {
-            if (!ProcessUtil.GetUserRole(9, 0)) return;
-            if (!LoginMember()) return;
             decimal booked = payments.Where(p => p.paymentId == pay.id).Sum(p => p.payAmount);
             if (!member.enableCredit || member.creditLimit - member.creditAmount - booked < amount)
             {
@@ -182,6 +190,15 @@ namespace FendaRo.App
                 if (frm.ShowDialog() == DialogResult.OK) member = frm.member;
             if (member == null) return false;
             master.userId = member.id;
+            // Before any payment is taken the order gets the member's prices, as on the ordering page.
+            if (payments.Count == 0)
+            {
+                new weldetofoodorderingServices().SetMemberData(orderId, member);
+                master = new weldetofoodorderingmasterServices().GetForUpdateOrderingMaster(orderId, AppConstVars.systemsetup.sumAmountDecimal);
+                master.userId = member.id;
+                detail = new weldetofoodorderingServices().QueryByOrderId(orderId);
+            }
+            ShowAmounts();
             return true;
         }
 
