@@ -1,6 +1,5 @@
 using FendaRo.Library;
 using FendaRo.Model;
-using FendaRo.PrintService.Bill;
 using FendaRo.Services;
 using SqlSugar;
 using SqlSugar.Extensions;
@@ -374,7 +373,7 @@ namespace FendaRo.App
             return sNumber;
         }
 
-        public static bool GetUserRole(int type,decimal value)
+        public static bool GetUserRole(int type,decimal value = 0)
         {
             if (!GetUserRoleAny(type,value))
             {
@@ -588,7 +587,7 @@ namespace FendaRo.App
         public static string GetNumberClass(long classId)
         {
             var service = new weldetonumberdetailService();
-            var OrderDetail = service.SelectDataById((int)SerialNumberType.boardNo);
+            var OrderDetail = service.SelectDataById((int)SerialNumberType.交班单号);
 
             // The pickup counter starts again each calendar day. The shift id is still written
             // every time.
@@ -713,7 +712,7 @@ namespace FendaRo.App
             if (lsFDG.Count > 0)
             {
                 orderingInfo.hasGroup = true;
-                orderingInfo.itemType = (int)SalesItemType.dishesTime;
+                orderingInfo.itemType = (int)GlobalEnumVars.FoodType.GroupParent;
             }
 
             //设置菜品折扣
@@ -886,13 +885,13 @@ namespace FendaRo.App
                 {
                     AppConstVars.printServices.ClosePrinter();
                 }
-                var schemeDetailList = new weldetoprintschemedetailServices().QueryPrintBilltemplate(schemeModel, (int)PrintMachineType.前台收银);
+                var schemeDetailList = new weldetoprintschemedetailServices().QueryPrintBilltemplate(schemeModel, (int)GlobalEnumVars.ClientType.PosApp);
                 schemeModel.printschemedetails = schemeDetailList;
                 AppConstVars.printServices.PrintSchemeInfo = schemeModel;
                 AppConstVars.printServices.IPAddress = schemeModel.printerIP;
                 // The printer is opened here only for the local direct send mode. Other modes
                 // leave it closed.
-                if (schemeModel.sendPrintWay == (int)GlobalEnumVars.SendPrintWay.LocalSideway) AppConstVars.printServices.OpenPrinter();
+                if (schemeModel.sendPrintWay == (int)GlobalEnumVars.SendPrintWay.Command) AppConstVars.printServices.OpenPrinter();
             }
         }
     }
