@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using FendaRo.App;
 using FendaRo.Library;
 using FendaRo.Model;
 using FendaRo.Model.FromBody;
@@ -214,6 +215,25 @@ namespace FendaRo.Tests
             balance = new weldetouserbalance { userId = 2, money = 1 };
             Assert.False(remote.DoDeposit(ref balance, ref msg, null));
             Assert.Contains("登录", msg);
+        }
+
+        [Fact]
+        public void FrontDeskLoginAtTheBackOfficeThenWithThePulledStaffRows()
+        {
+            AppConstVars.sUrl = url;
+            string msg;
+            var user = frmLogin.Login("shouyin01", "888888", out msg);
+            Assert.Equal((StoreId, "shouyin01"), (user.storeId, AppConstVars.sysUser.userName));
+            Assert.Equal(6, new Repository<weldetofooddesk>().GetList(d => d.storeId == StoreId && d.id > 0).Count);
+            Assert.Null(frmLogin.Login("shouyin01", "000000", out msg));
+            Assert.Equal("用户名或密码错误", msg);
+
+            // Without the back office the pulled staff row, with its kept password, logs in.
+            AppConstVars.sUrl = "";
+            AppConstVars.sysUser = null;
+            Assert.Null(frmLogin.Login("shouyin01", "000000", out msg));
+            Assert.Equal("shouyin01", frmLogin.Login("shouyin01", "888888", out msg).userName);
+            Assert.Equal("shouyin01", AppConstVars.sysUser.userName);
         }
     }
 }
