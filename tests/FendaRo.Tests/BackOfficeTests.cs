@@ -19,83 +19,28 @@ using Xunit;
 namespace FendaRo.Tests
 {
     /// <summary>
-    /// PosRemoteServices against the back-office stand-in (stubs/BackOffice), started for each test
-    /// on a free loopback port with a temp copy of its data folder and stopped after. Only rows of
-    /// the stand-in's stores (1000-1002) are deleted from the local database, before and after each test.
+    /// PosRemoteServices against the back-office stand-in (BackOfficeServer), started for each test.
+    /// Only rows of the stand-in's stores (1000-1002) are deleted, before and after each test.
     /// </summary>
     public class BackOfficeTests : IDisposable
     {
         private const int StoreId = 1001;
-        private static readonly int[] Stores = { 1000, 1001, 1002 };
-        private static readonly Type[] Tables =
-        {
-            typeof(weldetostore), typeof(weldetostoremarket), typeof(weldetoexchange), typeof(weldetosystemsetup), typeof(sysuser),
-            typeof(sysrolepos), typeof(weldetofoodcategory), typeof(weldetofood), typeof(weldetofoodspec), typeof(weldetofoodgradeprice),
-            typeof(weldetofooddeskcategory), typeof(weldetofooddesk), typeof(weldetofoodfeedcategory), typeof(weldetofoodfeed),
-            typeof(weldetofooddetailfeed), typeof(weldetofoodtaskcategory), typeof(weldetofoodtask), typeof(weldetofooddetailtask),
-            typeof(weldetofoodpack), typeof(weldetofoodpackdetail), typeof(weldetousercategory), typeof(weldetouser),
-            typeof(weldetouserdepositrules), typeof(weldetousergrade), typeof(weldetofoodtag), typeof(weldetofooddeskfee),
-            typeof(weldetodiscountrules), typeof(weldetodepartment), typeof(weldetouserintegralrules), typeof(weldetofooddetailgroup),
-            typeof(weldetofoodgroupdetail), typeof(weldetostoreorganization), typeof(weldetofoodsoldout), typeof(weldetouserbalance),
-        };
         private readonly Database db = new Database();
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "fendaro-backoffice-" + Guid.NewGuid().ToString("N"));
-        private readonly Process server;
+        private readonly BackOfficeServer server;
         private readonly string url;
 
         public BackOfficeTests()
         {
-            Directory.CreateDirectory(dir);
-            Clear();
-
-            // The stand-in, from the common bin/ folder, on a free port with its own copy of the data.
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            while (bin != null && !File.Exists(Path.Combine(bin, "bin", "BackOffice.exe"))) bin = Path.GetDirectoryName(bin.TrimEnd(Path.DirectorySeparatorChar));
-            Assert.True(bin != null, "bin/BackOffice.exe not found above " + AppDomain.CurrentDomain.BaseDirectory);
-            bin = Path.Combine(bin, "bin");
-            string data = Path.Combine(dir, "data");
-            Directory.CreateDirectory(data);
-            foreach (string file in Directory.GetFiles(Path.Combine(bin, "BackOfficeData"), "*.json"))
-                File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            url = "http://127.0.0.1:" + port;
-            bool mono = Type.GetType("Mono.Runtime") != null;
-            string exe = Path.Combine(bin, "BackOffice.exe");
-            server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + port + " \"" + data + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            var listening = new System.Threading.ManualResetEventSlim();
-            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) listening.Set(); };
-            server.BeginOutputReadLine();
-            server.BeginErrorReadLine();
-            if (!listening.Wait(TimeSpan.FromSeconds(20)))
-            {
-                Dispose();
-                throw new TimeoutException("the back-office stand-in did not start");
-            }
+            BackOfficeServer.Clear();
+            server = new BackOfficeServer();
+            url = server.Url;
         }
 
         public void Dispose()
         {
-            try { if (!server.HasExited) server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
-            Clear();
+            server.Dispose();
+            BackOfficeServer.Clear();
             db.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        private static string TableName(Type type) => type.GetCustomAttribute<SugarTable>()?.TableName ?? type.Name;
-
-        private static void Clear()
-        {
-            var db = new Repository<sysuser>().Context;
-            foreach (var type in Tables)
-            {
-                string column = type == typeof(weldetostore) ? "id" : type == typeof(sysrolepos) ? null : "storeId";
-                if (column != null) db.Ado.ExecuteCommand($"DELETE FROM `{TableName(type)}` WHERE `{column}` IN ({string.Join(",", Stores)})");
-            }
-            db.Ado.ExecuteCommand("DELETE FROM `sysrolepos` WHERE `id` IN (1, 2)");
         }
 
         private sysuser Login(PosRemoteServices remote, out LoginData data)
