@@ -15,7 +15,15 @@ namespace Sunny.UI
     {
         protected Color foreColor = Color.FromArgb(48, 48, 48);
 
-        public Color FillColor { get; set; } = Color.White;
+        private Color fillColor = Color.White;
+        private bool fillColorSet;
+
+        /// <summary>Once set, the control's face is filled with it (BackColor stays only around it).</summary>
+        public Color FillColor
+        {
+            get => fillColor;
+            set { if (fillColorSet && fillColor == value) return; fillColor = value; fillColorSet = true; Invalidate(); }
+        }
         public Color FillColor2 { get; set; }
         public bool FillColorGradient { get; set; }
         public Color FillDisableColor { get; set; }
@@ -28,6 +36,13 @@ namespace Sunny.UI
         public UIStyle Style { get; set; }
         public bool StyleCustomMode { get; set; }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleCenter;
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (fillColorSet)
+                using (var brush = new SolidBrush(fillColor)) e.Graphics.FillRectangle(brush, ClientRectangle);
+        }
     }
 
     /// <summary>Panel that shows its Text at TextAlignment.</summary>
