@@ -48,7 +48,7 @@ namespace BackOffice
             Routes["/api/weldetouser/querysharememberlist"] = ShareMembers;
             Routes["/api/weldetouserbalance/dodeposit"] = r => Balance(r, 1, "充值成功");
             Routes["/api/weldetouserbalance/doconsume"] = r => Balance(r, -1, "消费成功");
-            Routes["/api/weldetouserbalance/dorefund"] = r => Balance(r, 1, "退款成功");
+            Routes["/api/weldetouserbalance/dorefund"] = r => Balance(r, 1, "退款成功", refund: true);
             Routes["/api/weldetouserbalance/docredit"] = Credit;
             Routes["/api/weldetouserpoint/docreate"] = Points;
             Routes["/api/weldetofoodcouponuser/getcouponbyorder"] = Coupons;
@@ -334,12 +334,14 @@ namespace BackOffice
         /// <summary>
         /// weldetouserbalance {userId, money, giftAmount, …}. Deposit and refund add money to the
         /// balance and giftAmount to the gift balance; consume takes money from the balance first and
-        /// the rest from the gift balance. data is the record with the member's new balance/giftBalance.
+        /// the rest from the gift balance. A refund record carries the negative of the consumed money
+        /// (frmBusinessData). data is the record with the member's new balance/giftBalance.
         /// </summary>
-        static AdminUiCallBack Balance(Req r, int sign, string okMsg)
+        static AdminUiCallBack Balance(Req r, int sign, string okMsg, bool refund = false)
         {
             var rec = Clone(r.Obj);
             decimal money = (decimal?)rec["money"] ?? 0, gift = (decimal?)rec["giftAmount"] ?? 0;
+            if (refund) money = -money;
             if (money <= 0 || gift < 0) throw new ApiError("金额必须大于0");
             var member = Member(r, L(rec, "userId"));
             decimal balance = (decimal?)member["balance"] ?? 0, giftBalance = (decimal?)member["giftBalance"] ?? 0;

@@ -29,7 +29,13 @@ namespace FendaRo.Tests
         /// of each spec added (FOrdering.AddDataRow) and paid in cash through the services
         /// frmSetBalance.DoSettle calls. Returns the settled order.
         /// </summary>
-        internal static weldetofoodordermaster SettleDeskOrder(long deskId, params long[] specIds)
+        internal static weldetofoodordermaster SettleDeskOrder(long deskId, params long[] specIds) => Settle(deskId, null, specIds);
+
+        /// <summary>
+        /// As SettleDeskOrder; with a member the order is the member's and paid from the balance,
+        /// spent at the back office first (frmSetBalance.DoSettle: PosRemoteServices.SetPaymentMember).
+        /// </summary>
+        private static weldetofoodordermaster Settle(long deskId, weldetouser member, params long[] specIds)
         {
             var user = AppConstVars.sysUser;
             var masters = new weldetofoodorderingmasterServices();
@@ -43,12 +49,19 @@ namespace FendaRo.Tests
             }
             var master = masters.GetForUpdateOrderingMaster(ordering.orderId, AppConstVars.systemsetup.sumAmountDecimal);
             var detail = new weldetofoodorderingServices().QueryByOrderId(ordering.orderId);
+            string payName = member == null ? "现金" : "储值卡";
             var cash = new weldetofoodorderpayment
             {
-                orderId = master.orderId, paymentId = (int)GlobalEnumVars.Payment.cash, payName = "现金", btnTitle = "现金",
+                orderId = master.orderId, paymentId = (int)(member == null ? GlobalEnumVars.Payment.cash : GlobalEnumVars.Payment.balancepay), payName = payName, btnTitle = payName,
                 payAmount = master.sumAllAmount, takeAmount = master.sumAllAmount, paymentCode = "", payCode = "", status = 1,
                 corpId = user.corpId, storeId = user.storeId,
             };
+            if (member != null)
+            {
+                string msg = "";
+                master.userId = member.id;
+                Assert.True(new PosRemoteServices(AppConstVars.sUrl).SetPaymentMember(cash, member, user, ref msg), msg);
+            }
             master.orderNo = ProcessUtil.GetNumberPos(8);
             weldetofoodordermaster order = null;
             var tags = new weldetofoodorderingtagServices().QueryByOrderId(master.orderId);
@@ -155,6 +168,36 @@ namespace FendaRo.Tests
                 new weldetoprintschemedetailServices().DeleteById(detail.id);
                 new weldetoprintschemeServices().DeleteById(scheme.id);
                 templates.DeleteById(template.id);
+            }
+        }
+    
+        [Fact]
+        public void RefundOfACounterOrderPaidFromTheBalanceGivesTheMoneyBack()
+        {
+            var member = new weldetouserServices().GetById(2);
+            decimal before = member.balance;
+            var order = Settle(0, member, 1003);
+            try
+            {
+                Assert.Equal(before - order.sumAllAmount, new weldetouserServices().GetById(2).balance);
+                Ui.Run(() =>
+                {
+                    using (var list = new frmBusinessData())
+                    {
+                        list.Show();
+                        Field<UIButton>(list, "btnRefresh").PerformClick();
+                        var row = Ui.FindAll<UIOrderItem>(list).First(r => r.Info.id == order.orderId);
+                        row.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(row, new object[] { EventArgs.Empty });
+                        Field<UIButton>(list, "btnRefund").PerformClick();
+                    }
+                }, form => form is frmBusinessData);
+                Assert.Contains("订单退款成功", Ui.Messages);
+                Assert.Equal((int)GlobalEnumVars.OrderPayStatus.Cancel, new weldetofoodordermasterServices().GetById(order.orderId).status);
+                Assert.Equal(before, new weldetouserServices().GetById(2).balance);
+            }
+            finally
+            {
+                DeleteOrder(order.orderId);
             }
         }
     }
