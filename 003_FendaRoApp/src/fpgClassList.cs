@@ -846,7 +846,7 @@ namespace FendaRo.App
             this.Controls.Add(this.pnlCenter);
             this.Name = "fpgClassList";
             this.PageIndex = 1003;
-            this.Text = "FPage3";
+            this.Text = "分类销售统计";
             this.ReceiveParams += new Sunny.UI.OnReceiveParams(this.fpgClassList_ReceiveParams);
             this.pnlBotton.ResumeLayout(false);
             this.pnlCenter.ResumeLayout(false);

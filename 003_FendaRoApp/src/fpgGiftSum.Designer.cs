@@ -425,7 +425,7 @@ namespace FendaRo.App
             Controls.Add(pnlTop);
             Name = "fpgGiftSum";
             PageIndex = 1003;
-            Text = "FPage3";
+            Text = "赠品统计";
             ReceiveParams += fpgGiftSum_ReceiveParams;
             pnlBotton.ResumeLayout(false);
             pnlCenter.ResumeLayout(false);

@@ -409,7 +409,7 @@ namespace FendaRo.App
             this.Controls.Add(this.pnlTop);
             this.Name = "fpgPaymentSum";
             this.PageIndex = 1003;
-            this.Text = "FPage3";
+            this.Text = "支付统计";
             this.ReceiveParams += new OnReceiveParams(this.fpgPaymentSum_ReceiveParams);
             this.pnlBotton.ResumeLayout(false);
             this.pnlCenter.ResumeLayout(false);
