@@ -533,7 +533,7 @@ namespace Sunny.UI
         public bool StyleCustomMode { get; set; }
     }
 
-    /// <summary>Totals row under a grid: footer["column name"] = text is drawn under that column.</summary>
+    /// <summary>Totals row under a grid: footer["column name" or its DataPropertyName] = text is drawn under that column.</summary>
     public class UIDataGridViewFooter : Control
     {
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
@@ -556,7 +556,7 @@ namespace Sunny.UI
             if (DataGridView == null) return;
             foreach (DataGridViewColumn column in DataGridView.Columns)
             {
-                if (!column.Visible || !values.TryGetValue(column.Name, out var text)) continue;
+                if (!column.Visible || !values.TryGetValue(column.Name, out var text) && !values.TryGetValue(column.DataPropertyName ?? "", out text)) continue;
                 var cell = DataGridView.GetColumnDisplayRectangle(column.Index, false);
                 GraphicsEx.DrawString(e.Graphics, text, Font, ForeColor, new Rectangle(cell.X, 0, cell.Width, Height), ContentAlignment.MiddleCenter);
             }
