@@ -1288,6 +1288,11 @@ INSERT IGNORE INTO `weldetonumberdetail` (`numberType`, `lastNumber`, `numberNam
 (13, 250819, '系统版本号', '2025-08-19 00:00:00', 0);
 
 INSERT IGNORE INTO `weldetopayments` (`id`, `corpId`, `storeId`, `code`, `name`, `isOnline`, `parameters`, `sort`, `memo`, `isEnable`) VALUES
+(1, 0, 0, 'wechat', '微信', 1, NULL, 0, NULL, 1),
+(2, 0, 0, 'alipay', '支付宝', 1, NULL, 0, NULL, 1),
+(4, 0, 0, 'balance', '储值卡', 0, NULL, 0, NULL, 1),
+(5, 0, 0, 'cash', '现金', 0, NULL, 0, NULL, 1),
+(6, 0, 0, 'bank', '银行卡', 0, NULL, 0, NULL, 1),
 (7, 0, 0, 'coupon', '券支付', 0, NULL, 0, NULL, 1),
 (8, 0, 0, 'douyin', '抖音券', 0, NULL, 0, NULL, 1),
 (9, 0, 0, 'online', '在线支付', 0, NULL, 0, '在线支付', 0),

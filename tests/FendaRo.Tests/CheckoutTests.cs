@@ -1,0 +1,138 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+using FendaRo.App;
+using FendaRo.Library;
+using FendaRo.Model;
+using FendaRo.PrintService;
+using FendaRo.Services;
+using Newtonsoft.Json;
+using PrinterRecorder;
+using Sunny.UI;
+using Xunit;
+using Menu = FendaRo.PrintService.Menu;
+using MenuItem = FendaRo.PrintService.MenuItem;
+
+namespace FendaRo.Tests
+{
+    /// <summary>Job 6, the checkout (frmSetBalance, 结帐 on the ordering page FOrdering), under Xvfb.</summary>
+    [Collection("FrontDesk")]
+    public class CheckoutTests
+    {
+        /// <summary>A desk opened on the table map, two dishes placed, the member logged in, then 结帐 answered by `pay`.</summary>
+        internal static long CheckOutADesk(Action<frmSetBalance> pay)
+        {
+            long deskId = 0;
+            Ui.Run(() =>
+            {
+                Program.frmMainWin = new FMainWin();
+                Program.frmMainWin.Show();
+                Application.DoEvents();
+                Program.frmMainWin.ShowTables();
+                var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
+                deskId = (long)tile.Tag;
+                Call(tile, "OnClick", EventArgs.Empty);
+                var ordering = Program.frmOrdering;
+                ordering.AddDataRow(101, 1);   // 西湖醋鱼 88
+                ordering.AddDataRow(108, 1);   // 青岛啤酒 10
+                Press(ordering, "下单");
+                Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
+                Press(ordering, "结 帐");
+                Program.frmMainWin.Dispose();
+            }, form =>
+            {
+                switch (form)
+                {
+                    case frmInputNumber guests:
+                        guests.txtNumber.Text = "2";
+                        guests.DoOK();
+                        return true;
+                    case FrmUserGetInfo login:
+                        Ui.Find<UITextBox>(login).Text = "13900001111";   // 赵丽华, grade 88%
+                        Press(login, "确定");
+                        return true;
+                    case frmSetBalance checkout:
+                        pay(checkout);
+                        return true;
+                }
+                return form is FMainWin;
+            });
+            return deskId;
+        }
+
+        private static void Call(object target, string method, params object[] args)
+            => target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        internal static void Press(Control parent, string text) => Ui.FindAll<UIButton>(parent).First(b => b.Text == text).PerformClick();
+
+        [Fact]
+        public void AnOrderPaidByMemberBalanceAndCashIsSettledPrintedAndItsDeskFreed()
+        {
+            // The till's receipt: a scheme sending ESC/POS to 127.0.0.1 with a settlement template (bill type 1).
+            var menu = new Menu { PageSize = PageSize.W58, Name = "结账单" };
+            menu.AddLine(Line(VerticalAlignment.Top, Item("结账单", "", 32)));
+            menu.AddLine(Line(VerticalAlignment.Center, Item("菜品", "FoodName", 20), Item("金额", "AllAmount", 10)));
+            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu) };
+            template.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(template);
+            var scheme = new weldetoprintscheme { printerType = 1, sendPrintWay = 1, gearName = "结账测试", printerName = "默认打印机", region = "前台收银", printerIP = "127.0.0.1" };
+            scheme.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(scheme);
+            var detail = new weldetoprintschemedetail { printSchemeId = scheme.id, billtypeId = 1, templateId = template.id, selectedFlag = true, printCount = 1 };
+            detail.id = (int)new weldetoprintschemedetailServices().InsertReturnBigIdentity(detail);
+            string fixtureScheme = IniFiles.ReadIniData("SystemPara", "printscheme_id");
+            IniFiles.IniWriteValue("SystemPara", "printscheme_id", scheme.id.ToString());
+            var printer = new Recorder(9100);
+            ProcessUtil.GetPrintScheme();
+            try
+            {
+                string due = null;
+                long deskId = CheckOutADesk(checkout =>
+                {
+                    var amount = Ui.Find<UITextBox>(checkout);
+                    Press(checkout, "微信");     // mobile pay stops at the vendor's binding check
+                    amount.Text = "50";
+                    Press(checkout, "储值卡");
+                    amount.Text = "100";
+                    Press(checkout, "现金");
+                    due = Ui.FindAll<UILabel>(checkout).First().Text;
+                    Press(checkout, "结账");
+                });
+
+                Assert.Equal("应收：86.24", due);   // (88 + 10) at the member's 88%
+                Assert.Contains(Ui.Messages, m => m.StartsWith("未绑定移动支付"));
+                Assert.Contains("找零：63.76", Ui.Messages);
+                Assert.Null(new weldetofoodorderingmasterServices().QueryByDeskId(deskId, 0));
+                Assert.Equal((int)GlobalEnumVars.TableStatus.Empty, new weldetofooddeskServices().QueryDeskStatusById(deskId).deskStatus);
+                var order = new weldetofoodordermasterServices().GetList().Single(m => m.deskId == deskId);
+                Assert.Equal(new[] { 86.24m, 63.76m }, new[] { order.sumAllAmount, order.changeAmount });
+                Assert.Equal(2, new weldetofoodorderdetailServices().GetList().Count(d => d.orderId == order.orderId));
+                var pays = new weldetofoodorderpaymentServices().GetList().Where(p => p.orderId == order.orderId).OrderBy(p => p.paymentId).ToList();
+                Assert.Equal(new[] { "4:50.00/50.00", "5:36.24/100.00" }, pays.Select(p => $"{p.paymentId}:{p.payAmount:0.00}/{p.takeAmount:0.00}"));
+
+                AppConstVars.printServices.ClosePrinter();
+                Assert.True(printer.WaitForClosed(1, 5000));
+                Assert.Contains("西湖醋鱼", Encoding.Default.GetString(printer.AllBytes));   // dish rows go out in Encoding.Default (README)
+            }
+            finally
+            {
+                printer.Dispose();
+                IniFiles.IniWriteValue("SystemPara", "printscheme_id", fixtureScheme);
+                ProcessUtil.GetPrintScheme();
+                new weldetoprintschemedetailServices().DeleteById(detail.id);
+                new weldetoprintschemeServices().DeleteById(scheme.id);
+                new weldetoprintbilltemplateServices().DeleteById(template.id);
+            }
+        }
+
+        private static MenuLine Line(VerticalAlignment place, params MenuItem[] items)
+        {
+            var line = new MenuLine { VerAlign = place };
+            line.Items.AddRange(items);
+            return line;
+        }
+
+        private static MenuItem Item(string text, string field, int weight) => new MenuItem { Text = text, DataPropertyName = field, Weight = weight };
+    }
+}
