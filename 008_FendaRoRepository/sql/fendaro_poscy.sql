@@ -1306,6 +1306,7 @@ INSERT IGNORE INTO `weldetopayments` (`id`, `corpId`, `storeId`, `code`, `name`,
 
 INSERT IGNORE INTO `weldetoprintbilltype` (`id`, `name`, `tagId`, `content58`, `content80`, `reportFile58`, `reportFile80`) VALUES
 (1, '结帐小票', 1, NULL, NULL, 'Settlement58.grf', 'Settlement80.grf'),
+(11, '收银交班单', 1, NULL, NULL, 'ClassBill58.grf', 'ClassBill80.grf'),
 (12, '会员充值小票', 1, NULL, NULL, 'UserDeposit58.grf', 'UserDeposit80.grf'),
 (13, '标签打印', 1, NULL, NULL, 'Label58.grf', 'Label80.grf'),
 (14, '报表打印', 3, NULL, NULL, 'Report58.grf', 'Report80.grf'),

@@ -41,7 +41,7 @@ namespace FendaRo.Tests
                 Press(ordering, "下单");
                 Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
                 Press(ordering, "结 帐");
-                Program.frmMainWin.Dispose();
+                CloseMainWin();
             }, form =>
             {
                 switch (form)
@@ -61,6 +61,15 @@ namespace FendaRo.Tests
                 return form is FMainWin;
             });
             return deskId;
+        }
+
+        /// <summary>Disposes the main window and the pages it keeps in Program, so the next FMainWin makes new ones.</summary>
+        internal static void CloseMainWin()
+        {
+            Program.frmMainWin.Dispose();
+            Program.frmMainWin = null;
+            Program.frmDesks = null;
+            Program.frmOrdering = null;
         }
 
         private static void Call(object target, string method, params object[] args)
