@@ -1288,11 +1288,11 @@ INSERT IGNORE INTO `weldetonumberdetail` (`numberType`, `lastNumber`, `numberNam
 (13, 250819, '系统版本号', '2025-08-19 00:00:00', 0);
 
 INSERT IGNORE INTO `weldetopayments` (`id`, `corpId`, `storeId`, `code`, `name`, `isOnline`, `parameters`, `sort`, `memo`, `isEnable`) VALUES
-(1, 0, 0, 'wechatpay', '微信', 1, NULL, 1, NULL, 1),
-(2, 0, 0, 'alipay', '支付宝', 1, NULL, 2, NULL, 1),
-(4, 0, 0, 'balancepay', '储值卡', 0, NULL, 4, NULL, 1),
-(5, 0, 0, 'cash', '现金', 0, NULL, 5, NULL, 1),
-(6, 0, 0, 'bank', '银行卡', 0, NULL, 6, NULL, 1),
+(1, 0, 0, 'wechat', '微信', 1, NULL, 0, NULL, 1),
+(2, 0, 0, 'alipay', '支付宝', 1, NULL, 0, NULL, 1),
+(4, 0, 0, 'balance', '储值卡', 0, NULL, 0, NULL, 1),
+(5, 0, 0, 'cash', '现金', 0, NULL, 0, NULL, 1),
+(6, 0, 0, 'bank', '银行卡', 0, NULL, 0, NULL, 1),
 (7, 0, 0, 'coupon', '券支付', 0, NULL, 0, NULL, 1),
 (8, 0, 0, 'douyin', '抖音券', 0, NULL, 0, NULL, 1),
 (9, 0, 0, 'online', '在线支付', 0, NULL, 0, '在线支付', 0),
@@ -1306,6 +1306,7 @@ INSERT IGNORE INTO `weldetopayments` (`id`, `corpId`, `storeId`, `code`, `name`,
 
 INSERT IGNORE INTO `weldetoprintbilltype` (`id`, `name`, `tagId`, `content58`, `content80`, `reportFile58`, `reportFile80`) VALUES
 (1, '结帐小票', 1, NULL, NULL, 'Settlement58.grf', 'Settlement80.grf'),
+(11, '收银交班单', 1, NULL, NULL, 'ClassBill58.grf', 'ClassBill80.grf'),
 (12, '会员充值小票', 1, NULL, NULL, 'UserDeposit58.grf', 'UserDeposit80.grf'),
 (13, '标签打印', 1, NULL, NULL, 'Label58.grf', 'Label80.grf'),
 (14, '报表打印', 3, NULL, NULL, 'Report58.grf', 'Report80.grf'),
