@@ -18,7 +18,8 @@ namespace FendaRo.App
         {
             InitializeComponent();
             AddButton("桌台", btnTables_Click);
-            AddButton("收银交班", (s, e) => ShowForm(new frmClassOff()));
+            // After the handover no shift is current: the next desk opened asks for a new one.
+            AddButton("收银交班", (s, e) => { if (ShowForm(new frmClassOff()) == DialogResult.OK) AppConstVars.classId = 0; });
             AddButton("订单列表", (s, e) => ShowForm(new frmBusinessData()));
             AddButton("报表中心", (s, e) => ShowForm(new frmReportPage()));
             AddButton("沽清列表", (s, e) => ShowForm(new frmFoodSoldoutList()));
@@ -44,12 +45,12 @@ namespace FendaRo.App
                 lblUser.Text = "操作员：" + AppConstVars.sysUser.userName + "    " + DateTime.Now.ToString("yyyy-MM-dd");
         }
 
-        private void ShowForm(Form frm)
+        private DialogResult ShowForm(Form frm)
         {
             using (frm)
             {
                 frm.Owner = Program.frmMainWin;
-                frm.ShowDialog();
+                return frm.ShowDialog();
             }
         }
 

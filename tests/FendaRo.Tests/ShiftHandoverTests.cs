@@ -46,12 +46,14 @@ namespace FendaRo.Tests
                 string[] figures = null;
                 string preview = null;
                 bool handedOver = false;
+                long current = -1;
                 Ui.Run(() =>
                 {
                     Program.frmMainWin = new FMainWin();
                     Program.frmMainWin.Show();
                     Application.DoEvents();
                     CheckoutTests.Press(Program.frmMainWin, "收银交班");
+                    current = AppConstVars.classId;
                     // The next start (FMainWin's load does the same) finds no open shift and asks for one.
                     ProcessUtil.GetClassData(AppConstVars.sysUser.id);
                     CheckoutTests.CloseMainWin();
@@ -79,6 +81,7 @@ namespace FendaRo.Tests
                 Assert.Contains("实收金额|86.24", figures.Single(f => f.StartsWith("应收金额")));
                 Assert.Contains("现金|1笔|86.24|", figures);
                 Assert.True(handedOver);
+                Assert.Equal(0, current);
                 Assert.True(new weldetofoodorderclassServices().GetById(classId).classOff);
                 Assert.NotEqual(classId, AppConstVars.classId);
                 Assert.Contains("payName=现金; allAmount=86.24", preview);
