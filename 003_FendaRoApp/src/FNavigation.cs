@@ -24,6 +24,7 @@ namespace FendaRo.App
             AddButton("沽清列表", (s, e) => ShowForm(new frmFoodSoldoutList()));
             AddButton("会员存菜", (s, e) => ShowForm(new frmSelectFoods(2, "会员存菜")));
             AddButton("会员领菜", (s, e) => ShowForm(new frmSelectFoods(3, "会员领菜")));
+            AddButton("会员密码", btnPassword_Click);
             AddButton("付款方式", (s, e) => { if (ProcessUtil.GetUserRole(6)) ShowForm(new frmPaymentInfo()); });
             AddButton("打印机管理", (s, e) => { if (ProcessUtil.GetUserRole(6)) ShowPage(new FPrinterManage(), "打印机管理"); });
             AddButton("菜品导入", (s, e) => { if (ProcessUtil.GetUserRole(15)) ShowForm(new frmFoodImportSelect()); });
@@ -36,6 +37,13 @@ namespace FendaRo.App
         private void btnTables_Click(object sender, EventArgs e)
         {
             Program.frmMainWin.ShowTables();
+        }
+
+        /// <summary>The member is looked up first (会员登录), then frmPassword changes the password.</summary>
+        private void btnPassword_Click(object sender, EventArgs e)
+        {
+            using (var frm = new FrmUserGetInfo(null) { Owner = Program.frmMainWin })
+                if (frm.ShowDialog() == DialogResult.OK && frm.member != null) ShowForm(new frmPassword(frm.member));
         }
 
         private void FNavigation_VisibleChanged(object sender, EventArgs e)

@@ -82,8 +82,8 @@ namespace FendaRo.App
                 isDel = new weldetofooddetailfeedServices().Delete(p => p.id > 0);
             }
             if (foodCategory.Checked) new weldetofoodcategoryServices().Delete(p => p.id > 0);
-            if (desk.Checked) new weldetofooddeskServices().Delete(p => p.id > 0);
-            if (deskType.Checked) new weldetofooddeskcategoryServices().Delete(p => p.id > 0);
+            if (deskType.Checked) new weldetofooddeskServices().Delete(p => p.id > 0);
+            if (desk.Checked) new weldetofooddeskcategoryServices().Delete(p => p.id > 0);
             if (feedType.Checked) new weldetofoodfeedcategoryServices().Delete(p => p.id > 0);
             if (feed.Checked) new weldetofoodfeedServices().Delete(p => p.id > 0);
             if (taskType.Checked)

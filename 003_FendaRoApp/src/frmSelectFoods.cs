@@ -1078,7 +1078,7 @@ namespace FendaRo.App
                 _depositary.storeId = AppConstVars.sysUser.storeId;
                 _depositary.foodId = _orderDetail.foodId;
                 _depositary.foodSpecId = _orderDetail.foodSpecId;
-                _depositary.quantity = _orderDetail.quantity;
+                _depositary.quantity = mBillType == 3 ? -_orderDetail.quantity : _orderDetail.quantity;   // 领菜 takes out
                 _depositary.orderDate = DateTime.Now;
                 _depositary.sourceId = 0;
                 _depositaryDetail.Add(_depositary);
@@ -1100,7 +1100,7 @@ namespace FendaRo.App
         /// </summary>
         private void btnSetOK_Click(object sender, EventArgs e)
         {
-            // Bill types 0 and 3 save nothing here; the caller reads orderingDetail after OK.
+            // Bill type 0 saves nothing here; the caller reads orderingDetail after OK.
             switch (mBillType)
             {
                 case 1:
@@ -1108,7 +1108,8 @@ namespace FendaRo.App
                     if (!this.SavePackFood()) return;
                     break;
                 case 2:
-                    //存菜
+                case 3:
+                    //存菜, 领菜
                     if (!this.SaveDepositary()) return;
                     break;
             }

@@ -268,6 +268,7 @@ namespace BackOffice
                 foreach (var k in new[] { "name", "number", "byName", "helpCode", "pinYin", "remark", "isPrint", "isDiscount", "isChangePrice", "image" })
                     if (item[k] != null && item[k].Type != JTokenType.Null) post[k] = item[k];
                 post["foodTypeId"] = cat["id"];
+                if (food == null) post["type"] = 1;   // a new dish comes in as 普通菜 (normal dish)
                 post["speclist"] = new JArray(new JObject { ["id"] = food == null ? 0 : L(food, "foodSpecId"),
                     ["specName"] = S(item, "foodSpecName").Length > 0 ? S(item, "foodSpecName") : "常规",
                     ["posPrice"] = item["posPrice"], ["vipPrice"] = item["vipPrice"] });
