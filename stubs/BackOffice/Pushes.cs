@@ -106,6 +106,7 @@ namespace BackOffice
             else if (table == "weldetopayments")
             {
                 if (Scoped(table, r).Any(p => S(p, "code") == S(row, "code") && S(row, "code").Length > 0)) throw new ApiError("支付方式编码已存在");
+                if (L(row, "id") == 0) row["id"] = Math.Max(Db.NextId(table), 1000);   // past the POS's built-in payments (7-9, 100-106)
             }
             else if (name.Length == 0) throw new ApiError("名称不能为空");
             else if (Scoped(table, r).Any(x => !Deleted(x) && S(x, "name") + S(x, "title") == name)) throw new ApiError("名称已存在：" + name);
@@ -176,6 +177,7 @@ namespace BackOffice
                     foreach (var p in src.Properties().Where(p => names.Contains(p.Name) && p.Value.Type != JTokenType.Null && p.Value.Type != JTokenType.Array))
                         food[p.Name] = p.Value.DeepClone();
             food["sellStatus"] = S(body, "sellStatus");
+            if (food["byName"] == null || food["byName"].Type == JTokenType.Null) food["byName"] = "";   // a NOT NULL column at the POS
             if (!edit && Db.Find("weldetofood", L(food, "id")) != null) food["id"] = 0;
             food["storeId"] = r.StoreId; food["corpId"] = r.CorpId;
             food["categoryName"] = category["name"];
