@@ -71,6 +71,8 @@ namespace FendaRo.App
                 page.Dock = DockStyle.Fill;
                 frm.Controls.Add(page);
                 page.Show();
+                // Mono's modal loop disables every other open form, the page (a Form) among them.
+                frm.Shown += (s, e) => page.Enabled = true;
                 ShowForm(frm);
             }
         }
