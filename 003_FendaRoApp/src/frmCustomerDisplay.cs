@@ -61,6 +61,8 @@ namespace FendaRo.App
             // list instance is passed again.
             binDetail.DataSource = null;
             binDetail.DataSource = Program.frmOrdering.orderingDetail;
+            // The grid is bound afresh too: Mono's grid maps its columns only when its source is set.
+            gridPos.DataSource = null;
             gridPos.DataSource = binDetail;
             gridPos.Refresh();
 

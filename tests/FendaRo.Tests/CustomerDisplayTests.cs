@@ -1,0 +1,65 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FendaRo.App;
+using FendaRo.Library;
+using Xunit;
+
+namespace FendaRo.Tests
+{
+    /// <summary>Job 12, the customer display (frmCustomerDisplay, [CustShow] ShowFlag=1), under Xvfb.</summary>
+    [Collection("FrontDesk")]
+    public class CustomerDisplayTests
+    {
+        private static void Click(Control c) =>
+            c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { System.EventArgs.Empty });
+
+        [Fact]
+        public void TheDisplayFollowsTheDishesAndQuantitiesOfTheOrderingPage()
+        {
+            IniFiles.IniWriteValue("CustShow", "ShowFlag", "1");
+            IniFiles.IniWriteValue("CustShow", "FormWidth", "800");
+            IniFiles.IniWriteValue("CustShow", "FormHeight", "600");
+            string[] firstRow = null, secondRow = null;
+            string firstSum = null, secondSum = null, orderSum = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Program.frmMainWin = new FMainWin();
+                    Program.frmMainWin.Show();
+                    Application.DoEvents();
+                    Assert.NotNull(Program.frmCustShow);
+                    var grid = Ui.Find<DataGridView>(Program.frmCustShow, "gridPos");
+                    var sum = Ui.Find<Label>(Program.frmCustShow, "lblDataSum");
+                    string[] Row() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].FormattedValue + " " + r.Cells["quantity"].FormattedValue).ToArray();
+
+                    Program.frmMainWin.ShowTables();
+                    Click(Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty));
+                    // A dish tile's click (Item_Click) adds its dish: 宫保鸡丁, one spec at 38.
+                    Program.frmOrdering.AddDataRow(103, 1);
+                    firstRow = Row();
+                    firstSum = sum.Text;
+                    // The + key beside the line (btnCutQty raises the quantity).
+                    Click(Ui.Find<Sunny.UI.UISymbolButton>(Program.frmOrdering, "btnCutQty"));
+                    secondRow = Row();
+                    secondSum = sum.Text;
+                    orderSum = Program.frmOrdering.orderingMaster.sumAllAmount.ToString("#0.0#");
+                    Program.frmMainWin.Dispose();
+                }, form =>
+                {
+                    if (!(form is frmInputNumber input)) return form is FMainWin || form is frmCustomerDisplay;
+                    input.txtNumber.Text = "2";
+                    input.DoOK();
+                    return true;
+                });
+            }
+            finally { IniFiles.IniWriteValue("CustShow", "ShowFlag", "0"); }
+            Assert.Equal(new[] { "宫保鸡丁 1.000" }, firstRow);
+            Assert.Equal("38.0", firstSum);
+            Assert.Equal(new[] { "宫保鸡丁 2.000" }, secondRow);
+            Assert.Equal("76.0", secondSum);
+            Assert.Equal(orderSum, secondSum);
+        }
+    }
+}
