@@ -145,6 +145,7 @@ namespace FendaRo.App
                         if (!comport.IsOpen)
                         {
                             this.comport.Open();
+                            ReadPortUnderMono();
                             this.comport.DiscardOutBuffer();
                             this.ShowInfoTip("电子秤打开成功", 1000, true);
                         }
@@ -169,6 +170,28 @@ namespace FendaRo.App
         {
             string sInput = comport.ReadExisting();
             SetPortText(sInput);
+        }
+
+        /// <summary>
+        /// Mono's SerialPort never raises DataReceived: under Mono the open port is read here.
+        /// </summary>
+        private void ReadPortUnderMono()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            Thread td = new Thread(() =>
+            {
+                try
+                {
+                    while (comport.IsOpen)
+                    {
+                        if (comport.BytesToRead > 0) port_DataReceived(comport, null);
+                        Thread.Sleep(100);
+                    }
+                }
+                catch (Exception) { }
+            });
+            td.IsBackground = true;
+            td.Start();
         }
 
         public void A_SetLog(string msg)
@@ -199,6 +222,7 @@ namespace FendaRo.App
                 else
                 {
                     this.comport.Open();
+                    ReadPortUnderMono();
                     UIMessageBox.Show("this.comport.Open()", "提示：", UIStyle.Blue, UIMessageBoxButtons.OK, true);
                 }
             }

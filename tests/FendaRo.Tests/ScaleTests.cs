@@ -1,0 +1,77 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FendaRo.App;
+using FendaRo.Library;
+using FendaRo.Services;
+using Xunit;
+
+namespace FendaRo.Tests
+{
+    /// <summary>
+    /// Job 13, the serial scale (FMainWin's port, [Weight] ScaleType 1 德赫 / 2 东集) weighing a dish
+    /// in frmFoodSpecWeigh, under Xvfb. Mono's SerialPort cannot open a pseudo-terminal (its DTR
+    /// ioctl fails there), so the frames go to SetPortText as port_DataReceived hands them on.
+    /// </summary>
+    [Collection("FrontDesk")]
+    public class ScaleTests
+    {
+        [Fact]
+        public void WeightFramesOfBothScaleTypesSetTheWeighedQuantity()
+        {
+            var specs = new weldetofoodspecServices();
+            var spec = specs.GetById(1004); // 麻婆豆腐, made a weighed dish
+            spec.weighType = 1;
+            specs.Update(spec);
+            string dh = null, dj = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Program.frmMainWin = new FMainWin();
+                    Program.frmMainWin.Show();
+                    Application.DoEvents();
+                    AppConstVars.mScaleType = 1;
+                    Program.frmMainWin.ShowTables();
+                    var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
+                    tile.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { System.EventArgs.Empty });
+                    Program.frmOrdering.AddDataRow(104, 1);
+                    Program.frmMainWin.Dispose();
+                }, form =>
+                {
+                    switch (form)
+                    {
+                        case frmInputNumber input:
+                            input.txtNumber.Text = "2";
+                            input.DoOK();
+                            return true;
+                        case frmFoodSpecWeigh weigh:
+                            var qty = Ui.Find<Control>(weigh, "lblScaleQty");
+                            Program.frmMainWin.SetPortText("ST,GS,  1.234kg\r\n");
+                            dh = qty.Text;
+                            AppConstVars.mScaleType = 2;
+                            Program.frmMainWin.SetPortText("S  0.567kg\r\n");
+                            Program.frmMainWin.SetPortText("S  0.567kg\r\n");
+                            dj = qty.Text;
+                            // Enter (a scanner's or the keyboard's) confirms the weight.
+                            weigh.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(weigh, new object[] { new KeyPressEventArgs('\r') });
+                            return true;
+                    }
+                    return form is FMainWin;
+                });
+            }
+            finally
+            {
+                AppConstVars.mScaleType = 0;
+                spec.weighType = 0;
+                specs.Update(spec);
+            }
+
+            Assert.Equal("1.234", dh);
+            Assert.Equal("0.567", dj);
+            var line = new weldetofoodorderingServices().GetById(Program.frmOrdering.orderingSelected.id);
+            Assert.Equal(104, line.foodId);
+            Assert.Equal(0.567m, line.quantity);
+        }
+    }
+}
