@@ -34,8 +34,8 @@ namespace FendaRo.Tests
                     var sum = Ui.Find<Label>(Program.frmCustShow, "lblDataSum");
                     string[] Row() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].FormattedValue + " " + r.Cells["quantity"].FormattedValue).ToArray();
 
-                    Program.frmMainWin.ShowTables();
-                    Click(Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty));
+                    // A counter order (no desk), as the fast-food mode opens it.
+                    Program.frmMainWin.ShowOrdering(0);
                     // A dish tile's click (Item_Click) adds its dish: 宫保鸡丁, one spec at 38.
                     Program.frmOrdering.AddDataRow(103, 1);
                     firstRow = Row();
@@ -48,13 +48,16 @@ namespace FendaRo.Tests
                     Program.frmMainWin.Dispose();
                 }, form =>
                 {
-                    if (!(form is frmInputNumber input)) return form is FMainWin || form is frmCustomerDisplay;
-                    input.txtNumber.Text = "2";
-                    input.DoOK();
-                    return true;
+                    return form is FMainWin || form is frmCustomerDisplay;
                 });
             }
-            finally { IniFiles.IniWriteValue("CustShow", "ShowFlag", "0"); }
+            finally
+            {
+                IniFiles.IniWriteValue("CustShow", "ShowFlag", "0");
+                Program.frmDesks = null;
+                Program.frmOrdering = null;
+                Program.frmCustShow = null;
+            }
             Assert.Equal(new[] { "宫保鸡丁 1.000" }, firstRow);
             Assert.Equal("38.0", firstSum);
             Assert.Equal(new[] { "宫保鸡丁 2.000" }, secondRow);

@@ -24,6 +24,7 @@ namespace FendaRo.Tests
             spec.weighType = 1;
             specs.Update(spec);
             string dh = null, dj = null;
+            long lineId = 0;
             try
             {
                 Ui.Run(() =>
@@ -32,19 +33,15 @@ namespace FendaRo.Tests
                     Program.frmMainWin.Show();
                     Application.DoEvents();
                     AppConstVars.mScaleType = 1;
-                    Program.frmMainWin.ShowTables();
-                    var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
-                    tile.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tile, new object[] { System.EventArgs.Empty });
+                    // A counter order (no desk), as the fast-food mode opens it.
+                    Program.frmMainWin.ShowOrdering(0);
                     Program.frmOrdering.AddDataRow(104, 1);
+                    lineId = Program.frmOrdering.orderingSelected.id;
                     Program.frmMainWin.Dispose();
                 }, form =>
                 {
                     switch (form)
                     {
-                        case frmInputNumber input:
-                            input.txtNumber.Text = "2";
-                            input.DoOK();
-                            return true;
                         case frmFoodSpecWeigh weigh:
                             var qty = Ui.Find<Control>(weigh, "lblScaleQty");
                             Program.frmMainWin.SetPortText("ST,GS,  1.234kg\r\n");
@@ -63,13 +60,15 @@ namespace FendaRo.Tests
             finally
             {
                 AppConstVars.mScaleType = 0;
+                Program.frmDesks = null;
+                Program.frmOrdering = null;
                 spec.weighType = 0;
                 specs.Update(spec);
             }
 
             Assert.Equal("1.234", dh);
             Assert.Equal("0.567", dj);
-            var line = new weldetofoodorderingServices().GetById(Program.frmOrdering.orderingSelected.id);
+            var line = new weldetofoodorderingServices().GetById(lineId);
             Assert.Equal(104, line.foodId);
             Assert.Equal(0.567m, line.quantity);
         }
