@@ -3,6 +3,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
+using FendaRo.Model;
+using FendaRo.Repository;
 using Xunit;
 
 namespace FendaRo.Tests
@@ -22,6 +24,7 @@ namespace FendaRo.Tests
             IniFiles.IniWriteValue("CustShow", "FormHeight", "600");
             string[] firstRow = null, secondRow = null;
             string firstSum = null, secondSum = null, orderSum = null;
+            long orderId = 0;
             try
             {
                 Ui.Run(() =>
@@ -45,6 +48,7 @@ namespace FendaRo.Tests
                     secondRow = Row();
                     secondSum = sum.Text;
                     orderSum = Program.frmOrdering.orderingMaster.sumAllAmount.ToString("#0.0#");
+                    orderId = Program.frmOrdering.orderingMaster.orderId;
                     Program.frmMainWin.Dispose();
                 }, form =>
                 {
@@ -54,6 +58,7 @@ namespace FendaRo.Tests
             finally
             {
                 IniFiles.IniWriteValue("CustShow", "ShowFlag", "0");
+                new Repository<weldetofoodordering>().Delete(o => o.orderId == orderId);
                 Program.frmDesks = null;
                 Program.frmOrdering = null;
                 Program.frmCustShow = null;

@@ -3,6 +3,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
+using FendaRo.Model;
+using FendaRo.Repository;
 using FendaRo.Services;
 using Xunit;
 
@@ -24,7 +26,7 @@ namespace FendaRo.Tests
             spec.weighType = 1;
             specs.Update(spec);
             string dh = null, dj = null;
-            long lineId = 0;
+            long lineId = 0, orderId = 0;
             try
             {
                 Ui.Run(() =>
@@ -37,6 +39,7 @@ namespace FendaRo.Tests
                     Program.frmMainWin.ShowOrdering(0);
                     Program.frmOrdering.AddDataRow(104, 1);
                     lineId = Program.frmOrdering.orderingSelected.id;
+                    orderId = Program.frmOrdering.orderingMaster.orderId;
                     Program.frmMainWin.Dispose();
                 }, form =>
                 {
@@ -69,6 +72,7 @@ namespace FendaRo.Tests
             Assert.Equal("1.234", dh);
             Assert.Equal("0.567", dj);
             var line = new weldetofoodorderingServices().GetById(lineId);
+            new Repository<weldetofoodordering>().Delete(o => o.orderId == orderId);
             Assert.Equal(104, line.foodId);
             Assert.Equal(0.567m, line.quantity);
         }
