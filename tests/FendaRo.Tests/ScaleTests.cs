@@ -34,6 +34,7 @@ namespace FendaRo.Tests
                     Program.frmMainWin = new FMainWin();
                     Program.frmMainWin.Show();
                     Application.DoEvents();
+                    // [Weight] ScaleType 1 as GetIniParaSetup reads it; the ini keeps 0, so FMainWin_Load opens no port.
                     AppConstVars.mScaleType = 1;
                     // A counter order (no desk), as the fast-food mode opens it.
                     Program.frmMainWin.ShowOrdering(0);
