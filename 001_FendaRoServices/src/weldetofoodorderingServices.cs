@@ -952,6 +952,7 @@ namespace FendaRo.Services
             // Copies one order line, with its order master, print scheme detail, biller and desk,
             // into a new print task row that starts at printStatus 0.
             weldetoprinttaskdetail detail = new weldetoprinttaskdetail();
+            detail.id = YitIdHelper.NextId();
             detail.detailId = item.id;
             detail.billtypeId = billtypeId;
             detail.batchId = batchId;

@@ -9,10 +9,17 @@ namespace FendaRo.App
     {
         /// <summary>
         /// The kitchen tickets that placing the order queued (weldetoprinttaskdetail, sent to the
-        /// scheme's printers or KDS), then the order confirmation (点菜单) when the scheme has one.
+        /// kitchen printers of PrinterManager and to the local scheme's printer or KDS), then the
+        /// order confirmation (点菜单) when the scheme has one.
         /// </summary>
         public void SetPrintOrdering(List<weldetoprinttaskdetail> taskdetails, weldetofoodorderingmaster orderingMaster)
         {
+            try
+            {
+                PrintService.PrinterManager.InitPrinterAll();
+                foreach (var kitchen in PrintService.PrinterManager.PrinterList) kitchen.SetTaskDetailPrint(false);
+            }
+            catch (Exception) { }
             var printServices = AppConstVars.printServices;
             if (printServices == null || printServices.PrintSchemeInfo == null) return;
             try
