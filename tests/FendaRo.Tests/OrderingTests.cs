@@ -72,6 +72,8 @@ namespace FendaRo.Tests
             long orderId = 0;
             Ui.Run(() =>
             {
+                Program.frmDesks = null;
+                Program.frmOrdering = null;
                 Program.frmMainWin = new FMainWin();
                 Program.frmMainWin.Show();
                 Application.DoEvents();
@@ -90,17 +92,33 @@ namespace FendaRo.Tests
             return orderId;
         }
 
-        /// <summary>Dish rows go out in Encoding.Default (GBK under zh_CN.GBK), see README.</summary>
-        private static bool Printed(Recorder printer, string text)
+        private static void Click(Control control) => Call(control, "OnClick", EventArgs.Empty);
+
+        /// <summary>Presses the OK key of a dialog made with FormKit.OkCancel.</summary>
+        private static void Ok(Form form) => Click((Control)form.AcceptButton);
+
+        private static weldetofoodordering Row(long orderId, string name, int dataType = 1)
+            => new weldetofoodorderingServices().QueryByOrderId(orderId).Single(r => r.name == name && r.dataType == dataType);
+
+        /// <summary>Dish rows go out in Encoding.Default (GBK under zh_CN.GBK), titles in GBK; see README.</summary>
+        private static bool Printed(Recorder printer, string text, System.Text.Encoding encoding = null)
         {
-            byte[] data = printer.AllBytes, part = System.Text.Encoding.Default.GetBytes(text);
+            byte[] data = printer.AllBytes, part = (encoding ?? System.Text.Encoding.Default).GetBytes(text);
             for (int i = 0; i + part.Length <= data.Length; i++)
                 if (data.Skip(i).Take(part.Length).SequenceEqual(part)) return true;
             return false;
         }
 
+        /// <summary>The tile of a dish, typed into the search box when it is not on the page shown.</summary>
         private static UIDishItem Dish(FOrdering page, string name)
-            => Ui.FindAll<UIDishItem>(page).First(d => d.Visible && d.TextName == name);
+        {
+            if (!Ui.FindAll<UIDishItem>(page).Any(d => d.Visible && d.TextName == name))
+            {
+                System.Threading.Thread.Sleep(150); // typed, not scanned: txtInput_TextChanged searches after a pause of 100 ms
+                Get<UIKeyboardEditBox>(page, "txtInput").Text = name;
+            }
+            return Ui.FindAll<UIDishItem>(page).First(d => d.Visible && d.TextName == name);
+        }
 
         [Fact]
         public void DishesByCategoryAndSearchArePlacedWithAKitchenTicket()
@@ -122,6 +140,165 @@ namespace FendaRo.Tests
                 Assert.All(rows, r => Assert.Equal(1, r.itemStatus));
                 Assert.True(printer.WaitForClosed(1, 10000), "no kitchen ticket");
                 Assert.True(Printed(printer, "宫保鸡丁") && Printed(printer, "米饭"), "dishes not on the ticket");
+            }
+        }
+
+        [Fact]
+        public void LineEditsSpecWeightRemarkFeedTaskDiscountGiftPriceAndWriteOff()
+        {
+            var foods = new weldetofoodServices();
+            var rice = foods.GetById(106L);
+            rice.isChangePrice = true;
+            foods.Update(rice);
+            try
+            {
+                long orderId = OnNewDesk(page =>
+                {
+                    Call(page, "Item_Click", Dish(page, "虾仁小笼包"), EventArgs.Empty);
+                    Call(page, "pnl_left_number_Click", null, EventArgs.Empty);
+                    Call(page, "btnPresent_Click", null, EventArgs.Empty);
+                    Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
+                    Call(page, "btnRowRemark_Click", null, EventArgs.Empty);
+                    Call(page, "btnSetFeed_Click", null, EventArgs.Empty);
+                    Call(page, "btnSetTask_Click", null, EventArgs.Empty);
+                    // The drop-downs of 打折/改价 (UIDiscounts in a UIToolStripDropDown) are no windows: filled here as SetDiscounts builds them.
+                    var discount = new UIDiscounts(page.orderingSelected, 1);
+                    new UIToolStripDropDown(discount).ValueChanged += (s, v) => Call(page, "Discounts_ValueChanged", s, v);
+                    Ui.Find<UITextBox>(discount).Text = "88";
+                    Call(discount, "DoOK");
+                    Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
+                    Call(page, "btnChangePrice_Click", null, EventArgs.Empty);
+                    var price = new UIDiscounts(page.orderingSelected, 3);
+                    new UIToolStripDropDown(price).ValueChanged += (s, v) => Call(page, "Discounts_ValueChanged", s, v);
+                    Ui.Find<UITextBox>(price).Text = "1.5";
+                    Call(price, "DoOK");
+                    Call(page, "btnSetReduceAmount_Click", null, EventArgs.Empty);
+                }, form =>
+                {
+                    if (form is frmFoodSpecSelect) Click(Ui.FindAll<UIButton>(form).First(b => b.Tag is weldetofoodspec spec && spec.specName == "大笼"));
+                    else if (form is frmFoodSpecWeigh) { Get<UITextBox>(form, "lblScaleQty").Text = "3"; Call(form, "numPad_OKButtonClick", null, null, 0, 0); }
+                    else if (form is frmFoodPresent) { Ui.FindAll<UITextBox>(form).First().Text = "1"; Ok(form); }
+                    else if (form is frmfoodtag) { Ui.FindAll<UITextBox>(form).First().Text = "少辣"; Ok(form); }
+                    else if (form is frmfoodfeed) { ((System.Collections.Generic.List<weldetofoodfeed>)Ui.Find<DataGridView>(form).DataSource).First(f => f.name == "加蛋").selectedFlag = true; Ok(form); }
+                    else if (form is frmfoodtask) { Ui.FindAll<UICheckBox>(form).First(c => c.Text == "微辣").Checked = true; Ok(form); }
+                    else if (form is frmSetReduce) { Ui.FindAll<UITextBox>(form).First().Text = "5"; Ok(form); }
+                    else return false;
+                    return true;
+                });
+                var bun = Row(orderId, "虾仁小笼包");
+                Assert.Equal("大笼 2", bun.specName + " " + bun.quantity.ToString("0.###"));
+                Assert.Equal(1m, Row(orderId, "虾仁小笼包", 0).quantity);
+                var chicken = Row(orderId, "宫保鸡丁");
+                Assert.Equal("少辣|加蛋|微辣|33.44", chicken.remark + "|" + chicken.feedTitle + "|" + chicken.taskTitle + "|" + chicken.realPrice.ToString("0.##"));
+                Assert.Equal(1.5m, Row(orderId, "米饭").realPrice);
+                Assert.Equal(5m, new weldetofoodorderingmasterServices().GetById(orderId).sumFreeAmount);
+            }
+            finally
+            {
+                rice.isChangePrice = false;
+                foods.Update(rice);
+            }
+        }
+
+        [Fact]
+        public void CombosAndATemporaryDishAreAdded()
+        {
+            var local = new weldetofoodServices();
+            var specs = new weldetofoodspecServices();
+            foreach (var (id, name, type) in new[] { (120L, "自选饮品", 1), (121L, "临时菜", 3) })
+            {
+                var food = JsonConvert.DeserializeObject<weldetofood>(JsonConvert.SerializeObject(local.GetById(108L)));
+                var spec = JsonConvert.DeserializeObject<weldetofoodspec>(JsonConvert.SerializeObject(specs.GetById(1009L)));
+                food.id = spec.foodId = id;
+                food.foodSpecId = spec.id = id + 900;
+                food.number = food.name = name;
+                food.type = type;
+                local.Insert(food);
+                specs.Insert(spec);
+            }
+            new Repository<weldetofooddetailgroup>().Insert(new weldetofooddetailgroup { id = 1, storeId = FrontDesk.StoreId, foodId = 120, groupId = 50, selectType = 1, minQuantity = 0, maxQuantity = 2 });
+            new Repository<weldetofoodgroupdetail>().InsertRange(new System.Collections.Generic.List<weldetofoodgroupdetail>
+            {
+                new weldetofoodgroupdetail { id = 1, storeId = FrontDesk.StoreId, groupId = 50, foodId = 108, foodSpecId = 1009, name = "饮料" },
+                new weldetofoodgroupdetail { id = 2, storeId = FrontDesk.StoreId, groupId = 50, foodId = 109, foodSpecId = 1010, name = "饮料" },
+            });
+            try
+            {
+            long orderId = OnNewDesk(page =>
+            {
+                Call(page, "Item_Click", Dish(page, "双人套餐"), EventArgs.Empty);
+                Call(page, "Item_Click", Dish(page, "自选饮品"), EventArgs.Empty);
+                Call(page, "Item_Click", Dish(page, "临时菜"), EventArgs.Empty);
+            }, form =>
+            {
+                if (form is frmFoodgroupOptional)
+                {
+                    Ui.FindAll<UIAddFoodsItem>(form).First(f => f.Food == "酸梅汤").btnAdd_Click(null, EventArgs.Empty);
+                    Call(form, "btnOk_Click", null, EventArgs.Empty);
+                }
+                else if (form is frmFoodTemporary temp) { temp.txtName.Text = "海鲜拼盘"; temp.txtPrice.Text = "66"; Ok(form); }
+                else return false;
+                return true;
+            });
+            var rows = new weldetofoodorderingServices().QueryByOrderId(orderId);
+            Assert.Equal(new[] { "东坡肉", "米饭", "麻婆豆腐" }, rows.Where(r => r.foodPackId == 110).Select(r => r.name).OrderBy(n => n));
+            Assert.Equal("酸梅汤", rows.Single(r => r.foodPackId == 120).name);
+            Assert.Equal(66m, rows.Single(r => r.name == "海鲜拼盘").realPrice);
+            }
+            finally
+            {
+                new Repository<weldetofoodgroupdetail>().Delete(g => g.groupId == 50);
+                new Repository<weldetofooddetailgroup>().Delete(g => g.groupId == 50);
+                specs.Delete(f => f.foodId == 120 || f.foodId == 121);
+                local.Delete(f => f.id == 120 || f.id == 121);
+            }
+        }
+
+        [Fact]
+        public void MemberLoginAndPreBillPrinted()
+        {
+            var billtypes = new Repository<weldetoprintbilltype>();
+            bool addType = billtypes.GetById(2) == null;
+            if (addType) billtypes.Insert(new weldetoprintbilltype { id = 2, name = "预结算单", tagId = 1 });
+            string oldScheme = IniFiles.ReadIniData("SystemPara", "printscheme_id");
+            var pre = new weldetoprintbilltemplate { billtypeId = 2, name = "预结账单", content = ticket.content.Replace("厨打单", "预结账单") };
+            pre.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(pre);
+            var front = new weldetoprintscheme { printerType = 1, status = 0, sendPrintWay = 1, brandId = 1, printerName = "前台", gearName = "前台收银", printerIP = "127.0.0.1" };
+            front.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(front);
+            new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 2, templateId = pre.id, selectedFlag = true, printCount = 1 });
+            try
+            {
+                using (var printer = new Recorder(9100))
+                {
+                    IniFiles.IniWriteValue("SystemPara", "printscheme_id", front.id.ToString());
+                    ProcessUtil.GetPrintScheme();
+                    long orderId = OnNewDesk(page =>
+                    {
+                        Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
+                        Call(page, "btnGetMember_Click", null, EventArgs.Empty);
+                        Call(page, "btnPrintOrdering_Click", null, EventArgs.Empty);
+                    }, form =>
+                    {
+                        if (!(form is FrmUserGetInfo)) return false;
+                        Ui.FindAll<UITextBox>(form).First().Text = "13900001111";
+                        Ok(form);
+                        return true;
+                    });
+                    var master = new weldetofoodorderingmasterServices().GetById(orderId);
+                    Assert.Equal(1L, master.userId);
+                    Assert.Equal((int)GlobalEnumVars.TableStatus.PreSettled, master.status);
+                    Assert.True(printer.WaitForClosed(1, 10000), "no pre-bill");
+                    Assert.True(Printed(printer, "预结账单", System.Text.Encoding.GetEncoding("GBK")) && Printed(printer, "宫保鸡丁"), "pre-bill without its dish");
+                }
+            }
+            finally
+            {
+                IniFiles.IniWriteValue("SystemPara", "printscheme_id", oldScheme);
+                ProcessUtil.GetPrintScheme();
+                new Repository<weldetoprintschemedetail>().Delete(p => p.printSchemeId == front.id);
+                new weldetoprintschemeServices().DeleteById(front.id);
+                new weldetoprintbilltemplateServices().DeleteById(pre.id);
+                if (addType) billtypes.DeleteById(2);
             }
         }
     }
