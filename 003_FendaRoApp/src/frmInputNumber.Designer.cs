@@ -47,6 +47,7 @@ namespace FendaRo.App
             this.txtNumber.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.txtNumber.MinimumSize = new System.Drawing.Size(1, 1);
             this.txtNumber.Name = "txtNumber";
+            this.txtNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtKey_KeyDown);
             this.txtNumber.Padding = new System.Windows.Forms.Padding(5);
             this.txtNumber.RadiusSides = ((Sunny.UI.UICornerRadiusSides)((Sunny.UI.UICornerRadiusSides.RightTop | Sunny.UI.UICornerRadiusSides.RightBottom)));
             this.txtNumber.RectColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
