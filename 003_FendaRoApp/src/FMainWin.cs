@@ -79,8 +79,8 @@ namespace FendaRo.App
 
         public void ShowOrdering(long teskId, long orderId = 0)
         {
-            Program.frmOrdering.BindOrderingMaster(teskId, orderId);
             Aside.SelectPage(1003);
+            Program.frmOrdering.BindOrderingMaster(teskId, orderId);
             SendParamToPage(1003, "传值给页面");
         }
 
