@@ -25,6 +25,9 @@ namespace FendaRo.App
             try
             {
                 printServices.SetTaskDetailPrint(false);
+                // The kitchen tickets close the shared network driver; the till's own network
+                // printer, opened at start (GetPrintScheme), is opened again for its pre-bill.
+                if (printServices.PrintSchemeInfo.sendPrintWay == (int)Library.GlobalEnumVars.SendPrintWay.Command) printServices.OpenPrinter();
             }
             catch (Exception) { }
             try

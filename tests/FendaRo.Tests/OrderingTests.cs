@@ -276,6 +276,7 @@ namespace FendaRo.Tests
                     {
                         Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
                         Call(page, "btnGetMember_Click", null, EventArgs.Empty);
+                        Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
                         Call(page, "btnPrintOrdering_Click", null, EventArgs.Empty);
                     }, form =>
                     {
