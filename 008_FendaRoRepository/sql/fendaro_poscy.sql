@@ -1306,3 +1306,7 @@ INSERT IGNORE INTO `weldetoprintbilltype` (`id`, `name`, `tagId`, `content58`, `
 (14, '报表打印', 3, NULL, NULL, 'Report58.grf', 'Report80.grf'),
 (15, '外卖单', 1, NULL, NULL, 'Waimai58.grf', 'Waimai80.grf'),
 (16, '外卖取消单', 1, NULL, NULL, 'WaimaiRt58.grf', 'WaimaiRt80.grf');
+
+-- 预结算单 (GlobalEnumVars.PrintbillType.PrePayment, tag 1): the till's scheme loads only the bill types of tag 1.
+INSERT IGNORE INTO `weldetoprintbilltype` (`id`, `name`, `tagId`, `content58`, `content80`, `reportFile58`, `reportFile80`) VALUES
+(2, '预结算单', 1, NULL, NULL, NULL, NULL);

@@ -50,8 +50,19 @@ namespace FendaRo.Tests
             return line;
         }
 
+        /// <summary>The orders the tests opened (their desks are free again once these are gone).</summary>
+        private readonly System.Collections.Generic.List<long> orders = new System.Collections.Generic.List<long>();
+
         public void Dispose()
         {
+            foreach (long id in orders)
+            {
+                new Repository<weldetofoodorderingfeed>().Delete(p => p.orderId == id);
+                new Repository<weldetofoodorderingtask>().Delete(p => p.orderId == id);
+                new Repository<weldetofoodorderingtag>().Delete(p => p.orderId == id);
+                new weldetofoodorderingServices().Delete(p => p.orderId == id);
+                new weldetofoodorderingmasterServices().Delete(p => p.orderId == id);
+            }
             new Repository<weldetofoodprintscheme>().Delete(p => p.printSchemeId == kitchen.id);
             new Repository<weldetoprintschemedetail>().Delete(p => p.printSchemeId == kitchen.id);
             new Repository<weldetoprinttaskdetail>().Delete(p => p.printSchemeId == kitchen.id);
@@ -67,12 +78,12 @@ namespace FendaRo.Tests
             => (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
 
         /// <summary>Opens a free desk from the table map (guest count 2) and runs `body` on the ordering page.</summary>
-        private static long OnNewDesk(Action<FOrdering> body, Func<Form, bool> answer = null)
+        private long OnNewDesk(Action<FOrdering> body, Func<Form, bool> answer = null)
         {
             long orderId = 0;
             Ui.Run(() =>
             {
-                Program.frmDesks = null;
+                Program.frmDesks = null;   // fresh pages (another test may have left disposed ones)
                 Program.frmOrdering = null;
                 Program.frmMainWin = new FMainWin();
                 Program.frmMainWin.Show();
@@ -81,8 +92,12 @@ namespace FendaRo.Tests
                 var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
                 Call(tile, "OnClick", EventArgs.Empty);
                 orderId = Program.frmOrdering.orderingMaster.orderId;
+                orders.Add(orderId);
                 body(Program.frmOrdering);
                 Program.frmMainWin.Dispose();
+                Program.frmMainWin = null;
+                Program.frmDesks = null;
+                Program.frmOrdering = null;
             }, form =>
             {
                 if (form is FMainWin) return true;
@@ -127,6 +142,7 @@ namespace FendaRo.Tests
             {
                 long orderId = OnNewDesk(page =>
                 {
+                    Assert.Contains(Ui.FindAll<UIDishItem>(page), d => d.Visible);
                     Call(page, "btnFoodType_1_Click", Ui.FindAll<UIButton>(page).First(b => b.Visible && b.Text == "主食点心"), EventArgs.Empty);
                     Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
                     Call(page, "btnCutQty_Click", null, EventArgs.Empty);
@@ -257,9 +273,6 @@ namespace FendaRo.Tests
         [Fact]
         public void MemberLoginAndPreBillPrinted()
         {
-            var billtypes = new Repository<weldetoprintbilltype>();
-            bool addType = billtypes.GetById(2) == null;
-            if (addType) billtypes.Insert(new weldetoprintbilltype { id = 2, name = "预结算单", tagId = 1 });
             string oldScheme = IniFiles.ReadIniData("SystemPara", "printscheme_id");
             var pre = new weldetoprintbilltemplate { billtypeId = 2, name = "预结账单", content = ticket.content.Replace("厨打单", "预结账单") };
             pre.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(pre);
@@ -299,7 +312,6 @@ namespace FendaRo.Tests
                 new Repository<weldetoprintschemedetail>().Delete(p => p.printSchemeId == front.id);
                 new weldetoprintschemeServices().DeleteById(front.id);
                 new weldetoprintbilltemplateServices().DeleteById(pre.id);
-                if (addType) billtypes.DeleteById(2);
             }
         }
     }
