@@ -19,7 +19,6 @@ namespace FendaRo.App
             this.mMaxNumber = dMaxNumber;
             InitializeComponent();
             this.txtNumber.TextBox.GotFocus += new EventHandler(this.txtNumber_GotFocus);
-            this.txtNumber.KeyDown += new KeyEventHandler(this.txtKey_KeyDown);
         }
 
         private void txtNumber_GotFocus(object sender, EventArgs e)
