@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FendaRo.App;
+using FendaRo.Library;
+using FendaRo.Model;
+using FendaRo.Services;
+using Sunny.UI;
+using Xunit;
+
+namespace FendaRo.Tests
+{
+    /// <summary>
+    /// Job 5, the table operations of the ordering page (FOrdering): 桌台操作 (UIDeskOperate) and
+    /// 更多操作 (UIMoreOperate), under Xvfb.
+    /// </summary>
+    [Collection("FrontDesk")]
+    public class TableOperationTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>Calls a handler of a control or form as its click does.</summary>
+        internal static void Call(object target, string method, params object[] args)
+            => target.GetType().GetMethod(method, Any).Invoke(target, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+
+        internal static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, Any).GetValue(target);
+
+        /// <summary>The item of the drop-down just shown (Mono keeps every tool strip in ToolStripManager.toolstrips).</summary>
+        internal static T DropDown<T>() where T : UIDropDownItem
+        {
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return strips.Select(w => w.Target).OfType<UIDropDown>().Where(d => d.Visible)
+                .Select(d => ((ToolStripControlHost)d.Items[0]).Control).OfType<T>().Last();
+        }
+
+        /// <summary>Opens the desk through the table map (tile click, guest count) and gives its order page.</summary>
+        internal static FOrdering OpenDesk(long deskId)
+        {
+            Program.frmMainWin = new FMainWin();
+            Program.frmMainWin.Show();
+            Application.DoEvents();
+            Program.frmMainWin.ShowTables();
+            var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => (long)t.Tag == deskId);
+            tile.GetType().GetMethod("OnClick", Any).Invoke(tile, new object[] { EventArgs.Empty });
+            return Program.frmOrdering;
+        }
+
+        internal static bool AnswerNumber(Form form, string number)
+        {
+            if (!(form is frmInputNumber input)) return false;
+            input.txtNumber.Text = number;
+            input.DoOK();
+            return true;
+        }
+
+        [Fact]
+        public void GuestsTransferShareAndCancelFromTheDeskOperations()
+        {
+            var desks = new weldetofooddeskServices().QueryDeskAndStatus(0, 0, "", 0).Where(d => d.deskStatus == (int)GlobalEnumVars.TableStatus.Empty).ToList();
+            long from = desks[0].id, to = desks[1].id;
+            var answers = new Queue<Func<Form, bool>>(new Func<Form, bool>[]
+            {
+                f => AnswerNumber(f, "2"),                 // opening the desk
+                f => AnswerNumber(f, "5"),                 // 修改 guest count
+                f =>                                        // 转台: pick the free desk, OK
+                {
+                    if (!(f is frmDeskOperate op)) return false;
+                    var tile = Ui.FindAll<UITableItem>(op).First(t => Convert.ToInt64(t.Tag) == to);
+                    Call(op, "Item_TableClick", tile, EventArgs.Empty);
+                    Call(op, "btnTableOpt_Click");
+                    return true;
+                },
+                f =>                                        // 拼台: 3 guests at the new desk
+                {
+                    if (!(f is frmDeskOpen open)) return false;
+                    Ui.Find<UITextBox>(open).Text = "3";
+                    open.AcceptButton.PerformClick();
+                    return true;
+                },
+            });
+            string caption = null;
+            Ui.Run(() =>
+            {
+                var page = OpenDesk(from);
+                foreach (var button in new[] { "btnEditPerson", "btnDeskTransfer", "btnDeskSpell" })
+                {
+                    Call(page, "btnTableOpt_Click");
+                    Call(DropDown<UIDeskOperate>(), "btnDeskSpell_Click", Get<UISymbolButton>(DropDown<UIDeskOperate>(), button), EventArgs.Empty);
+                }
+                caption = Get<UILabel>(page, "lblDeskName").Text;
+                Call(page, "btnTableOpt_Click");
+                var menu = DropDown<UIDeskOperate>();
+                Call(menu, "btnDeskSpell_Click", Get<UISymbolButton>(menu, "btnDeskCancel"), EventArgs.Empty);
+                Program.frmMainWin.Dispose();
+            }, form => form is FMainWin || answers.Count > 0 && answers.Dequeue()(form));
+
+            var masters = new weldetofoodorderingmasterServices();
+            Assert.Empty(masters.QueryListByDeskId(from));
+            var moved = Assert.Single(masters.QueryListByDeskId(to));
+            Assert.Equal(5, moved.person);
+            Assert.Equal((int)GlobalEnumVars.TableStatus.Empty, new weldetofooddeskServices().QueryDeskStatusById(from).deskStatus);
+            Assert.NotEqual((int)GlobalEnumVars.TableStatus.Empty, new weldetofooddeskServices().QueryDeskStatusById(to).deskStatus);
+            Assert.Contains(Ui.Messages, m => m.Contains("取消桌台开台"));
+            Assert.Contains(desks[1].name, caption);
+            masters.DeleteById(moved.orderId);
+        }
+    }
+}
