@@ -106,5 +106,70 @@ namespace FendaRo.Tests
             Assert.Contains(desks[1].name, caption);
             masters.DeleteById(moved.orderId);
         }
-    }
+    
+        private static void Select(FOrdering page, long foodId)
+        {
+            var row = new weldetofoodorderingServices().QueryByOrderId(Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId).First(r => r.foodId == foodId && r.dataType != -1);
+            var item = Ui.Find<UIMenuItem>(page, "uiMenuItem_" + row.id);
+            Call(page, "MenuItem_Click", item, EventArgs.Empty);
+        }
+
+        private static void More(FOrdering page, string button)
+        {
+            Call(page, "btnMore_Click");
+            var menu = DropDown<UIMoreOperate>();
+            Call(menu, button + "_Click", Get<UISymbolButton>(menu, button), EventArgs.Empty);
+        }
+
+        [Fact]
+        public void MoreOperationsHoldServeSkipPrintRefundAndCancelTheOrder()
+        {
+            var desk = new weldetofooddeskServices().QueryDeskAndStatus(0, 0, "", 0).First(d => d.deskStatus == (int)GlobalEnumVars.TableStatus.Empty);
+            var lines = new weldetofoodorderingServices();
+            long orderId = 0;
+            int cancelled = -1;
+            Ui.Run(() =>
+            {
+                var page = OpenDesk(desk.id);
+                orderId = Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId;
+                page.AddDataRow(109, 1);
+                More(page, "btnCancelALl");                       // 整单取消 while nothing is placed
+                cancelled = lines.QueryByOrderId(orderId).Count;
+                page.AddDataRow(103, 1);
+                page.AddDataRow(106, 1);
+                Select(page, 106);
+                More(page, "btnSendUnprint");                     // 免打厨房单
+                Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                Select(page, 103);
+                More(page, "btnCallFood");                        // 叫起
+                More(page, "btnCallCloseAll");                    // 整单起菜
+                Select(page, 106);
+                More(page, "btnPresentFood");                     // 划菜
+                Select(page, 103);
+                Call(page, "btnRefund_Click");                    // 退菜
+                More(page, "btnCancelALl");                       // 整单取消, refused now
+                Program.frmMainWin.Dispose();
+            }, form =>
+            {
+                if (form is FMainWin) return true;
+                if (AnswerNumber(form, "2")) return true;
+                if (!(form is frmFoodRefund refund)) return false;
+                refund.AcceptButton.PerformClick();
+                return true;
+            });
+
+            Assert.Equal(0, cancelled);
+            var rows = lines.QueryByOrderId(orderId);
+            var dish = rows.Single(r => r.foodId == 103);
+            var rice = rows.Single(r => r.foodId == 106);
+            Assert.Equal(1, dish.itemStatus);
+            Assert.Equal((int)GlobalEnumVars.CallType.SendDishes, dish.callType);
+            Assert.Equal(-1, dish.dataType);
+            Assert.True(rice.unPrint == true);
+            Assert.Equal((int)GlobalEnumVars.CallType.CheckSend, rice.callType);
+            Assert.Contains(Ui.Messages, m => m.Contains("已下单，不能取消"));
+            lines.Delete(p => p.orderId == orderId);
+            new weldetofoodorderingmasterServices().DeleteById(orderId);
+        }
+}
 }
