@@ -96,6 +96,23 @@ namespace Sunny.UI
 
         internal void RaiseReceiveParams(object value) => ReceiveParams?.Invoke(this, new UIPageParamsArgs { Value = value });
 
+        // Mono raises a hosted page's Shown at Show(), before its Load (which waits for the tab's
+        // handle); Shown is held back and raised after Load, as on .NET.
+        private bool loaded, shownHeld;
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (!loaded) { shownHeld = true; return; }
+            base.OnShown(e);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            loaded = true;
+            if (shownHeld) { shownHeld = false; BeginInvoke((Action)(() => OnShown(EventArgs.Empty))); }
+        }
+
         public bool ShowAskDialog(string message, bool showMask = false) => UIMessageBox.ShowAsk(message, showMask);
         public void ShowInfoDialog(string message) => UIMessageBox.Show(message);
         public void ShowInfoTip(string text, int delay = 1000, bool floating = true) => UIMessageTip.Show(this, text, delay);
