@@ -35,15 +35,31 @@ namespace FendaRo.Tests
                 .Select(d => ((ToolStripControlHost)d.Items[0]).Control).OfType<T>().Last();
         }
 
-        /// <summary>Opens the desk through the table map (tile click, guest count) and gives its order page.</summary>
-        internal static FOrdering OpenDesk(long deskId)
+        /// <summary>The main window as the start shows it (its pages made anew).</summary>
+        internal static void ShowMainWindow()
         {
+            Program.frmDesks = null;
+            Program.frmOrdering = null;
             Program.frmMainWin = new FMainWin();
             Program.frmMainWin.Show();
             Application.DoEvents();
+        }
+
+        internal static void CloseMainWindow()
+        {
+            Program.frmMainWin.Dispose();
+            Program.frmMainWin = null;
+            Program.frmDesks = null;
+            Program.frmOrdering = null;
+        }
+
+        /// <summary>Opens the desk through the table map (tile click, guest count) and gives its order page.</summary>
+        internal static FOrdering OpenDesk(long deskId)
+        {
             Program.frmMainWin.ShowTables();
             var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => (long)t.Tag == deskId);
             tile.GetType().GetMethod("OnClick", Any).Invoke(tile, new object[] { EventArgs.Empty });
+            Application.DoEvents();
             return Program.frmOrdering;
         }
 
@@ -83,6 +99,7 @@ namespace FendaRo.Tests
             string caption = null;
             Ui.Run(() =>
             {
+                ShowMainWindow();
                 var page = OpenDesk(from);
                 foreach (var button in new[] { "btnEditPerson", "btnDeskTransfer", "btnDeskSpell" })
                 {
@@ -93,7 +110,7 @@ namespace FendaRo.Tests
                 Call(page, "btnTableOpt_Click");
                 var menu = DropDown<UIDeskOperate>();
                 Call(menu, "btnDeskSpell_Click", Get<UISymbolButton>(menu, "btnDeskCancel"), EventArgs.Empty);
-                Program.frmMainWin.Dispose();
+                CloseMainWindow();
             }, form => form is FMainWin || answers.Count > 0 && answers.Dequeue()(form));
 
             var masters = new weldetofoodorderingmasterServices();
@@ -130,6 +147,7 @@ namespace FendaRo.Tests
             int cancelled = -1;
             Ui.Run(() =>
             {
+                ShowMainWindow();
                 var page = OpenDesk(desk.id);
                 orderId = Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId;
                 page.AddDataRow(109, 1);
@@ -148,7 +166,7 @@ namespace FendaRo.Tests
                 Select(page, 103);
                 Call(page, "btnRefund_Click");                    // 退菜
                 More(page, "btnCancelALl");                       // 整单取消, refused now
-                Program.frmMainWin.Dispose();
+                CloseMainWindow();
             }, form =>
             {
                 if (form is FMainWin) return true;

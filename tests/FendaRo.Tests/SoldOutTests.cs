@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FendaRo.App;
+using FendaRo.Services;
+using Newtonsoft.Json.Linq;
+using Sunny.UI;
+using Xunit;
+
+namespace FendaRo.Tests
+{
+    /// <summary>
+    /// Job 10, the sold-out list (沽清列表 on the home page, frmFoodSoldoutList and
+    /// frmFoodSoldoutEdit) and its effect on the ordering page's dish tiles, under Xvfb.
+    /// </summary>
+    [Collection("FrontDesk")]
+    public class SoldOutTests
+    {
+        private readonly FrontDesk desk;
+
+        public SoldOutTests(FrontDesk desk) { this.desk = desk; }
+
+        private static UIDishItem Tile(Control parent, long foodId) => Ui.FindAll<UIDishItem>(parent).First(t => (string)t.Tag == foodId.ToString());
+
+        private static void Click(Control control) => TableOperationTests.Call(control, "OnClick", EventArgs.Empty);
+
+        /// <summary>The home page's 沽清列表 button.</summary>
+        private static void OpenList() => Click(Ui.FindAll<UIButton>(Program.frmMainWin).First(b => b.Text == "沽清列表"));
+
+        private JArray BackOfficeRows()
+        {
+            string dir = TableOperationTests.Get<string>(desk.BackOffice, "dir");
+            return JArray.Parse(File.ReadAllText(Path.Combine(dir, "data", "weldetofoodsoldout.json")));
+        }
+
+        [Fact]
+        public void SoldOutSetInTheListIsSeenWhenOrderingAndCleared()
+        {
+            var soldouts = new weldetofoodsoldoutServices();
+            var emptyDesk = new weldetofooddeskServices().QueryDeskAndStatus(0, 0, "", 0).First(d => d.deskStatus == (int)FendaRo.Library.GlobalEnumVars.TableStatus.Empty);
+            string listLabel = null, dishLabel = null, riceLabel = null, afterLabel = null;
+            bool riceDisabled = false;
+            int afterOne = -1;
+            var remaining = new System.Collections.Generic.Queue<string>(new[] { "2", "0" });
+            Action<frmFoodSoldoutList> onList = null;
+            Ui.Run(() =>
+            {
+                TableOperationTests.ShowMainWindow();
+                // Set: 宫保鸡丁 2 left, 米饭 none left.
+                onList = list =>
+                {
+                    Click(Tile(list, 103));
+                    Click(Tile(list, 106));
+                    listLabel = Tile(list, 103).Info.LabelExist;
+                    list.Close();
+                };
+                OpenList();
+                // Seen when ordering.
+                var page = TableOperationTests.OpenDesk(emptyDesk.id);
+                dishLabel = Tile(page, 103).Info.LabelExist;
+                riceLabel = Tile(page, 106).Info.LabelExist;
+                riceDisabled = Tile(page, 106).IsDisabled;
+                // Clear: 恢复销售 of one, then 清除全部沽清.
+                Program.frmMainWin.ShowNavigation();
+                onList = list =>
+                {
+                    Click(Tile(list, 103));
+                    afterOne = soldouts.QueryFoodSoldouts().Count;
+                    TableOperationTests.Call(list, "btnClearAll_Click");
+                    list.Close();
+                };
+                OpenList();
+                Program.frmMainWin.ShowOrdering(emptyDesk.id);
+                afterLabel = Tile(Program.frmOrdering, 106).Info.LabelExist;
+                TableOperationTests.CloseMainWindow();
+            }, form =>
+            {
+                if (form is FMainWin) return true;
+                if (form is frmFoodSoldoutList list) { list.BeginInvoke((Action)(() => onList(list))); return true; }
+                if (TableOperationTests.AnswerNumber(form, "2")) return true;
+                if (!(form is frmFoodSoldoutEdit edit)) return false;
+                if (remaining.Count > 0)
+                {
+                    Ui.Find<UITextBox>(edit).Text = remaining.Dequeue();
+                    edit.AcceptButton.PerformClick();
+                }
+                else Ui.FindAll<UIButton>(edit).First(b => b.Text == "恢复销售").PerformClick();
+                return true;
+            });
+
+            Assert.Equal("剩2份", listLabel);
+            Assert.Equal("剩2份", dishLabel);
+            Assert.Equal("已沽清", riceLabel);
+            Assert.True(riceDisabled);
+            Assert.Equal(1, afterOne);
+            Assert.Empty(soldouts.QueryFoodSoldouts());
+            Assert.Equal("", afterLabel);
+            Assert.Contains(Ui.Messages, m => m.Contains("清空完成"));
+            Assert.All(BackOfficeRows().Where(r => (int)r["storeId"] == FrontDesk.StoreId), r => Assert.Equal(1, (int)r["deleted"]));
+            Assert.Contains(BackOfficeRows(), r => (long)r["foodSpecId"] == 1003 && (decimal)r["soldout"] == 2);
+            var master = new weldetofoodorderingmasterServices().QueryByDeskId(emptyDesk.id, 0);
+            new weldetofoodorderingmasterServices().DeleteById(master.orderId);
+        }
+    }
+}
