@@ -42,6 +42,7 @@ namespace FendaRo.Tests
             string listLabel = null, dishLabel = null, riceLabel = null, afterLabel = null;
             bool riceDisabled = false;
             int afterOne = -1;
+            System.Collections.Generic.List<FendaRo.Model.weldetofoodordering> placed = null;
             var remaining = new System.Collections.Generic.Queue<string>(new[] { "2", "0" });
             Action<frmFoodSoldoutList> onList = null;
             Ui.Run(() =>
@@ -61,6 +62,11 @@ namespace FendaRo.Tests
                 dishLabel = Tile(page, 103).Info.LabelExist;
                 riceLabel = Tile(page, 106).Info.LabelExist;
                 riceDisabled = Tile(page, 106).IsDisabled;
+                // Adding: the sold-out tile takes no click; three of the two left are refused when placed.
+                Click(Tile(page, 106));
+                for (int i = 0; i < 3; i++) Click(Tile(page, 103));
+                TableOperationTests.Call(page, "btnOrderingCheck_Click", TableOperationTests.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                placed = new weldetofoodorderingServices().QueryByOrderId(page.orderingMaster.orderId);
                 // Clear: 恢复销售 of one, then 清除全部沽清.
                 Program.frmMainWin.ShowNavigation();
                 onList = list =>
@@ -93,6 +99,9 @@ namespace FendaRo.Tests
             Assert.Equal("剩2份", dishLabel);
             Assert.Equal("已沽清", riceLabel);
             Assert.True(riceDisabled);
+            Assert.Equal(3m, placed.Where(r => r.foodId == 103).Sum(r => r.quantity));
+            Assert.DoesNotContain(placed, r => r.foodId == 106 || r.itemStatus != 0);
+            Assert.Contains("宫保鸡丁可售数量不足", Ui.Messages);
             Assert.Equal(1, afterOne);
             Assert.Empty(soldouts.QueryFoodSoldouts());
             Assert.Equal("", afterLabel);
@@ -100,6 +109,7 @@ namespace FendaRo.Tests
             Assert.All(BackOfficeRows().Where(r => (int)r["storeId"] == FrontDesk.StoreId), r => Assert.Equal(1, (int)r["deleted"]));
             Assert.Contains(BackOfficeRows(), r => (long)r["foodSpecId"] == 1003 && (decimal)r["soldout"] == 2);
             var master = new weldetofoodorderingmasterServices().QueryByDeskId(emptyDesk.id, 0);
+            new weldetofoodorderingServices().Delete(p => p.orderId == master.orderId);
             new weldetofoodorderingmasterServices().DeleteById(master.orderId);
         }
     }
