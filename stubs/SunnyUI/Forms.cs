@@ -58,6 +58,14 @@ namespace Sunny.UI
             FormBorderStyle = showTitle && !showFullScreen ? FormBorderStyle.Sizable : FormBorderStyle.None;
         }
 
+        // Mono leaves the owner disabled when a modal dialog ends by Hide(); on .NET hiding a
+        // modal dialog ends it like a cancel, so it is ended that way here.
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None) { DialogResult = DialogResult.Cancel; return; }
+            base.SetVisibleCore(value);
+        }
+
         public bool AllowShowTitle { get; set; } = true;
         public Color ControlBoxFillHoverColor { get; set; }
         public Color RectColor { get; set; }

@@ -40,7 +40,7 @@ namespace FendaRo.Tests
             var soldouts = new weldetofoodsoldoutServices();
             var emptyDesk = new weldetofooddeskServices().QueryDeskAndStatus(0, 0, "", 0).First(d => d.deskStatus == (int)FendaRo.Library.GlobalEnumVars.TableStatus.Empty);
             string listLabel = null, dishLabel = null, riceLabel = null, afterLabel = null;
-            bool riceDisabled = false;
+            bool riceDisabled = false, backEnabled = false;
             int afterOne = -1;
             System.Collections.Generic.List<FendaRo.Model.weldetofoodordering> placed = null;
             var remaining = new System.Collections.Generic.Queue<string>(new[] { "2", "0" });
@@ -54,9 +54,10 @@ namespace FendaRo.Tests
                     Click(Tile(list, 103));
                     Click(Tile(list, 106));
                     listLabel = Tile(list, 103).Info.LabelExist;
-                    list.Close();
+                    TableOperationTests.Call(list, "sbtHome_Click");
                 };
                 OpenList();
+                backEnabled = Program.frmMainWin.Enabled;
                 // Seen when ordering.
                 var page = TableOperationTests.OpenDesk(emptyDesk.id);
                 dishLabel = Tile(page, 103).Info.LabelExist;
@@ -74,7 +75,7 @@ namespace FendaRo.Tests
                     Click(Tile(list, 103));
                     afterOne = soldouts.QueryFoodSoldouts().Count;
                     TableOperationTests.Call(list, "btnClearAll_Click");
-                    list.Close();
+                    TableOperationTests.Call(list, "sbtHome_Click");
                 };
                 OpenList();
                 Program.frmMainWin.ShowOrdering(emptyDesk.id);
@@ -96,6 +97,7 @@ namespace FendaRo.Tests
             });
 
             Assert.Equal("剩2份", listLabel);
+            Assert.True(backEnabled);
             Assert.Equal("剩2份", dishLabel);
             Assert.Equal("已沽清", riceLabel);
             Assert.True(riceDisabled);
