@@ -143,6 +143,11 @@ namespace FendaRo.Tests
         {
             var desk = new weldetofooddeskServices().QueryDeskAndStatus(0, 0, "", 0).First(d => d.deskStatus == (int)GlobalEnumVars.TableStatus.Empty);
             var lines = new weldetofoodorderingServices();
+            // A kitchen station for 宫保鸡丁 (the back office sends none): its kitchen ticket (billtype 4).
+            var station = new weldetoprintscheme { printerType = 1, sendPrintWay = 1, gearName = "热菜档口", printerName = "厨房打印机", region = "厨房", printerIP = "127.0.0.1" };
+            station.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(station);
+            int detailId = (int)new weldetoprintschemedetailServices().InsertReturnBigIdentity(new weldetoprintschemedetail { printSchemeId = station.id, billtypeId = 4, selectedFlag = true });
+            long linkId = new weldetofoodprintschemeServices().InsertReturnBigIdentity(new weldetofoodprintscheme { foodId = 103, printSchemeId = station.id });
             long orderId = 0;
             int cancelled = -1;
             Ui.Run(() =>
@@ -159,6 +164,7 @@ namespace FendaRo.Tests
                 More(page, "btnSendUnprint");                     // 免打厨房单
                 Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
                 Select(page, 103);
+                More(page, "btnPrintMore");                       // 补打厨房单
                 More(page, "btnCallFood");                        // 叫起
                 More(page, "btnCallCloseAll");                    // 整单起菜
                 Select(page, 106);
@@ -171,8 +177,8 @@ namespace FendaRo.Tests
             {
                 if (form is FMainWin) return true;
                 if (AnswerNumber(form, "2")) return true;
-                if (!(form is frmFoodRefund refund)) return false;
-                refund.AcceptButton.PerformClick();
+                if (!(form is frmFoodRefund) && !(form is frmFoodKcPrint)) return false;
+                form.AcceptButton.PerformClick();
                 return true;
             });
 
@@ -186,6 +192,14 @@ namespace FendaRo.Tests
             Assert.True(rice.unPrint == true);
             Assert.Equal((int)GlobalEnumVars.CallType.CheckSend, rice.callType);
             Assert.Contains(Ui.Messages, m => m.Contains("已下单，不能取消"));
+            var tasks = new weldetoprinttaskdetailServices();
+            var tickets = tasks.GetList(t => t.printSchemeId == station.id);
+            Assert.Contains(tickets, t => t.foodId == 103 && t.billtypeId == 4 && t.billTitle != "(补)");
+            Assert.Contains(tickets, t => t.foodId == 103 && t.billtypeId == 4 && t.billTitle == "(补)");
+            tasks.Delete(t => t.printSchemeId == station.id);
+            new weldetofoodprintschemeServices().DeleteById(linkId);
+            new weldetoprintschemedetailServices().DeleteById(detailId);
+            new weldetoprintschemeServices().DeleteById(station.id);
             lines.Delete(p => p.orderId == orderId);
             new weldetofoodorderingmasterServices().DeleteById(orderId);
         }
