@@ -123,7 +123,7 @@ namespace FendaRo.Tests
             Assert.Contains(desks[1].name, caption);
             masters.DeleteById(moved.orderId);
         }
-    
+
         private static void Select(FOrdering page, long foodId)
         {
             var row = new weldetofoodorderingServices().QueryByOrderId(Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId).First(r => r.foodId == foodId && r.dataType != -1);
