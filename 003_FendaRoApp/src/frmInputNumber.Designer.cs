@@ -57,7 +57,6 @@ namespace FendaRo.App
             this.txtNumber.TabIndex = 191;
             this.txtNumber.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
             this.txtNumber.Watermark = "";
-            this.txtNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtKey_KeyDown);
             // 
             // uiPanel3
             // 
