@@ -58,6 +58,14 @@ namespace Sunny.UI
             FormBorderStyle = showTitle && !showFullScreen ? FormBorderStyle.Sizable : FormBorderStyle.None;
         }
 
+        // Mono leaves the owner disabled when a modal dialog ends by Hide(); on .NET hiding a
+        // modal dialog ends it like a cancel, so it is ended that way here.
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None) { DialogResult = DialogResult.Cancel; return; }
+            base.SetVisibleCore(value);
+        }
+
         public bool AllowShowTitle { get; set; } = true;
         public Color ControlBoxFillHoverColor { get; set; }
         public Color RectColor { get; set; }
@@ -95,6 +103,23 @@ namespace Sunny.UI
         public Rectangle ZoomScaleRect { get; set; }
 
         internal void RaiseReceiveParams(object value) => ReceiveParams?.Invoke(this, new UIPageParamsArgs { Value = value });
+
+        // Mono raises a hosted page's Shown at Show(), before its Load (which waits for the tab's
+        // handle); Shown is held back and raised after Load, as on .NET.
+        private bool loaded, shownHeld;
+
+        protected override void OnShown(EventArgs e)
+        {
+            if (!loaded) { shownHeld = true; return; }
+            base.OnShown(e);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            loaded = true;
+            if (shownHeld) { shownHeld = false; BeginInvoke((Action)(() => OnShown(EventArgs.Empty))); }
+        }
 
         public bool ShowAskDialog(string message, bool showMask = false) => UIMessageBox.ShowAsk(message, showMask);
         public void ShowInfoDialog(string message) => UIMessageBox.Show(message);
