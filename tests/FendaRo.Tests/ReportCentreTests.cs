@@ -39,7 +39,10 @@ namespace FendaRo.Tests
         public void EveryPageShowsThePeriodsFiguresAndTheOrderListExportsToXls()
         {
             long deskId = new weldetofooddeskServices().QueryDeskAndStatus(0, 0).First(d => d.deskStatus == (int)GlobalEnumVars.TableStatus.Empty).id;
-            DateTime from = DateTime.Now.AddSeconds(-1);
+            // Times are kept to the second: the period starts at a whole second after every earlier test's orders.
+            System.Threading.Thread.Sleep(1100);
+            DateTime from = DateTime.Now;
+            from = from.AddTicks(-(from.Ticks % TimeSpan.TicksPerSecond));
             var order = OrderListTests.SettleDeskOrder(deskId, 1003, 1006);
             DateTime to = DateTime.Now.AddSeconds(1);
             var shift = new weldetofoodorderclassServices().GetById(AppConstVars.classId);
