@@ -9,7 +9,7 @@ namespace FendaRo.App
 {
     /// <summary>
     /// Kitchen ticket reprint (补打厨房单): the selected line, or every line of the order already
-    /// sent to the kitchen. The tickets are queued marked "(补)" for the kitchen printers.
+    /// sent to the kitchen. The tickets are queued marked "(补)" and sent to the kitchen printers.
     /// </summary>
     public class frmFoodKcPrint : UIForm
     {
@@ -39,6 +39,8 @@ namespace FendaRo.App
                 UIMessageBox.Show("补打厨房单失败", "系统提示", UIStyle.Red);
                 return;
             }
+            // Sent at once, as the tickets of a placed order are.
+            new PrintUtil().SetPrintOrdering(null, master);
             DialogResult = DialogResult.OK;
         }
     }

@@ -150,12 +150,17 @@ namespace FendaRo.Tests
                     input.Text = "宫保";
                     Call(page, "txtInput_KeyPress", input, new KeyPressEventArgs('\r'));
                     Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
-                });
+                    Assert.True(printer.WaitForClosed(1, 10000), "no kitchen ticket");
+                    // 补打厨房单 (更多操作) for 宫保鸡丁: its ticket goes out again.
+                    using (var reprint = new frmFoodKcPrint(Row(page.orderingMaster.orderId, "宫保鸡丁"), page.orderingMaster))
+                        reprint.ShowDialog();
+                }, form => { if (!(form is frmFoodKcPrint)) return false; Ok(form); return true; });
                 var rows = new weldetofoodorderingServices().QueryByOrderId(orderId);
                 Assert.Equal(new[] { "宫保鸡丁:1", "米饭:2" }, rows.Select(r => r.name + ":" + r.quantity.ToString("0.###")).OrderBy(s => s));
                 Assert.All(rows, r => Assert.Equal(1, r.itemStatus));
-                Assert.True(printer.WaitForClosed(1, 10000), "no kitchen ticket");
                 Assert.True(Printed(printer, "宫保鸡丁") && Printed(printer, "米饭"), "dishes not on the ticket");
+                Assert.True(printer.WaitForClosed(2, 10000), "no reprinted kitchen ticket");
+                Assert.Contains("宫保鸡丁", System.Text.Encoding.Default.GetString(printer.Connections[1]));
             }
         }
 
