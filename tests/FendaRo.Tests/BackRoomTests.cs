@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
@@ -20,11 +19,8 @@ namespace FendaRo.Tests
         public static void Press(string text)
         {
             using (var home = new FNavigation())
-                Click(Ui.FindAll<UIButton>(home).First(b => b.Text == text));
+                Ui.Click(Ui.FindAll<UIButton>(home).First(b => b.Text == text));
         }
-
-        public static void Click(Control control)
-            => control.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 
         /// <summary>Runs `action` once the answering tick has returned (it may open a dialog of its own).</summary>
         public static bool Later(Form form, Action action)
@@ -37,7 +33,7 @@ namespace FendaRo.Tests
         public static bool Member(Form form, string mobile)
         {
             Ui.Find<UITextBox>(form).Text = mobile;
-            return Later(form, () => Click(Ui.FindAll<UIButton>(form).First(b => b.Text == "确定")));
+            return Later(form, () => Ui.Click(Ui.FindAll<UIButton>(form).First(b => b.Text == "确定")));
         }
 
         /// <summary>A window of WinForms itself (MessageBox.Show, a tip): closed.</summary>
@@ -73,8 +69,8 @@ namespace FendaRo.Tests
                 Ui.Find<UIDatetimePicker>(form, "startDate").Value = new DateTime(2001, 6, 1);
                 return Home.Later(form, () =>
                 {
-                    Home.Click(Ui.Find<UIButton>(form, "btnSave"));
-                    Home.Click(Ui.Find<UIButton>(form, "btnDelExchange"));
+                    Ui.Click(Ui.Find<UIButton>(form, "btnSave"));
+                    Ui.Click(Ui.Find<UIButton>(form, "btnDelExchange"));
                     form.Close();
                 });
             });
@@ -101,7 +97,7 @@ namespace FendaRo.Tests
                 Ui.Find<UITextBox>(form, "name").Text = "签单";
                 Ui.Find<UITextBox>(form, "memo").Text = "熟客月结";
                 Ui.Find<UICheckBox>(form, "isEnable").Checked = true;
-                return Home.Later(form, () => Home.Click(Ui.Find<UIButton>(form, "btnOk")));
+                return Home.Later(form, () => Ui.Click(Ui.Find<UIButton>(form, "btnOk")));
             });
 
             var saved = new weldetopaymentsService().GetList(p => p.name == "签单").Single();
@@ -163,9 +159,9 @@ namespace FendaRo.Tests
             Ui.Run(() => Home.Press(button), form =>
             {
                 if (form is frmFoodImport || form is frmUserImport)
-                    return Home.Later(form, () => Home.Click(Ui.FindAll<UIButton>(form).First(b => b.Text == "导入")));
+                    return Home.Later(form, () => Ui.Click(Ui.FindAll<UIButton>(form).First(b => b.Text == "导入")));
                 if (!(form is frmFoodImportSelect || form is frmUserImportSelect)) return false;
-                return Home.Later(form, () => form.GetType().GetMethod(pick, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file }));
+                return Home.Later(form, () => Ui.Call(form, pick, file));
             });
             File.Delete(file);
         }
@@ -209,8 +205,8 @@ namespace FendaRo.Tests
                 return Home.Later(form, () =>
                 {
                     var tile = Ui.FindAll<UIDishItem>(form).First(t => t.Visible && (string)t.Tag == "103");
-                    for (int i = 0; i < times; i++) Home.Click(tile);
-                    Home.Click(Ui.Find<UIButton>(form, "btnSetOK"));
+                    for (int i = 0; i < times; i++) Ui.Click(tile);
+                    Ui.Click(Ui.Find<UIButton>(form, "btnSetOK"));
                 });
             });
             Assert.Empty(Ui.Messages);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
@@ -28,20 +27,18 @@ namespace FendaRo.Tests
             long deskId = 0;
             Ui.Run(() =>
             {
-                Program.frmMainWin = new FMainWin();
-                Program.frmMainWin.Show();
-                Application.DoEvents();
+                FrontDesk.ShowMainWindow();
                 Program.frmMainWin.ShowTables();
                 var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
                 deskId = (long)tile.Tag;
-                Call(tile, "OnClick", EventArgs.Empty);
+                Ui.Call(tile, "OnClick", EventArgs.Empty);
                 var ordering = Program.frmOrdering;
                 ordering.AddDataRow(101, 1);   // 西湖醋鱼 88
                 ordering.AddDataRow(108, 1);   // 青岛啤酒 10
                 Press(ordering, "下单");
-                Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
+                Ui.Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
                 Press(ordering, "结 帐");
-                CloseMainWin();
+                FrontDesk.CloseMainWindow();
             }, form =>
             {
                 switch (form)
@@ -62,18 +59,6 @@ namespace FendaRo.Tests
             });
             return deskId;
         }
-
-        /// <summary>Disposes the main window and the pages it keeps in Program, so the next FMainWin makes new ones.</summary>
-        internal static void CloseMainWin()
-        {
-            Program.frmMainWin.Dispose();
-            Program.frmMainWin = null;
-            Program.frmDesks = null;
-            Program.frmOrdering = null;
-        }
-
-        private static void Call(object target, string method, params object[] args)
-            => target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 
         internal static void Press(Control parent, string text) => Ui.FindAll<UIButton>(parent).First(b => b.Text == text).PerformClick();
 

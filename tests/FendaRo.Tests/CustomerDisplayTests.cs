@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
@@ -13,9 +12,6 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class CustomerDisplayTests
     {
-        private static void Click(Control c) =>
-            c.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { System.EventArgs.Empty });
-
         [Fact]
         public void TheDisplayFollowsTheDishesAndQuantitiesOfTheOrderingPage()
         {
@@ -29,9 +25,7 @@ namespace FendaRo.Tests
             {
                 Ui.Run(() =>
                 {
-                    Program.frmMainWin = new FMainWin();
-                    Program.frmMainWin.Show();
-                    Application.DoEvents();
+                    FrontDesk.ShowMainWindow();
                     Assert.NotNull(Program.frmCustShow);
                     var grid = Ui.Find<DataGridView>(Program.frmCustShow, "gridPos");
                     var sum = Ui.Find<Label>(Program.frmCustShow, "lblDataSum");
@@ -44,12 +38,12 @@ namespace FendaRo.Tests
                     firstRow = Row();
                     firstSum = sum.Text;
                     // The + key beside the line (btnCutQty raises the quantity).
-                    Click(Ui.Find<Sunny.UI.UISymbolButton>(Program.frmOrdering, "btnCutQty"));
+                    Ui.Click(Ui.Find<Sunny.UI.UISymbolButton>(Program.frmOrdering, "btnCutQty"));
                     secondRow = Row();
                     secondSum = sum.Text;
                     orderSum = Program.frmOrdering.orderingMaster.sumAllAmount.ToString("#0.0#");
                     orderId = Program.frmOrdering.orderingMaster.orderId;
-                    Program.frmMainWin.Dispose();
+                    FrontDesk.CloseMainWindow();
                 }, form =>
                 {
                     return form is FMainWin || form is frmCustomerDisplay;

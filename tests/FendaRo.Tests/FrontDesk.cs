@@ -42,6 +42,25 @@ namespace FendaRo.Tests
             if (frmClassOn.StartClass(100) == 0) throw new InvalidOperationException("no shift");
         }
 
+        /// <summary>The main window as the start shows it, its pages made anew.</summary>
+        public static void ShowMainWindow()
+        {
+            Program.frmDesks = null;
+            Program.frmOrdering = null;
+            Program.frmMainWin = new FMainWin();
+            Program.frmMainWin.Show();
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>Disposes the main window and the pages it keeps in Program, so the next FMainWin makes new ones.</summary>
+        public static void CloseMainWindow()
+        {
+            Program.frmMainWin.Dispose();
+            Program.frmMainWin = null;
+            Program.frmDesks = null;
+            Program.frmOrdering = null;
+        }
+
         public void Dispose()
         {
             BackOffice.Dispose();

@@ -89,8 +89,6 @@ namespace FendaRo.Tests
             return line;
         }
 
-        private static T Field<T>(object form, string name)
-            => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         [Fact]
         public void SettledOrderIsFoundReprintedAndReversedOntoItsDesk()
@@ -129,16 +127,16 @@ namespace FendaRo.Tests
                     }, form =>
                     {
                         if (!(form is frmBusinessData list)) return false;
-                        var types = Field<UIComboBox>(list, "ordertype");
+                        var types = Ui.Get<UIComboBox>(list, "ordertype");
                         types.SelectedValue = (int)GlobalEnumVars.ordertype.DineIn;
-                        Field<UIButton>(list, "btnRefresh").PerformClick();
+                        Ui.Get<UIButton>(list, "btnRefresh").PerformClick();
                         var row = Ui.FindAll<UIOrderItem>(list).First(r => r.Info.id == order.orderId);
-                        row.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(row, new object[] { EventArgs.Empty });
-                        orderNo = Field<UILabel>(list, "orderNo").Text;
-                        dishes = string.Join(",", Ui.FindAll<UIMenuItem>(Field<UIFlowLayoutPanel>(list, "layOrderDetail")).Select(m => m.Info.Name));
-                        total = Field<UILabel>(list, "sumAllAmount").Text;
-                        Field<UIButton>(list, "btnPrint").PerformClick();
-                        Field<UIButton>(list, "btnSettlementUn").PerformClick();
+                        Ui.Click(row);
+                        orderNo = Ui.Get<UILabel>(list, "orderNo").Text;
+                        dishes = string.Join(",", Ui.FindAll<UIMenuItem>(Ui.Get<UIFlowLayoutPanel>(list, "layOrderDetail")).Select(m => m.Info.Name));
+                        total = Ui.Get<UILabel>(list, "sumAllAmount").Text;
+                        Ui.Get<UIButton>(list, "btnPrint").PerformClick();
+                        Ui.Get<UIButton>(list, "btnSettlementUn").PerformClick();
                         lock (Ui.Messages) messages.AddRange(Ui.Messages);
                         list.Close();
                         return true;
@@ -185,10 +183,10 @@ namespace FendaRo.Tests
                     using (var list = new frmBusinessData())
                     {
                         list.Show();
-                        Field<UIButton>(list, "btnRefresh").PerformClick();
+                        Ui.Get<UIButton>(list, "btnRefresh").PerformClick();
                         var row = Ui.FindAll<UIOrderItem>(list).First(r => r.Info.id == order.orderId);
-                        row.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(row, new object[] { EventArgs.Empty });
-                        Field<UIButton>(list, "btnRefund").PerformClick();
+                        Ui.Click(row);
+                        Ui.Get<UIButton>(list, "btnRefund").PerformClick();
                     }
                 }, form => form is frmBusinessData);
                 Assert.Contains("订单退款成功", Ui.Messages);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
@@ -71,33 +70,20 @@ namespace FendaRo.Tests
             PrinterManager.PrinterList.Clear();
         }
 
-        private static object Call(object target, string method, params object[] args)
-            => target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
-
-        private static T Get<T>(object target, string field)
-            => (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-
         /// <summary>Opens a free desk from the table map (guest count 2) and runs `body` on the ordering page.</summary>
         private long OnNewDesk(Action<FOrdering> body, Func<Form, bool> answer = null)
         {
             long orderId = 0;
             Ui.Run(() =>
             {
-                Program.frmDesks = null;   // fresh pages (another test may have left disposed ones)
-                Program.frmOrdering = null;
-                Program.frmMainWin = new FMainWin();
-                Program.frmMainWin.Show();
-                Application.DoEvents();
+                FrontDesk.ShowMainWindow();
                 Program.frmMainWin.ShowTables();
                 var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
-                Call(tile, "OnClick", EventArgs.Empty);
+                Ui.Call(tile, "OnClick", EventArgs.Empty);
                 orderId = Program.frmOrdering.orderingMaster.orderId;
                 orders.Add(orderId);
                 body(Program.frmOrdering);
-                Program.frmMainWin.Dispose();
-                Program.frmMainWin = null;
-                Program.frmDesks = null;
-                Program.frmOrdering = null;
+                FrontDesk.CloseMainWindow();
             }, form =>
             {
                 if (form is FMainWin) return true;
@@ -107,10 +93,8 @@ namespace FendaRo.Tests
             return orderId;
         }
 
-        private static void Click(Control control) => Call(control, "OnClick", EventArgs.Empty);
-
         /// <summary>Presses the OK key of a dialog made with FormKit.OkCancel.</summary>
-        private static void Ok(Form form) => Click((Control)form.AcceptButton);
+        private static void Ok(Form form) => Ui.Click((Control)form.AcceptButton);
 
         private static weldetofoodordering Row(long orderId, string name, int dataType = 1)
             => new weldetofoodorderingServices().QueryByOrderId(orderId).Single(r => r.name == name && r.dataType == dataType);
@@ -130,7 +114,7 @@ namespace FendaRo.Tests
             if (!Ui.FindAll<UIDishItem>(page).Any(d => d.Visible && d.TextName == name))
             {
                 System.Threading.Thread.Sleep(150); // typed, not scanned: txtInput_TextChanged searches after a pause of 100 ms
-                Get<UIKeyboardEditBox>(page, "txtInput").Text = name;
+                Ui.Get<UIKeyboardEditBox>(page, "txtInput").Text = name;
             }
             return Ui.FindAll<UIDishItem>(page).First(d => d.Visible && d.TextName == name);
         }
@@ -143,13 +127,13 @@ namespace FendaRo.Tests
                 long orderId = OnNewDesk(page =>
                 {
                     Assert.Contains(Ui.FindAll<UIDishItem>(page), d => d.Visible);
-                    Call(page, "btnFoodType_1_Click", Ui.FindAll<UIButton>(page).First(b => b.Visible && b.Text == "主食点心"), EventArgs.Empty);
-                    Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
-                    Call(page, "btnCutQty_Click", null, EventArgs.Empty);
-                    var input = Get<UIKeyboardEditBox>(page, "txtInput");
+                    Ui.Call(page, "btnFoodType_1_Click", Ui.FindAll<UIButton>(page).First(b => b.Visible && b.Text == "主食点心"), EventArgs.Empty);
+                    Ui.Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
+                    Ui.Call(page, "btnCutQty_Click", null, EventArgs.Empty);
+                    var input = Ui.Get<UIKeyboardEditBox>(page, "txtInput");
                     input.Text = "宫保";
-                    Call(page, "txtInput_KeyPress", input, new KeyPressEventArgs('\r'));
-                    Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                    Ui.Call(page, "txtInput_KeyPress", input, new KeyPressEventArgs('\r'));
+                    Ui.Call(page, "btnOrderingCheck_Click", Ui.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
                     Assert.True(printer.WaitForClosed(1, 10000), "no kitchen ticket");
                     // 补打厨房单 (更多操作) for 宫保鸡丁: its ticket goes out again.
                     using (var reprint = new frmFoodKcPrint(Row(page.orderingMaster.orderId, "宫保鸡丁"), page.orderingMaster))
@@ -175,29 +159,29 @@ namespace FendaRo.Tests
             {
                 long orderId = OnNewDesk(page =>
                 {
-                    Call(page, "Item_Click", Dish(page, "虾仁小笼包"), EventArgs.Empty);
-                    Call(page, "pnl_left_number_Click", null, EventArgs.Empty);
-                    Call(page, "btnPresent_Click", null, EventArgs.Empty);
-                    Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
-                    Call(page, "btnRowRemark_Click", null, EventArgs.Empty);
-                    Call(page, "btnSetFeed_Click", null, EventArgs.Empty);
-                    Call(page, "btnSetTask_Click", null, EventArgs.Empty);
+                    Ui.Call(page, "Item_Click", Dish(page, "虾仁小笼包"), EventArgs.Empty);
+                    Ui.Call(page, "pnl_left_number_Click", null, EventArgs.Empty);
+                    Ui.Call(page, "btnPresent_Click", null, EventArgs.Empty);
+                    Ui.Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
+                    Ui.Call(page, "btnRowRemark_Click", null, EventArgs.Empty);
+                    Ui.Call(page, "btnSetFeed_Click", null, EventArgs.Empty);
+                    Ui.Call(page, "btnSetTask_Click", null, EventArgs.Empty);
                     // The drop-downs of 打折/改价 (UIDiscounts in a UIToolStripDropDown) are no windows: filled here as SetDiscounts builds them.
                     var discount = new UIDiscounts(page.orderingSelected, 1);
-                    new UIToolStripDropDown(discount).ValueChanged += (s, v) => Call(page, "Discounts_ValueChanged", s, v);
+                    new UIToolStripDropDown(discount).ValueChanged += (s, v) => Ui.Call(page, "Discounts_ValueChanged", s, v);
                     Ui.Find<UITextBox>(discount).Text = "88";
-                    Call(discount, "DoOK");
-                    Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
-                    Call(page, "btnChangePrice_Click", null, EventArgs.Empty);
+                    Ui.Call(discount, "DoOK");
+                    Ui.Call(page, "Item_Click", Dish(page, "米饭"), EventArgs.Empty);
+                    Ui.Call(page, "btnChangePrice_Click", null, EventArgs.Empty);
                     var price = new UIDiscounts(page.orderingSelected, 3);
-                    new UIToolStripDropDown(price).ValueChanged += (s, v) => Call(page, "Discounts_ValueChanged", s, v);
+                    new UIToolStripDropDown(price).ValueChanged += (s, v) => Ui.Call(page, "Discounts_ValueChanged", s, v);
                     Ui.Find<UITextBox>(price).Text = "1.5";
-                    Call(price, "DoOK");
-                    Call(page, "btnSetReduceAmount_Click", null, EventArgs.Empty);
+                    Ui.Call(price, "DoOK");
+                    Ui.Call(page, "btnSetReduceAmount_Click", null, EventArgs.Empty);
                 }, form =>
                 {
-                    if (form is frmFoodSpecSelect) Click(Ui.FindAll<UIButton>(form).First(b => b.Tag is weldetofoodspec spec && spec.specName == "大笼"));
-                    else if (form is frmFoodSpecWeigh) { Get<UITextBox>(form, "lblScaleQty").Text = "3"; Call(form, "numPad_OKButtonClick", null, null, 0, 0); }
+                    if (form is frmFoodSpecSelect) Ui.Click(Ui.FindAll<UIButton>(form).First(b => b.Tag is weldetofoodspec spec && spec.specName == "大笼"));
+                    else if (form is frmFoodSpecWeigh) { Ui.Get<UITextBox>(form, "lblScaleQty").Text = "3"; Ui.Call(form, "numPad_OKButtonClick", null, null, 0, 0); }
                     else if (form is frmFoodPresent) { Ui.FindAll<UITextBox>(form).First().Text = "1"; Ok(form); }
                     else if (form is frmfoodtag) { Ui.FindAll<UITextBox>(form).First().Text = "少辣"; Ok(form); }
                     else if (form is frmfoodfeed) { ((System.Collections.Generic.List<weldetofoodfeed>)Ui.Find<DataGridView>(form).DataSource).First(f => f.name == "加蛋").selectedFlag = true; Ok(form); }
@@ -247,15 +231,15 @@ namespace FendaRo.Tests
             {
             long orderId = OnNewDesk(page =>
             {
-                Call(page, "Item_Click", Dish(page, "双人套餐"), EventArgs.Empty);
-                Call(page, "Item_Click", Dish(page, "自选饮品"), EventArgs.Empty);
-                Call(page, "Item_Click", Dish(page, "临时菜"), EventArgs.Empty);
+                Ui.Call(page, "Item_Click", Dish(page, "双人套餐"), EventArgs.Empty);
+                Ui.Call(page, "Item_Click", Dish(page, "自选饮品"), EventArgs.Empty);
+                Ui.Call(page, "Item_Click", Dish(page, "临时菜"), EventArgs.Empty);
             }, form =>
             {
                 if (form is frmFoodgroupOptional)
                 {
                     Ui.FindAll<UIAddFoodsItem>(form).First(f => f.Food == "酸梅汤").btnAdd_Click(null, EventArgs.Empty);
-                    Call(form, "btnOk_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "btnOk_Click", null, EventArgs.Empty);
                 }
                 else if (form is frmFoodTemporary temp) { temp.txtName.Text = "海鲜拼盘"; temp.txtPrice.Text = "66"; Ok(form); }
                 else return false;
@@ -292,10 +276,10 @@ namespace FendaRo.Tests
                     ProcessUtil.GetPrintScheme();
                     long orderId = OnNewDesk(page =>
                     {
-                        Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
-                        Call(page, "btnGetMember_Click", null, EventArgs.Empty);
-                        Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
-                        Call(page, "btnPrintOrdering_Click", null, EventArgs.Empty);
+                        Ui.Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
+                        Ui.Call(page, "btnGetMember_Click", null, EventArgs.Empty);
+                        Ui.Call(page, "btnOrderingCheck_Click", Ui.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                        Ui.Call(page, "btnPrintOrdering_Click", null, EventArgs.Empty);
                     }, form =>
                     {
                         if (!(form is FrmUserGetInfo)) return false;

@@ -21,8 +21,6 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class ReportCentreTests
     {
-        private static T Field<T>(object form, string name)
-            => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
 
         /// <summary>The rows the page's grid shows: column DataPropertyName → formatted value.</summary>
         private static List<Dictionary<string, string>> Rows(UIPage page)
@@ -62,23 +60,23 @@ namespace FendaRo.Tests
                 {
                     if (form is frmReportPage report)
                     {
-                        var range = Field<UIDateTimeRange>(report, "dateTimeRange");
+                        var range = Ui.Get<UIDateTimeRange>(report, "dateTimeRange");
                         foreach (var page in Ui.FindAll<UIPage>(report).ToList())
                         {
                             bool ofShifts = page is fpgClassList || page is fpgSysUserSum;
                             range.DateTimeStar = ofShifts ? shift.starDate.AddSeconds(-1) : from;
                             range.DateTimeEnd = to;
                             report.Aside.SelectPage(page.PageIndex);
-                            Field<UIButton>(report, "btn1_serach").PerformClick();
+                            Ui.Get<UIButton>(report, "btn1_serach").PerformClick();
                             seen[page.GetType().Name] = Rows(page);
                         }
                         report.Aside.SelectPage(Ui.FindAll<UIPage>(report).OfType<fpgOrderList>().Single().PageIndex);
                         range.DateTimeStar = from;
-                        Field<UIButton>(report, "btn1_serach").PerformClick();
+                        Ui.Get<UIButton>(report, "btn1_serach").PerformClick();
                         // Exported after this answer returns: the save dialog is answered in its own turn.
                         report.BeginInvoke((Action)(() =>
                         {
-                            Field<UIButton>(report, "btnExport").PerformClick();
+                            Ui.Get<UIButton>(report, "btnExport").PerformClick();
                             report.Close();
                         }));
                         return true;

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FendaRo.App;
 using FendaRo.Library;
@@ -31,9 +30,7 @@ namespace FendaRo.Tests
             {
                 Ui.Run(() =>
                 {
-                    Program.frmMainWin = new FMainWin();
-                    Program.frmMainWin.Show();
-                    Application.DoEvents();
+                    FrontDesk.ShowMainWindow();
                     // [Weight] ScaleType 1 as GetIniParaSetup reads it; the ini keeps 0, so FMainWin_Load opens no port.
                     AppConstVars.mScaleType = 1;
                     // A counter order (no desk), as the fast-food mode opens it.
@@ -41,7 +38,7 @@ namespace FendaRo.Tests
                     Program.frmOrdering.AddDataRow(104, 1);
                     lineId = Program.frmOrdering.orderingSelected.id;
                     orderId = Program.frmOrdering.orderingMaster.orderId;
-                    Program.frmMainWin.Dispose();
+                    FrontDesk.CloseMainWindow();
                 }, form =>
                 {
                     switch (form)
@@ -55,7 +52,7 @@ namespace FendaRo.Tests
                             Program.frmMainWin.SetPortText("S  0.567kg\r\n");
                             dj = qty.Text;
                             // Enter (a scanner's or the keyboard's) confirms the weight.
-                            weigh.GetType().GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(weigh, new object[] { new KeyPressEventArgs('\r') });
+                            Ui.Call(weigh, "OnKeyPress", new KeyPressEventArgs('\r'));
                             return true;
                     }
                     return form is FMainWin;

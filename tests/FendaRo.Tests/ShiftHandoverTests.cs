@@ -49,14 +49,12 @@ namespace FendaRo.Tests
                 long current = -1;
                 Ui.Run(() =>
                 {
-                    Program.frmMainWin = new FMainWin();
-                    Program.frmMainWin.Show();
-                    Application.DoEvents();
+                    FrontDesk.ShowMainWindow();
                     CheckoutTests.Press(Program.frmMainWin, "收银交班");
                     current = AppConstVars.classId;
                     // The next start (FMainWin's load does the same) finds no open shift and asks for one.
                     ProcessUtil.GetClassData(AppConstVars.sysUser.id);
-                    CheckoutTests.CloseMainWin();
+                    FrontDesk.CloseMainWindow();
                 }, form =>
                 {
                     switch (form)

@@ -23,14 +23,13 @@ namespace FendaRo.Tests
 
         private static UIDishItem Tile(Control parent, long foodId) => Ui.FindAll<UIDishItem>(parent).First(t => (string)t.Tag == foodId.ToString());
 
-        private static void Click(Control control) => TableOperationTests.Call(control, "OnClick", EventArgs.Empty);
 
         /// <summary>The home page's 沽清列表 button.</summary>
-        private static void OpenList() => Click(Ui.FindAll<UIButton>(Program.frmMainWin).First(b => b.Text == "沽清列表"));
+        private static void OpenList() => Ui.Click(Ui.FindAll<UIButton>(Program.frmMainWin).First(b => b.Text == "沽清列表"));
 
         private JArray BackOfficeRows()
         {
-            string dir = TableOperationTests.Get<string>(desk.BackOffice, "dir");
+            string dir = Ui.Get<string>(desk.BackOffice, "dir");
             return JArray.Parse(File.ReadAllText(Path.Combine(dir, "data", "weldetofoodsoldout.json")));
         }
 
@@ -47,14 +46,14 @@ namespace FendaRo.Tests
             Action<frmFoodSoldoutList> onList = null;
             Ui.Run(() =>
             {
-                TableOperationTests.ShowMainWindow();
+                FrontDesk.ShowMainWindow();
                 // Set: 宫保鸡丁 2 left, 米饭 none left.
                 onList = list =>
                 {
-                    Click(Tile(list, 103));
-                    Click(Tile(list, 106));
+                    Ui.Click(Tile(list, 103));
+                    Ui.Click(Tile(list, 106));
                     listLabel = Tile(list, 103).Info.LabelExist;
-                    TableOperationTests.Call(list, "sbtHome_Click");
+                    Ui.Call(list, "sbtHome_Click");
                 };
                 OpenList();
                 backEnabled = Program.frmMainWin.Enabled;
@@ -64,23 +63,23 @@ namespace FendaRo.Tests
                 riceLabel = Tile(page, 106).Info.LabelExist;
                 riceDisabled = Tile(page, 106).IsDisabled;
                 // Adding: the sold-out tile takes no click; three of the two left are refused when placed.
-                Click(Tile(page, 106));
-                for (int i = 0; i < 3; i++) Click(Tile(page, 103));
-                TableOperationTests.Call(page, "btnOrderingCheck_Click", TableOperationTests.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                Ui.Click(Tile(page, 106));
+                for (int i = 0; i < 3; i++) Ui.Click(Tile(page, 103));
+                Ui.Call(page, "btnOrderingCheck_Click", Ui.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
                 placed = new weldetofoodorderingServices().QueryByOrderId(page.orderingMaster.orderId);
                 // Clear: 恢复销售 of one, then 清除全部沽清.
                 Program.frmMainWin.ShowNavigation();
                 onList = list =>
                 {
-                    Click(Tile(list, 103));
+                    Ui.Click(Tile(list, 103));
                     afterOne = soldouts.QueryFoodSoldouts().Count;
-                    TableOperationTests.Call(list, "btnClearAll_Click");
-                    TableOperationTests.Call(list, "sbtHome_Click");
+                    Ui.Call(list, "btnClearAll_Click");
+                    Ui.Call(list, "sbtHome_Click");
                 };
                 OpenList();
                 Program.frmMainWin.ShowOrdering(emptyDesk.id);
                 afterLabel = Tile(Program.frmOrdering, 106).Info.LabelExist;
-                TableOperationTests.CloseMainWindow();
+                FrontDesk.CloseMainWindow();
             }, form =>
             {
                 if (form is FMainWin) return true;

@@ -17,15 +17,13 @@ namespace FendaRo.Tests
             string sum = null;
             Ui.Run(() =>
             {
-                Program.frmMainWin = new FMainWin();
-                Program.frmMainWin.Show();
-                System.Windows.Forms.Application.DoEvents();
+                FrontDesk.ShowMainWindow();
                 Program.frmMainWin.ShowTables();
                 var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
                 deskId = (long)tile.Tag;
-                tile.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tile, new object[] { System.EventArgs.Empty });
+                Ui.Click(tile);
                 sum = Ui.FindAll<Sunny.UI.UILabel>(Program.frmDesks).Last().Text;
-                Program.frmMainWin.Dispose();
+                FrontDesk.CloseMainWindow();
             }, form =>
             {
                 if (!(form is frmInputNumber input)) return form is FMainWin;

@@ -19,14 +19,6 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class TableOperationTests
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>Calls a handler of a control or form as its click does.</summary>
-        internal static void Call(object target, string method, params object[] args)
-            => target.GetType().GetMethod(method, Any).Invoke(target, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-
-        internal static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, Any).GetValue(target);
-
         /// <summary>The item of the drop-down just shown (Mono keeps every tool strip in ToolStripManager.toolstrips).</summary>
         internal static T DropDown<T>() where T : UIDropDownItem
         {
@@ -35,30 +27,12 @@ namespace FendaRo.Tests
                 .Select(d => ((ToolStripControlHost)d.Items[0]).Control).OfType<T>().Last();
         }
 
-        /// <summary>The main window as the start shows it (its pages made anew).</summary>
-        internal static void ShowMainWindow()
-        {
-            Program.frmDesks = null;
-            Program.frmOrdering = null;
-            Program.frmMainWin = new FMainWin();
-            Program.frmMainWin.Show();
-            Application.DoEvents();
-        }
-
-        internal static void CloseMainWindow()
-        {
-            Program.frmMainWin.Dispose();
-            Program.frmMainWin = null;
-            Program.frmDesks = null;
-            Program.frmOrdering = null;
-        }
-
         /// <summary>Opens the desk through the table map (tile click, guest count) and gives its order page.</summary>
         internal static FOrdering OpenDesk(long deskId)
         {
             Program.frmMainWin.ShowTables();
             var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => (long)t.Tag == deskId);
-            tile.GetType().GetMethod("OnClick", Any).Invoke(tile, new object[] { EventArgs.Empty });
+            Ui.Click(tile);
             Application.DoEvents();
             return Program.frmOrdering;
         }
@@ -84,8 +58,8 @@ namespace FendaRo.Tests
                 {
                     if (!(f is frmDeskOperate op)) return false;
                     var tile = Ui.FindAll<UITableItem>(op).First(t => Convert.ToInt64(t.Tag) == to);
-                    Call(op, "Item_TableClick", tile, EventArgs.Empty);
-                    Call(op, "btnTableOpt_Click");
+                    Ui.Call(op, "Item_TableClick", tile, EventArgs.Empty);
+                    Ui.Call(op, "btnTableOpt_Click");
                     return true;
                 },
                 f =>                                        // 拼台: 3 guests at the new desk
@@ -99,18 +73,18 @@ namespace FendaRo.Tests
             string caption = null;
             Ui.Run(() =>
             {
-                ShowMainWindow();
+                FrontDesk.ShowMainWindow();
                 var page = OpenDesk(from);
                 foreach (var button in new[] { "btnEditPerson", "btnDeskTransfer", "btnDeskSpell" })
                 {
-                    Call(page, "btnTableOpt_Click");
-                    Call(DropDown<UIDeskOperate>(), "btnDeskSpell_Click", Get<UISymbolButton>(DropDown<UIDeskOperate>(), button), EventArgs.Empty);
+                    Ui.Call(page, "btnTableOpt_Click");
+                    Ui.Call(DropDown<UIDeskOperate>(), "btnDeskSpell_Click", Ui.Get<UISymbolButton>(DropDown<UIDeskOperate>(), button), EventArgs.Empty);
                 }
-                caption = Get<UILabel>(page, "lblDeskName").Text;
-                Call(page, "btnTableOpt_Click");
+                caption = Ui.Get<UILabel>(page, "lblDeskName").Text;
+                Ui.Call(page, "btnTableOpt_Click");
                 var menu = DropDown<UIDeskOperate>();
-                Call(menu, "btnDeskSpell_Click", Get<UISymbolButton>(menu, "btnDeskCancel"), EventArgs.Empty);
-                CloseMainWindow();
+                Ui.Call(menu, "btnDeskSpell_Click", Ui.Get<UISymbolButton>(menu, "btnDeskCancel"), EventArgs.Empty);
+                FrontDesk.CloseMainWindow();
             }, form => form is FMainWin || answers.Count > 0 && answers.Dequeue()(form));
 
             var masters = new weldetofoodorderingmasterServices();
@@ -126,16 +100,16 @@ namespace FendaRo.Tests
 
         private static void Select(FOrdering page, long foodId)
         {
-            var row = new weldetofoodorderingServices().QueryByOrderId(Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId).First(r => r.foodId == foodId && r.dataType != -1);
+            var row = new weldetofoodorderingServices().QueryByOrderId(Ui.Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId).First(r => r.foodId == foodId && r.dataType != -1);
             var item = Ui.Find<UIMenuItem>(page, "uiMenuItem_" + row.id);
-            Call(page, "MenuItem_Click", item, EventArgs.Empty);
+            Ui.Call(page, "MenuItem_Click", item, EventArgs.Empty);
         }
 
         private static void More(FOrdering page, string button)
         {
-            Call(page, "btnMore_Click");
+            Ui.Call(page, "btnMore_Click");
             var menu = DropDown<UIMoreOperate>();
-            Call(menu, button + "_Click", Get<UISymbolButton>(menu, button), EventArgs.Empty);
+            Ui.Call(menu, button + "_Click", Ui.Get<UISymbolButton>(menu, button), EventArgs.Empty);
         }
 
         [Fact]
@@ -152,9 +126,9 @@ namespace FendaRo.Tests
             int cancelled = -1;
             Ui.Run(() =>
             {
-                ShowMainWindow();
+                FrontDesk.ShowMainWindow();
                 var page = OpenDesk(desk.id);
-                orderId = Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId;
+                orderId = Ui.Get<weldetofoodorderingmaster>(page, "orderingMaster").orderId;
                 page.AddDataRow(109, 1);
                 More(page, "btnCancelALl");                       // 整单取消 while nothing is placed
                 cancelled = lines.QueryByOrderId(orderId).Count;
@@ -162,7 +136,7 @@ namespace FendaRo.Tests
                 page.AddDataRow(106, 1);
                 Select(page, 106);
                 More(page, "btnSendUnprint");                     // 免打厨房单
-                Call(page, "btnOrderingCheck_Click", Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                Ui.Call(page, "btnOrderingCheck_Click", Ui.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
                 Select(page, 103);
                 More(page, "btnPrintMore");                       // 补打厨房单
                 More(page, "btnCallFood");                        // 叫起
@@ -170,9 +144,9 @@ namespace FendaRo.Tests
                 Select(page, 106);
                 More(page, "btnPresentFood");                     // 划菜
                 Select(page, 103);
-                Call(page, "btnRefund_Click");                    // 退菜
+                Ui.Call(page, "btnRefund_Click");                    // 退菜
                 More(page, "btnCancelALl");                       // 整单取消, refused now
-                CloseMainWindow();
+                FrontDesk.CloseMainWindow();
             }, form =>
             {
                 if (form is FMainWin) return true;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Sunny.UI;
@@ -64,6 +65,22 @@ namespace FendaRo.Tests
             UIMessageBox.AutoAnswer = null;
             if (error != null) throw new Exception("window run failed: " + error.Message, error);
         }
+
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>Calls a (private) method of a control or form as its event does; a handler called
+        /// with no arguments gets (null, EventArgs.Empty).</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            var m = target.GetType().GetMethod(method, Any);
+            return m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        /// <summary>A (private) field of a control or form.</summary>
+        public static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, Any).GetValue(target);
+
+        /// <summary>A click on the control, as the mouse gives it.</summary>
+        public static void Click(Control control) => Call(control, "OnClick", EventArgs.Empty);
 
         /// <summary>The controls of type T under `parent`, depth first.</summary>
         public static IEnumerable<T> FindAll<T>(Control parent) where T : Control
