@@ -91,7 +91,7 @@ namespace UpgradeWork
             finally
             {
                 Thread.Sleep(2000);
-                string mFileName = Application.StartupPath + @"\FendaRo.exe";
+                string mFileName = Path.Combine(Application.StartupPath, "FendaRo.exe");
                 if (File.Exists(mFileName))
                 {
                     Process.Start(mFileName);

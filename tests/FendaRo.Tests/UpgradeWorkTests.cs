@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
-using UpgradeWork;
 using Xunit;
 
 namespace FendaRo.Tests
@@ -15,9 +17,19 @@ namespace FendaRo.Tests
             Directory.Delete(app, true);
         }
 
+        /// <summary>UpgradeWork.exe run from a copy of bin: unpacks DownLoad over its folder, then starts FendaRo.exe there.</summary>
         [Fact]
-        public void UpdateInDownLoadIsUnpackedIntoTheProgramFolder()
+        public void UpdateInDownLoadIsUnpackedIntoTheProgramFolderAndTheFrontDeskRestarted()
         {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(bin, "bin", "UpgradeWork.exe"))) bin = Path.GetDirectoryName(bin.TrimEnd(Path.DirectorySeparatorChar));
+            bin = Path.Combine(bin, "bin");
+            foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(app, file.Substring(bin.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
             string download = Path.Combine(app, "DownLoad");
             Directory.CreateDirectory(download);
             File.WriteAllText(Path.Combine(download, "loose.txt"), "loose");
@@ -31,16 +43,21 @@ namespace FendaRo.Tests
                 }
             }
             File.WriteAllText(Path.Combine(app, "FendaRo.txt"), "old");
-            frmMain.mCurrentPath = app;
-            frmMain.mDownLoadPath = app + @"\DownLoad";
 
-            using (var form = new frmMain())
-                form.MoveFile();
+            var start = new ProcessStartInfo("mono", "UpgradeWork.exe") { WorkingDirectory = app, UseShellExecute = false };
+            using (var upgrade = Process.Start(start))
+                Assert.True(upgrade.WaitForExit(60000));
 
             Assert.Equal("new", File.ReadAllText(Path.Combine(app, "FendaRo.txt")));
             Assert.Equal("deep", File.ReadAllText(Path.Combine(app, "sub", "deep.txt")));
             Assert.Equal("loose", File.ReadAllText(Path.Combine(app, "loose.txt")));
             Assert.False(Directory.Exists(download));
+            // The restarted front desk finds its libraries beside it and keeps running.
+            Thread.Sleep(5000);
+            var frontDesk = Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(pid => pid.All(char.IsDigit))
+                .FirstOrDefault(pid => { try { string cmd = File.ReadAllText("/proc/" + pid + "/cmdline"); return cmd.Contains(app) && cmd.Contains("FendaRo.exe"); } catch { return false; } });
+            Assert.NotNull(frontDesk);
+            Process.GetProcessById(int.Parse(frontDesk)).Kill();
         }
     }
 }
