@@ -531,6 +531,7 @@ namespace FendaRo.Services
                 .Select((p, u) => new weldetoprinttaskdetail
                 {
                     detailId = p.id,
+                    dataType = p.dataType,
                     billtypeId = billtemplate.billtypeId,
                     templateId = billtemplate.id,
                     batchId = 0,

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -69,7 +70,8 @@ namespace FendaRo.Tests
             var menu = new Menu { PageSize = PageSize.W58, Name = "结账单" };
             menu.AddLine(Line(VerticalAlignment.Top, Item("结账单", "", 32)));
             menu.AddLine(Line(VerticalAlignment.Center, Item("菜品", "FoodName", 20), Item("金额", "AllAmount", 10)));
-            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu) };
+            const string report = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n";   // for 驱动打印 (Grid++)
+            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu), reportFile = "Settlement58.grf", reportData = report };
             template.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(template);
             var scheme = new weldetoprintscheme { printerType = 1, sendPrintWay = 1, gearName = "结账测试", printerName = "默认打印机", region = "前台收银", printerIP = "127.0.0.1" };
             scheme.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(scheme);
@@ -108,6 +110,19 @@ namespace FendaRo.Tests
                 AppConstVars.printServices.ClosePrinter();
                 Assert.True(printer.WaitForClosed(1, 5000));
                 Assert.Contains("西湖醋鱼", Encoding.Default.GetString(printer.AllBytes));   // dish rows go out in Encoding.Default (README)
+
+                // The same receipt and the take-away cancel slip (bill type 16) by 驱动打印: both dishes are rows, none taken for gifts.
+                var till = AppConstVars.printServices.PrintSchemeInfo;
+                till.sendPrintWay = 2;
+                till.printschemedetails.Add(new weldetoprintschemedetail { billtypeId = 16, selectedFlag = true, billtemplate = template });
+                string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;
+                var before = Directory.GetFiles(dir);
+                AppConstVars.printServices.SetPrintSettlement(order);
+                AppConstVars.printServices.SetPrintCancelTakeOutOrder(order);
+                var made = Directory.GetFiles(dir).Except(before).ToList();
+                var texts = made.Select(File.ReadAllText).ToList();
+                made.ForEach(File.Delete);
+                Assert.Equal(2, texts.Count(t => t.Contains("[records] 2")));
             }
             finally
             {
