@@ -137,9 +137,9 @@ namespace FendaRo.App
                     payments.Add(cash);
                     break;
                 case (int)GlobalEnumVars.Payment.balancepay:
-                    // A member logging in here may change the prices; the amount is read after it.
+                    // A member logging in here may change the prices; the typed amount is capped at what is left after it.
                     if (!LoginMember()) break;
-                    AddBalance(pay, Math.Min(CommFunc.ConvertToDecimal(txtAmount.Text), Left));
+                    AddBalance(pay, Math.Min(typed, Left));
                     break;
                 case (int)GlobalEnumVars.Payment.coupon:
                     AddCoupon(pay);
@@ -151,7 +151,7 @@ namespace FendaRo.App
                     break;
                 case CreditPaymentId:
                     if (!ProcessUtil.GetUserRole(9, 0) || !LoginMember()) break;
-                    AddCredit(pay, Math.Min(CommFunc.ConvertToDecimal(txtAmount.Text), Left));
+                    AddCredit(pay, Math.Min(typed, Left));
                     break;
                 default:
                     if (pay.isOnline) { AddMobile(pay.id, pay.name); break; }

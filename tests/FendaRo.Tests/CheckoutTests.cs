@@ -22,8 +22,8 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class CheckoutTests
     {
-        /// <summary>A desk opened on the table map, two dishes placed, the member logged in, then 结帐 answered by `pay`.</summary>
-        internal static long CheckOutADesk(Action<frmSetBalance> pay)
+        /// <summary>A desk opened on the table map, two dishes placed, the member logged in (on the ordering page unless `atCheckout`), then 结帐 answered by `pay`.</summary>
+        internal static long CheckOutADesk(Action<frmSetBalance> pay, bool atCheckout = false)
         {
             long deskId = 0;
             Ui.Run(() =>
@@ -37,7 +37,7 @@ namespace FendaRo.Tests
                 ordering.AddDataRow(101, 1);   // 西湖醋鱼 88
                 ordering.AddDataRow(108, 1);   // 青岛啤酒 10
                 Press(ordering, "下单");
-                Ui.Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
+                if (!atCheckout) Ui.Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
                 Press(ordering, "结 帐");
                 FrontDesk.CloseMainWindow();
             }, form =>
@@ -53,8 +53,7 @@ namespace FendaRo.Tests
                         Press(login, "确定");
                         return true;
                     case frmSetBalance checkout:
-                        pay(checkout);
-                        return true;
+                        return Home.Later(checkout, () => pay(checkout));   // a login at 储值卡 is answered too
                 }
                 return form is FMainWin;
             });
@@ -89,12 +88,12 @@ namespace FendaRo.Tests
                     var amount = Ui.Find<UITextBox>(checkout);
                     Press(checkout, "微信");     // mobile pay stops at the vendor's binding check
                     amount.Text = "50";
-                    Press(checkout, "储值卡");
+                    Press(checkout, "储值卡");   // the member logs in here: 50 of the new amount due is taken
                     amount.Text = "100";
                     Press(checkout, "现金");
                     due = Ui.FindAll<UILabel>(checkout).First().Text;
                     Press(checkout, "结账");
-                });
+                }, atCheckout: true);
 
                 Assert.Equal("应收：86.24", due);   // (88 + 10) at the member's 88%
                 Assert.Contains(Ui.Messages, m => m.StartsWith("未绑定移动支付"));
