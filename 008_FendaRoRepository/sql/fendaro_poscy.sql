@@ -1306,6 +1306,13 @@ INSERT IGNORE INTO `weldetopayments` (`id`, `corpId`, `storeId`, `code`, `name`,
 
 INSERT IGNORE INTO `weldetoprintbilltype` (`id`, `name`, `tagId`, `content58`, `content80`, `reportFile58`, `reportFile80`) VALUES
 (1, '结帐小票', 1, NULL, NULL, 'Settlement58.grf', 'Settlement80.grf'),
+(3, '客户点菜单', 1, NULL, NULL, NULL, NULL),
+(4, '厨打点菜单', 2, NULL, NULL, NULL, NULL),
+(5, '退菜单', 2, NULL, NULL, NULL, NULL),
+(6, '摧菜单', 2, NULL, NULL, NULL, NULL),
+(7, '叫起单', 2, NULL, NULL, NULL, NULL),
+(8, '起菜单', 2, NULL, NULL, NULL, NULL),
+(9, '转台单', 2, NULL, NULL, NULL, NULL),
 (11, '收银交班单', 1, NULL, NULL, 'ClassBill58.grf', 'ClassBill80.grf'),
 (12, '会员充值小票', 1, NULL, NULL, 'UserDeposit58.grf', 'UserDeposit80.grf'),
 (13, '标签打印', 1, NULL, NULL, 'Label58.grf', 'Label80.grf'),

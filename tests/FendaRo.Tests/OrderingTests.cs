@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using FendaRo.App;
@@ -268,6 +269,12 @@ namespace FendaRo.Tests
             var front = new weldetoprintscheme { printerType = 1, status = 0, sendPrintWay = 1, brandId = 1, printerName = "前台", gearName = "前台收银", printerIP = "127.0.0.1" };
             front.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(front);
             new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 2, templateId = pre.id, selectedFlag = true, printCount = 1 });
+            // The 客户点菜单 (bill type 3), printed at 下单 through Grid++ (written to Print/).
+            var list = new weldetoprintbilltemplate { billtypeId = 3, name = "客户点菜单", reportFile = "FoodList58.grf", reportData = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n" };
+            list.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(list);
+            new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 3, templateId = list.id, selectedFlag = true, printCount = 1 });
+            string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;
+            var before = Directory.GetFiles(dir);
             try
             {
                 using (var printer = new Recorder(9100))
@@ -292,10 +299,13 @@ namespace FendaRo.Tests
                     Assert.Equal((int)GlobalEnumVars.TableStatus.PreSettled, master.status);
                     Assert.True(printer.WaitForClosed(1, 10000), "no pre-bill");
                     Assert.True(Printed(printer, "预结账单", System.Text.Encoding.GetEncoding("GBK")) && Printed(printer, "宫保鸡丁"), "pre-bill without its dish");
+                    Assert.Contains("name=宫保鸡丁", File.ReadAllText(Assert.Single(Directory.GetFiles(dir).Except(before))));
                 }
             }
             finally
             {
+                Directory.GetFiles(dir).Except(before).ToList().ForEach(File.Delete);
+                new weldetoprintbilltemplateServices().DeleteById(list.id);
                 IniFiles.IniWriteValue("SystemPara", "printscheme_id", oldScheme);
                 ProcessUtil.GetPrintScheme();
                 new Repository<weldetoprintschemedetail>().Delete(p => p.printSchemeId == front.id);
