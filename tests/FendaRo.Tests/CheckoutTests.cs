@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -21,8 +22,8 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class CheckoutTests
     {
-        /// <summary>A desk opened on the table map, two dishes placed, the member logged in, then 结帐 answered by `pay`.</summary>
-        internal static long CheckOutADesk(Action<frmSetBalance> pay)
+        /// <summary>A desk opened on the table map, two dishes placed, the member logged in (on the ordering page unless `atCheckout`), then 结帐 answered by `pay`.</summary>
+        internal static long CheckOutADesk(Action<frmSetBalance> pay, bool atCheckout = false)
         {
             long deskId = 0;
             Ui.Run(() =>
@@ -36,7 +37,7 @@ namespace FendaRo.Tests
                 ordering.AddDataRow(101, 1);   // 西湖醋鱼 88
                 ordering.AddDataRow(108, 1);   // 青岛啤酒 10
                 Press(ordering, "下单");
-                Ui.Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
+                if (!atCheckout) Ui.Call(ordering, "btnGetMember_Click", null, EventArgs.Empty);
                 Press(ordering, "结 帐");
                 FrontDesk.CloseMainWindow();
             }, form =>
@@ -52,8 +53,7 @@ namespace FendaRo.Tests
                         Press(login, "确定");
                         return true;
                     case frmSetBalance checkout:
-                        pay(checkout);
-                        return true;
+                        return Home.Later(checkout, () => pay(checkout));   // a login at 储值卡 is answered too
                 }
                 return form is FMainWin;
             });
@@ -69,7 +69,8 @@ namespace FendaRo.Tests
             var menu = new Menu { PageSize = PageSize.W58, Name = "结账单" };
             menu.AddLine(Line(VerticalAlignment.Top, Item("结账单", "", 32)));
             menu.AddLine(Line(VerticalAlignment.Center, Item("菜品", "FoodName", 20), Item("金额", "AllAmount", 10)));
-            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu) };
+            const string report = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n";   // for 驱动打印 (Grid++)
+            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu), reportFile = "Settlement58.grf", reportData = report };
             template.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(template);
             var scheme = new weldetoprintscheme { printerType = 1, sendPrintWay = 1, gearName = "结账测试", printerName = "默认打印机", region = "前台收银", printerIP = "127.0.0.1" };
             scheme.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(scheme);
@@ -87,12 +88,12 @@ namespace FendaRo.Tests
                     var amount = Ui.Find<UITextBox>(checkout);
                     Press(checkout, "微信");     // mobile pay stops at the vendor's binding check
                     amount.Text = "50";
-                    Press(checkout, "储值卡");
+                    Press(checkout, "储值卡");   // the member logs in here: 50 of the new amount due is taken
                     amount.Text = "100";
                     Press(checkout, "现金");
                     due = Ui.FindAll<UILabel>(checkout).First().Text;
                     Press(checkout, "结账");
-                });
+                }, atCheckout: true);
 
                 Assert.Equal("应收：86.24", due);   // (88 + 10) at the member's 88%
                 Assert.Contains(Ui.Messages, m => m.StartsWith("未绑定移动支付"));
@@ -108,6 +109,19 @@ namespace FendaRo.Tests
                 AppConstVars.printServices.ClosePrinter();
                 Assert.True(printer.WaitForClosed(1, 5000));
                 Assert.Contains("西湖醋鱼", Encoding.Default.GetString(printer.AllBytes));   // dish rows go out in Encoding.Default (README)
+
+                // The same receipt and the take-away cancel slip (bill type 16) by 驱动打印: both dishes are rows, none taken for gifts.
+                var till = AppConstVars.printServices.PrintSchemeInfo;
+                till.sendPrintWay = 2;
+                till.printschemedetails.Add(new weldetoprintschemedetail { billtypeId = 16, selectedFlag = true, billtemplate = template });
+                string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;
+                var before = Directory.GetFiles(dir);
+                AppConstVars.printServices.SetPrintSettlement(order);
+                AppConstVars.printServices.SetPrintCancelTakeOutOrder(order);
+                var made = Directory.GetFiles(dir).Except(before).ToList();
+                var texts = made.Select(File.ReadAllText).ToList();
+                made.ForEach(File.Delete);
+                Assert.Equal(2, texts.Count(t => t.Contains("[records] 2")));
             }
             finally
             {
