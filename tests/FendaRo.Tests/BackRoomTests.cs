@@ -108,7 +108,7 @@ namespace FendaRo.Tests
         }
     }
 
-    /// <summary>会员密码 (frmPassword): the member's password changed at the back office and locally, as MD5.</summary>
+    /// <summary>会员密码 (frmPassword): the shipped member password (README) changed at the back office and locally, as MD5.</summary>
     [Collection("FrontDesk")]
     public class MemberPasswordTests
     {
@@ -117,13 +117,12 @@ namespace FendaRo.Tests
         {
             var members = new weldetouserServices();
             var member = members.GetList(u => u.mobile == "13900002222").Single();
-            members.Update(u => new weldetouser { passWord = CommonHelper.Md5For32("1234") }, u => u.id == member.id);
 
             Ui.Run(() => Home.Press("会员密码"), form =>
             {
                 if (form is FrmUserGetInfo) return Home.Member(form, "13900002222");
                 if (!(form is frmPassword)) return Home.WinFormsMessage(form);
-                Ui.Find<UITextBox>(form, "txtSendKey").Text = "1234";
+                Ui.Find<UITextBox>(form, "txtSendKey").Text = "123456";
                 Ui.Find<UITextBox>(form, "txtSendKey1").Text = "5678";
                 Ui.Find<UITextBox>(form, "txtSendKey2").Text = "5678";
                 return Home.Later(form, () => ((frmPassword)form).DoOK());
