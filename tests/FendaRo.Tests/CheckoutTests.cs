@@ -94,16 +94,16 @@ namespace FendaRo.Tests
                     Press(checkout, "结账");
                 });
 
-                Assert.Equal("应收：86.24", due);   // (88 + 10) at the member's 88%
+                Assert.Equal("应收：77.44", due);   // the member prices (78 + 10) at the grade's 88%
                 Assert.Contains(Ui.Messages, m => m.StartsWith("未绑定移动支付"));
-                Assert.Contains("找零：63.76", Ui.Messages);
+                Assert.Contains("找零：72.56", Ui.Messages);
                 Assert.Null(new weldetofoodorderingmasterServices().QueryByDeskId(deskId, 0));
                 Assert.Equal((int)GlobalEnumVars.TableStatus.Empty, new weldetofooddeskServices().QueryDeskStatusById(deskId).deskStatus);
                 var order = new weldetofoodordermasterServices().GetList().Single(m => m.deskId == deskId);
-                Assert.Equal(new[] { 86.24m, 63.76m }, new[] { order.sumAllAmount, order.changeAmount });
+                Assert.Equal(new[] { 77.44m, 72.56m }, new[] { order.sumAllAmount, order.changeAmount });
                 Assert.Equal(2, new weldetofoodorderdetailServices().GetList().Count(d => d.orderId == order.orderId));
                 var pays = new weldetofoodorderpaymentServices().GetList().Where(p => p.orderId == order.orderId).OrderBy(p => p.paymentId).ToList();
-                Assert.Equal(new[] { "4:50.00/50.00", "5:36.24/100.00" }, pays.Select(p => $"{p.paymentId}:{p.payAmount:0.00}/{p.takeAmount:0.00}"));
+                Assert.Equal(new[] { "4:50.00/50.00", "5:27.44/100.00" }, pays.Select(p => $"{p.paymentId}:{p.payAmount:0.00}/{p.takeAmount:0.00}"));
 
                 AppConstVars.printServices.ClosePrinter();
                 Assert.True(printer.WaitForClosed(1, 5000));

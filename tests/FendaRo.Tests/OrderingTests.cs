@@ -279,6 +279,8 @@ namespace FendaRo.Tests
                         Ui.Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
                         Ui.Call(page, "btnGetMember_Click", null, EventArgs.Empty);
                         Ui.Call(page, "btnOrderingCheck_Click", Ui.Get<UISymbolButton>(page, "btnOrderingCheck"), EventArgs.Empty);
+                        Program.frmMainWin.ShowOrdering(page.orderingMaster.deskId, page.orderingMaster.orderId);   // the table reopened
+                        Ui.Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
                         Ui.Call(page, "btnPrintOrdering_Click", null, EventArgs.Empty);
                     }, form =>
                     {
@@ -289,6 +291,8 @@ namespace FendaRo.Tests
                     });
                     var master = new weldetofoodorderingmasterServices().GetById(orderId);
                     Assert.Equal(1L, master.userId);
+                    // The grade (type 1, 88%) prices both: vipPrice 35 at 88%, at login and after reopening.
+                    Assert.Equal(new[] { 30.8m, 30.8m }, new weldetofoodorderingServices().QueryByOrderId(orderId).Select(r => r.realPrice));
                     Assert.Equal((int)GlobalEnumVars.TableStatus.PreSettled, master.status);
                     Assert.True(printer.WaitForClosed(1, 10000), "no pre-bill");
                     Assert.True(Printed(printer, "预结账单", System.Text.Encoding.GetEncoding("GBK")) && Printed(printer, "宫保鸡丁"), "pre-bill without its dish");

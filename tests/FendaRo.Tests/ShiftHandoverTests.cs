@@ -76,15 +76,15 @@ namespace FendaRo.Tests
 
                 Assert.Contains("单数|1|人数|2", figures);
                 Assert.Contains("备用金|100.00", figures.Single(f => f.StartsWith("会员充值")));
-                Assert.Contains("实收金额|86.24", figures.Single(f => f.StartsWith("应收金额")));
-                Assert.Contains("现金|1笔|86.24|", figures);
+                Assert.Contains("实收金额|77.44", figures.Single(f => f.StartsWith("应收金额")));
+                Assert.Contains("现金|1笔|77.44|", figures);
                 Assert.True(handedOver);
                 Assert.Equal(0, current);
                 Assert.True(new weldetofoodorderclassServices().GetById(classId).classOff);
                 Assert.NotEqual(classId, AppConstVars.classId);
-                Assert.Contains("payName=现金; allAmount=86.24", preview);
+                Assert.Contains("payName=现金; allAmount=77.44", preview);
                 string printed = File.ReadAllText(Assert.Single(Directory.GetFiles(dir).Except(before)));
-                Assert.Contains("payName=现金; allAmount=86.24", printed);
+                Assert.Contains("payName=现金; allAmount=77.44", printed);
             }
             finally
             {
