@@ -213,7 +213,6 @@ namespace FendaRo.App
                 btnPrintOrdering.FillColor = ColorTranslator.FromHtml("#FFCD64");
 
             orderingSelected = null;
-            BindOrdering(orderingMaster.orderId);
 
             // For counter orders, desk 0 normally finds no desk, so the desk label keeps its old
             // text.
@@ -242,6 +241,8 @@ namespace FendaRo.App
                 member = null;
             }
 
+            // After the member is set: BindOrdering refreshes the customer display's greeting.
+            BindOrdering(orderingMaster.orderId);
             GetMemberInfo(false);
             BindFoodList(0, 0);
             txtInput.Focus();

@@ -19,7 +19,7 @@ namespace FendaRo.Tests
             IniFiles.IniWriteValue("CustShow", "FormWidth", "800");
             IniFiles.IniWriteValue("CustShow", "FormHeight", "600");
             string[] firstRow = null, secondRow = null;
-            string firstSum = null, secondSum = null, orderSum = null;
+            string firstSum = null, secondSum = null, orderSum = null, memberGreeting = null, afterCheckout = null;
             long orderId = 0;
             try
             {
@@ -43,9 +43,17 @@ namespace FendaRo.Tests
                     secondSum = sum.Text;
                     orderSum = Program.frmOrdering.orderingMaster.sumAllAmount.ToString("#0.0#");
                     orderId = Program.frmOrdering.orderingMaster.orderId;
+                    // A member logged in, then the order paid in cash: the next guest is not greeted as him.
+                    var greeting = Ui.Find<Label>(Program.frmCustShow, "lbl_MemberName");
+                    Ui.Call(Program.frmOrdering, "btnGetMember_Click");
+                    memberGreeting = greeting.Text;
+                    CheckoutTests.Press(Program.frmOrdering, "结 帐");
+                    afterCheckout = greeting.Text;
                     FrontDesk.CloseMainWindow();
                 }, form =>
                 {
+                    if (form is FrmUserGetInfo login) return Home.Member(login, "13900002222");
+                    if (form is frmSetBalance checkout) { CheckoutTests.Press(checkout, "现金"); CheckoutTests.Press(checkout, "结账"); return true; }
                     return form is FMainWin || form is frmCustomerDisplay;
                 });
             }
@@ -62,6 +70,8 @@ namespace FendaRo.Tests
             Assert.Equal(new[] { "宫保鸡丁 2.000" }, secondRow);
             Assert.Equal("76.0", secondSum);
             Assert.Equal(orderSum, secondSum);
+            Assert.Equal("您好!孙明", memberGreeting);
+            Assert.Equal("您好!欢迎光临.", afterCheckout);
         }
     }
 }
