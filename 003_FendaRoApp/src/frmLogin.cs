@@ -61,6 +61,10 @@ namespace FendaRo.App
                         exchange.timeStampPos = new PosExchangeModel();
                         exchange.timeStampRmo = new PosExchangeModel();
                         remote.GetRemoteDataAll(data.store, user, exchange);
+                        remote.GetRole(data.store, user, exchange);
+                        remote.GetFoodSoldout(data.store, user, exchange);
+                        // The staff pull overwrote the user's row (no login time): it is recorded again.
+                        userServices.InsertOrUpdate(user);
                     }
                 }
                 // The back office answered and refused: its reason is shown, no local try.

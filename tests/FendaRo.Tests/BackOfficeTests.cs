@@ -169,6 +169,7 @@ namespace FendaRo.Tests
             string msg;
             var user = frmLogin.Login("shouyin01", "888888", out msg);
             Assert.Equal((StoreId, "shouyin01"), (user.storeId, AppConstVars.sysUser.userName));
+            Assert.True(new sysuserServices().GetById(user.id).loginTime > DateTime.Now.AddMinutes(-1), "the login time is kept");
             Assert.Equal(6, new Repository<weldetofooddesk>().GetList(d => d.storeId == StoreId && d.id > 0).Count);
             Assert.Null(frmLogin.Login("shouyin01", "000000", out msg));
             Assert.Equal("用户名或密码错误", msg);

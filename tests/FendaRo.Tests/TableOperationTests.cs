@@ -144,6 +144,9 @@ namespace FendaRo.Tests
                 Select(page, 106);
                 More(page, "btnPresentFood");                     // 划菜
                 Select(page, 103);
+                AppConstVars.sysUserRole = ProcessUtil.GetUserRolePos(2);   // shouyin01, whose role (收银员) has no 退菜
+                Ui.Call(page, "btnRefund_Click");                    // 退菜: asked for authorisation, cancelled
+                AppConstVars.sysUserRole = ProcessUtil.GetUserRolePos(AppConstVars.sysUser.id);
                 Ui.Call(page, "btnRefund_Click");                    // 退菜
                 More(page, "btnCancelALl");                       // 整单取消, refused now
                 FrontDesk.CloseMainWindow();
@@ -151,6 +154,7 @@ namespace FendaRo.Tests
             {
                 if (form is FMainWin) return true;
                 if (AnswerNumber(form, "2")) return true;
+                if (form is frmGetUserRole) { form.Close(); return true; }
                 if (!(form is frmFoodRefund) && !(form is frmFoodKcPrint)) return false;
                 form.AcceptButton.PerformClick();
                 return true;
@@ -166,6 +170,7 @@ namespace FendaRo.Tests
             Assert.True(rice.unPrint == true);
             Assert.Equal((int)GlobalEnumVars.CallType.CheckSend, rice.callType);
             Assert.Contains(Ui.Messages, m => m.Contains("已下单，不能取消"));
+            Assert.Contains("该用户没有使用该功能的权限。", Ui.Messages);
             var tasks = new weldetoprinttaskdetailServices();
             var tickets = tasks.GetList(t => t.printSchemeId == station.id);
             Assert.Contains(tickets, t => t.foodId == 103 && t.billtypeId == 4 && t.billTitle != "(补)");
