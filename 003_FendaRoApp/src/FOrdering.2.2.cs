@@ -280,6 +280,8 @@ namespace FendaRo.App
             // through the ref list, and they are used only when the check succeeds.
             if (new weldetofoodorderingServices().SetOrderingCheck(orderingMaster, ref stlPrintTask, 0, sender != null))
             {
+                // BindOrdering replaces orderingMaster: the stock rows the check left on it are kept here.
+                var soldList = orderingMaster.soldList;
                 // Discount rules are applied after the lines are placed and before the order is
                 // rebound, so the grid shows the discounted amounts.
                 new weldetodiscountrulesServices().SetOrderingDiscount(orderingMaster.orderId);
@@ -291,9 +293,9 @@ namespace FendaRo.App
                 new PrintUtil().SetPrintOrdering(stlPrintTask, orderingMaster);
                 // Foods whose sold-out limit changed during placement are reported to the remote
                 // service only when the list has entries.
-                if (orderingMaster.soldList != null && orderingMaster.soldList.Count > 0)
+                if (soldList != null && soldList.Count > 0)
                 {
-                    var adminUICallBack = new PosRemoteServices(AppConstVars.sUrl).SetFoodSoldOut(orderingMaster.soldList, AppConstVars.sysUser.ccessToken);
+                    var adminUICallBack = new PosRemoteServices(AppConstVars.sUrl).SetFoodSoldOut(soldList, AppConstVars.sysUser.ccessToken);
                 }
             }
         }

@@ -531,7 +531,7 @@ namespace BackOffice
         }
 
         // ---------------------------------------------------------------- sold out
-        /// <summary>List of weldetofoodsoldout {foodId, foodSpecId, soldout, soldoutType, autoSoldout}: one live row per spec. data is the saved rows.</summary>
+        /// <summary>List of weldetofoodsoldout {foodId, foodSpecId, soldout, soldoutType, autoSoldout, deleted}: one live row per spec, a new one under the POS's id. data is the saved rows.</summary>
         static AdminUiCallBack SetSoldOut(Req r)
         {
             var items = r.Arr.OfType<JObject>().ToList();
@@ -542,9 +542,9 @@ namespace BackOffice
                 var spec = Db.Find("weldetofoodspec", L(s, "foodSpecId"));
                 if (spec == null || Deleted(spec) || !Visible(spec, r.StoreId, r.CorpId)) throw new ApiError("菜品规格不存在：" + L(s, "foodSpecId"));
                 var old = Db.Rows("weldetofoodsoldout").FirstOrDefault(x => I(x, "storeId") == r.StoreId && L(x, "foodSpecId") == L(spec, "id") && I(x, "deleted") == 0);
-                var row = old != null ? Clone(old) : new JObject { ["soldoutTime"] = DateTime.Now };
+                var row = old != null ? Clone(old) : new JObject { ["id"] = s["id"], ["soldoutTime"] = DateTime.Now };
                 foreach (var k in new[] { "soldout", "soldoutType", "autoSoldout", "recoveryQty", "recoveryTime" }) if (s[k] != null) row[k] = s[k];
-                row["foodId"] = spec["foodId"]; row["foodSpecId"] = spec["id"]; row["deleted"] = 0;
+                row["foodId"] = spec["foodId"]; row["foodSpecId"] = spec["id"]; row["deleted"] = I(s, "deleted");
                 row["storeId"] = r.StoreId; row["corpId"] = r.CorpId;
                 saved.Add(Db.Put("weldetofoodsoldout", row));
             }
