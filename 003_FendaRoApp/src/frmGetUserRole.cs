@@ -31,9 +31,8 @@ namespace FendaRo.App
             string name = txtName.Text.Trim();
             if (name.Length == 0) { ShowWarningTip("请输入用户名"); return; }
             var service = new sysuserServices();
-            // Local users carry the password as the back office sent it: plain or its MD5.
-            sysuser user = service.QueryByNameAsync(name, txtPassword.Text, null)
-                ?? service.QueryByNameAsync(name, CommonHelper.Md5For32(txtPassword.Text), null);
+            // Local users carry the password as the login keeps it (PosRemoteServices.GetJwtToken): Security.Encrypt.
+            sysuser user = service.QueryByNameAsync(name, FendaRo.Library.Security.Encrypt(txtPassword.Text), null);
             if (user == null) { ShowWarningTip("用户名或密码错误"); return; }
             checkUserRole = ProcessUtil.GetUserRolePos(user.id);
             DialogResult = DialogResult.OK;

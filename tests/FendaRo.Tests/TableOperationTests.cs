@@ -124,6 +124,7 @@ namespace FendaRo.Tests
             long linkId = new weldetofoodprintschemeServices().InsertReturnBigIdentity(new weldetofoodprintscheme { foodId = 103, printSchemeId = station.id });
             long orderId = 0;
             int cancelled = -1;
+            bool authorised = false;
             Ui.Run(() =>
             {
                 FrontDesk.ShowMainWindow();
@@ -145,16 +146,22 @@ namespace FendaRo.Tests
                 More(page, "btnPresentFood");                     // 划菜
                 Select(page, 103);
                 AppConstVars.sysUserRole = ProcessUtil.GetUserRolePos(2);   // shouyin01, whose role (收银员) has no 退菜
-                Ui.Call(page, "btnRefund_Click");                    // 退菜: asked for authorisation, cancelled
+                Ui.Call(page, "btnRefund_Click");                    // 退菜: authorised by admin
                 AppConstVars.sysUserRole = ProcessUtil.GetUserRolePos(AppConstVars.sysUser.id);
-                Ui.Call(page, "btnRefund_Click");                    // 退菜
                 More(page, "btnCancelALl");                       // 整单取消, refused now
                 FrontDesk.CloseMainWindow();
             }, form =>
             {
                 if (form is FMainWin) return true;
                 if (AnswerNumber(form, "2")) return true;
-                if (form is frmGetUserRole) { form.Close(); return true; }
+                if (form is frmGetUserRole)
+                {
+                    authorised = true;
+                    Ui.Get<UITextBox>(form, "txtName").Text = "admin";
+                    Ui.Get<UITextBox>(form, "txtPassword").Text = "123456";
+                    Ui.Call(form, "DoOK");
+                    return true;
+                }
                 if (!(form is frmFoodRefund) && !(form is frmFoodKcPrint)) return false;
                 form.AcceptButton.PerformClick();
                 return true;
@@ -170,7 +177,7 @@ namespace FendaRo.Tests
             Assert.True(rice.unPrint == true);
             Assert.Equal((int)GlobalEnumVars.CallType.CheckSend, rice.callType);
             Assert.Contains(Ui.Messages, m => m.Contains("已下单，不能取消"));
-            Assert.Contains("该用户没有使用该功能的权限。", Ui.Messages);
+            Assert.True(authorised);
             var tasks = new weldetoprinttaskdetailServices();
             var tickets = tasks.GetList(t => t.printSchemeId == station.id);
             Assert.Contains(tickets, t => t.foodId == 103 && t.billtypeId == 4 && t.billTitle != "(补)");
