@@ -53,6 +53,10 @@ namespace FendaRo.Tests
                 {
                     timer.Dispose();
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    // Drop-downs keep their window (and double buffer) until disposed: left to the test
+                    // domain's unload, Mono's finalizers of those buffers crash the runner.
+                    var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    foreach (var strip in strips.Select(w => w.Target).OfType<ToolStripDropDown>().ToList()) strip.Dispose();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
