@@ -42,6 +42,8 @@ namespace FendaRo.Tests
             DateTime from = DateTime.Now;
             from = from.AddTicks(-(from.Ticks % TimeSpan.TicksPerSecond));
             var order = OrderListTests.SettleDeskOrder(deskId, 1003, 1006);
+            // 8 handed over beyond the bill: the cash payment's change.
+            new weldetofoodorderpaymentServices().Update(p => new weldetofoodorderpayment { takeAmount = p.takeAmount + 8 }, p => p.orderId == order.orderId);
             DateTime to = DateTime.Now.AddSeconds(1);
             var shift = new weldetofoodorderclassServices().GetById(AppConstVars.classId);
             var shiftOrders = new weldetofoodordermasterServices().AsQueryable().Where(p => p.classId == AppConstVars.classId && p.payStatus == 1).ToList();
@@ -97,6 +99,8 @@ namespace FendaRo.Tests
                 var payRow = Assert.Single(seen["fpgPaymentDetail"]);
                 Assert.Equal(order.orderNo, payRow["orderNo"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(payRow["payAmount"])));
+                Assert.Equal(Money(order.sumAllAmount + 8), Money(decimal.Parse(payRow["takeAmount"])));
+                Assert.Equal("8.00", Money(decimal.Parse(payRow["getBackAmount"])));
                 var paySum = Assert.Single(seen["fpgPaymentSum"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(paySum["payAmount"])));
                 Assert.Equal("1", paySum["count"]);

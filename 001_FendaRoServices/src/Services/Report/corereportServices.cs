@@ -191,6 +191,7 @@ namespace FendaRo.Services.Services.Report
                     payName = c.name,
                     payAmount = a.payAmount,
                     takeAmount = a.takeAmount,
+                    getBackAmount = a.takeAmount - a.payAmount,
                     status = b.payStatus,
                     storeId = b.storeId,
                     corpId = b.corpId
