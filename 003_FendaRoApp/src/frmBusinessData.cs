@@ -725,6 +725,7 @@ namespace FendaRo.App
             // The status changes only after SetRefundPayment returned true, so the money is
             // refunded before the order is marked.
             masterRecordOrder.status = (int)GlobalEnumVars.OrderPayStatus.Cancel;
+            masterRecordOrder.payStatus = (int)GlobalEnumVars.OrderPayStatus.Refund;
             var result = new weldetofoodordermasterServices().InsertOrUpdate(masterRecordOrder);
 
             if (!result)

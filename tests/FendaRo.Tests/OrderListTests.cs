@@ -178,6 +178,7 @@ namespace FendaRo.Tests
             try
             {
                 Assert.Equal(before - order.sumAllAmount, new weldetouserServices().GetById(2).balance);
+                var paid = new weldetofoodorderclassServices().GetClassData(AppConstVars.classId);
                 Ui.Run(() =>
                 {
                     using (var list = new frmBusinessData())
@@ -192,6 +193,14 @@ namespace FendaRo.Tests
                 Assert.Contains("订单退款成功", Ui.Messages);
                 Assert.Equal((int)GlobalEnumVars.OrderPayStatus.Cancel, new weldetofoodordermasterServices().GetById(order.orderId).status);
                 Assert.Equal(before, new weldetouserServices().GetById(2).balance);
+                // Out of the takings: under 退款 in 支付统计, and off the shift's orders and 分类销售统计.
+                int count = 0;
+                var pays = new FendaRo.Services.Services.Report.corereportServices().GetOrderPaymentSum(ref count, 0, 0,
+                    order.orderDate.AddSeconds(-1), order.orderDate.AddSeconds(1), 0, (int)GlobalEnumVars.Payment.balancepay).Single();
+                Assert.Equal(new decimal?[] { order.sumAllAmount, 0 }, new[] { pays.refundAmount, pays.payAmount });
+                var shift = new weldetofoodorderclassServices().GetClassData(AppConstVars.classId);
+                Assert.Equal(paid.allCount - 1, shift.allCount);
+                Assert.Equal(paid.foodTypes.Sum(t => t.typeQuantity) - 1, shift.foodTypes.Sum(t => t.typeQuantity));
             }
             finally
             {
