@@ -45,6 +45,8 @@ namespace FendaRo.App
             this.Aside.CreateNode("", (int)GlobalEnumVars.RptPageIndex.Page1007);
 
             this.Aside.SelectFirst();
+            // Mono's modal loop disables every other open form, the pages (Forms) among them.
+            this.Shown += (s, e) => { foreach (TabPage tab in MainTabControl.TabPages) foreach (Control page in tab.Controls) page.Enabled = true; };
         }
 
 

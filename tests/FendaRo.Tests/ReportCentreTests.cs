@@ -33,6 +33,21 @@ namespace FendaRo.Tests
 
         private static string Money(decimal value) => value.ToString("0.00");
 
+        /// <summary>Types text into the box key by key as X gives keys to its window (none to a disabled one); returns its text.</summary>
+        private static string Type(UITextBox box, string text)
+        {
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            box.Focus();
+            foreach (char c in text)
+            {
+                typeof(SendKeys).GetMethod("Parse", Static).Invoke(null, new object[] { c.ToString() });
+                typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", Static)
+                    .Invoke(null, new[] { box.TextBox.Handle, typeof(SendKeys).GetField("keys", Static).GetValue(null) });
+                Application.DoEvents();
+            }
+            return box.Text;
+        }
+
         [Fact]
         public void EveryPageShowsThePeriodsFiguresAndTheOrderListExportsToXls()
         {
@@ -50,6 +65,7 @@ namespace FendaRo.Tests
             var lines = new weldetofoodorderdetailServices().AsQueryable().Where(p => p.orderId == order.orderId).ToList();
             string file = Path.Combine(Path.GetTempPath(), "report" + order.orderId + ".xls");
             var seen = new Dictionary<string, List<Dictionary<string, string>>>();
+            string typed = null;
             try
             {
                 Ui.Run(() =>
@@ -69,6 +85,8 @@ namespace FendaRo.Tests
                             range.DateTimeStar = ofShifts ? shift.starDate.AddSeconds(-1) : from;
                             range.DateTimeEnd = to;
                             report.Aside.SelectPage(page.PageIndex);
+                            // The report centre is modal (as 报表中心 shows it); its pages still take keys.
+                            if (page is fpgOrderDetail) typed = Type(Ui.Get<UITextBox>(page, "txtNumber"), order.orderNo);
                             Ui.Get<UIButton>(report, "btn1_serach").PerformClick();
                             seen[page.GetType().Name] = Rows(page);
                         }
@@ -93,6 +111,7 @@ namespace FendaRo.Tests
                 var orderRow = Assert.Single(seen["fpgOrderList"]);
                 Assert.Equal(order.orderNo, orderRow["orderNo"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(orderRow["sumAllAmount"])));
+                Assert.Equal(order.orderNo, typed);
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgOrderDetail"].Select(r => r["name"]).OrderBy(n => n));
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgOrderSum"].Select(r => r["name"]).OrderBy(n => n));
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgGiftSum"].Select(r => r["name"]).OrderBy(n => n));
