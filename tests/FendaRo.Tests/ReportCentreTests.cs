@@ -33,6 +33,21 @@ namespace FendaRo.Tests
 
         private static string Money(decimal value) => value.ToString("0.00");
 
+        /// <summary>Types text into the box key by key as X gives keys to its window (none to a disabled one); returns its text.</summary>
+        private static string Type(UITextBox box, string text)
+        {
+            const System.Reflection.BindingFlags Static = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            box.Focus();
+            foreach (char c in text)
+            {
+                typeof(SendKeys).GetMethod("Parse", Static).Invoke(null, new object[] { c.ToString() });
+                typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SendInput", Static)
+                    .Invoke(null, new[] { box.TextBox.Handle, typeof(SendKeys).GetField("keys", Static).GetValue(null) });
+                Application.DoEvents();
+            }
+            return box.Text;
+        }
+
         [Fact]
         public void EveryPageShowsThePeriodsFiguresAndTheOrderListExportsToXls()
         {
@@ -42,12 +57,15 @@ namespace FendaRo.Tests
             DateTime from = DateTime.Now;
             from = from.AddTicks(-(from.Ticks % TimeSpan.TicksPerSecond));
             var order = OrderListTests.SettleDeskOrder(deskId, 1003, 1006);
+            // 8 handed over beyond the bill: the cash payment's change.
+            new weldetofoodorderpaymentServices().Update(p => new weldetofoodorderpayment { takeAmount = p.takeAmount + 8 }, p => p.orderId == order.orderId);
             DateTime to = DateTime.Now.AddSeconds(1);
             var shift = new weldetofoodorderclassServices().GetById(AppConstVars.classId);
             var shiftOrders = new weldetofoodordermasterServices().AsQueryable().Where(p => p.classId == AppConstVars.classId && p.payStatus == 1).ToList();
             var lines = new weldetofoodorderdetailServices().AsQueryable().Where(p => p.orderId == order.orderId).ToList();
             string file = Path.Combine(Path.GetTempPath(), "report" + order.orderId + ".xls");
             var seen = new Dictionary<string, List<Dictionary<string, string>>>();
+            string typed = null;
             try
             {
                 Ui.Run(() =>
@@ -67,6 +85,8 @@ namespace FendaRo.Tests
                             range.DateTimeStar = ofShifts ? shift.starDate.AddSeconds(-1) : from;
                             range.DateTimeEnd = to;
                             report.Aside.SelectPage(page.PageIndex);
+                            // The report centre is modal (as 报表中心 shows it); its pages still take keys.
+                            if (page is fpgOrderDetail) typed = Type(Ui.Get<UITextBox>(page, "txtNumber"), order.orderNo);
                             Ui.Get<UIButton>(report, "btn1_serach").PerformClick();
                             seen[page.GetType().Name] = Rows(page);
                         }
@@ -91,12 +111,15 @@ namespace FendaRo.Tests
                 var orderRow = Assert.Single(seen["fpgOrderList"]);
                 Assert.Equal(order.orderNo, orderRow["orderNo"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(orderRow["sumAllAmount"])));
+                Assert.Equal(order.orderNo, typed);
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgOrderDetail"].Select(r => r["name"]).OrderBy(n => n));
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgOrderSum"].Select(r => r["name"]).OrderBy(n => n));
                 Assert.Equal(lines.Select(l => l.name).OrderBy(n => n), seen["fpgGiftSum"].Select(r => r["name"]).OrderBy(n => n));
                 var payRow = Assert.Single(seen["fpgPaymentDetail"]);
                 Assert.Equal(order.orderNo, payRow["orderNo"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(payRow["payAmount"])));
+                Assert.Equal(Money(order.sumAllAmount + 8), Money(decimal.Parse(payRow["takeAmount"])));
+                Assert.Equal("8.00", Money(decimal.Parse(payRow["getBackAmount"])));
                 var paySum = Assert.Single(seen["fpgPaymentSum"]);
                 Assert.Equal(Money(order.sumAllAmount), Money(decimal.Parse(paySum["payAmount"])));
                 Assert.Equal("1", paySum["count"]);
