@@ -671,8 +671,9 @@ namespace FendaRo.App
             return "uiMenuItem_" + orderingId.ToString();
         }
         /// <summary>
-        /// Cancels a paid order. After the checks and refunds, it sets the status to Cancel and
-        /// saves the master, so the order stays in the list with its new status.
+        /// Cancels a paid order. After the checks and refunds, it sets the status to Cancel, the pay
+        /// status to Refund (the takings leave it out) and saves the master, so the order stays in
+        /// the list with its new status.
         /// </summary>
         private void btnRefund_Click(object sender, EventArgs e)
         {
