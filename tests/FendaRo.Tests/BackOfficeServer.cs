@@ -19,12 +19,18 @@ namespace FendaRo.Tests
         private readonly string dir = Path.Combine(Path.GetTempPath(), "fendaro-backoffice-" + Guid.NewGuid().ToString("N"));
         private readonly Process server;
 
-        public BackOfficeServer()
+        /// <summary>The solution's bin folder (where the build puts the programs), found above the tests' folder.</summary>
+        public static string Bin()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             while (bin != null && !File.Exists(Path.Combine(bin, "bin", "BackOffice.exe"))) bin = Path.GetDirectoryName(bin.TrimEnd(Path.DirectorySeparatorChar));
             if (bin == null) throw new FileNotFoundException("bin/BackOffice.exe not found above " + AppDomain.CurrentDomain.BaseDirectory);
-            bin = Path.Combine(bin, "bin");
+            return Path.Combine(bin, "bin");
+        }
+
+        public BackOfficeServer()
+        {
+            string bin = Bin();
             string data = Path.Combine(dir, "data");
             Directory.CreateDirectory(data);
             foreach (string file in Directory.GetFiles(Path.Combine(bin, "BackOfficeData"), "*.json"))

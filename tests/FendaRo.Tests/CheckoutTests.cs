@@ -22,6 +22,9 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class CheckoutTests
     {
+        /// <summary>A Grid++ report of the dish rows (name), for 驱动打印.</summary>
+        internal const string DishReport = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n";
+
         /// <summary>A desk opened on the table map, two dishes placed, the member logged in (on the ordering page unless `atCheckout`), then 结帐 answered by `pay`.</summary>
         internal static long CheckOutADesk(Action<frmSetBalance> pay, bool atCheckout = false)
         {
@@ -69,8 +72,7 @@ namespace FendaRo.Tests
             var menu = new Menu { PageSize = PageSize.W58, Name = "结账单" };
             menu.AddLine(Line(VerticalAlignment.Top, Item("结账单", "", 32)));
             menu.AddLine(Line(VerticalAlignment.Center, Item("菜品", "FoodName", 20), Item("金额", "AllAmount", 10)));
-            const string report = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n";   // for 驱动打印 (Grid++)
-            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu), reportFile = "Settlement58.grf", reportData = report };
+            var template = new weldetoprintbilltemplate { name = "结账单", billtypeId = 1, content = JsonConvert.SerializeObject(menu), reportFile = "Settlement58.grf", reportData = DishReport };
             template.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(template);
             var scheme = new weldetoprintscheme { printerType = 1, sendPrintWay = 1, gearName = "结账测试", printerName = "默认打印机", region = "前台收银", printerIP = "127.0.0.1" };
             scheme.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(scheme);

@@ -270,7 +270,7 @@ namespace FendaRo.Tests
             front.id = (int)new weldetoprintschemeServices().InsertReturnBigIdentity(front);
             new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 2, templateId = pre.id, selectedFlag = true, printCount = 1 });
             // The 客户点菜单 (bill type 3), printed at 下单 through Grid++ (written to Print/).
-            var list = new weldetoprintbilltemplate { billtypeId = 3, name = "客户点菜单", reportFile = "FoodList58.grf", reportData = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n" };
+            var list = new weldetoprintbilltemplate { billtypeId = 3, name = "客户点菜单", reportFile = "FoodList58.grf", reportData = CheckoutTests.DishReport };
             list.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(list);
             new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 3, templateId = list.id, selectedFlag = true, printCount = 1 });
             string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;

@@ -19,11 +19,10 @@ namespace FendaRo.Tests
     [Collection("FrontDesk")]
     public class TableOperationTests
     {
-        /// <summary>The item of the drop-down just shown (Mono keeps every tool strip in ToolStripManager.toolstrips).</summary>
+        /// <summary>The item of the drop-down just shown.</summary>
         internal static T DropDown<T>() where T : UIDropDownItem
         {
-            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            return strips.Select(w => w.Target).OfType<UIDropDown>().Where(d => d.Visible)
+            return Ui.DropDowns().OfType<UIDropDown>().Where(d => d.Visible)
                 .Select(d => ((ToolStripControlHost)d.Items[0]).Control).OfType<T>().Last();
         }
 

@@ -18,6 +18,13 @@ namespace FendaRo.Tests
     {
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>The drop-downs still alive (Mono keeps every tool strip in ToolStripManager.toolstrips).</summary>
+        public static IEnumerable<ToolStripDropDown> DropDowns()
+        {
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return strips.Select(w => w.Target).OfType<ToolStripDropDown>();
+        }
+
         public static void Run(Action body, Func<Form, bool> answer = null, int seconds = 90)
         {
             Exception error = null;
@@ -55,8 +62,7 @@ namespace FendaRo.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
                     // Drop-downs keep their window (and double buffer) until disposed: left to the test
                     // domain's unload, Mono's finalizers of those buffers crash the runner.
-                    var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                    foreach (var strip in strips.Select(w => w.Target).OfType<ToolStripDropDown>().ToList()) strip.Dispose();
+                    foreach (var strip in DropDowns().ToList()) strip.Dispose();
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);

@@ -21,9 +21,7 @@ namespace FendaRo.Tests
         [Fact]
         public void UpdateInDownLoadIsUnpackedIntoTheProgramFolderAndTheFrontDeskRestarted()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(bin, "bin", "UpgradeWork.exe"))) bin = Path.GetDirectoryName(bin.TrimEnd(Path.DirectorySeparatorChar));
-            bin = Path.Combine(bin, "bin");
+            string bin = BackOfficeServer.Bin();
             foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
             {
                 string to = Path.Combine(app, file.Substring(bin.Length + 1));
