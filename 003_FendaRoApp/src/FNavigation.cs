@@ -6,8 +6,8 @@ using Sunny.UI;
 namespace FendaRo.App
 {
     /// <summary>
-    /// 首页 (FMainWin page 1001): the way to the table map and to every screen that no other
-    /// screen opens.
+    /// 首页 (FMainWin page 1001): the way to the table map (the counter order in orderingMode 1)
+    /// and to every screen that no other screen opens.
     /// </summary>
     public class FNavigation : UIPage
     {
@@ -37,7 +37,9 @@ namespace FendaRo.App
 
         private void btnTables_Click(object sender, EventArgs e)
         {
-            Program.frmMainWin.ShowTables();
+            // 现翻模式 (orderingMode 1) serves at the counter: the order page opens on desk 0.
+            if (AppConstVars.systemsetup.orderingMode == 1) Program.frmMainWin.ShowOrdering(0);
+            else Program.frmMainWin.ShowTables();
         }
 
         /// <summary>The member is looked up first (会员登录), then frmPassword changes the password.</summary>

@@ -125,9 +125,9 @@ namespace FendaRo.App
                 {
                     weldetousergrade userGrade = new weldetousergradeServices().GetById(mMember.grade);
                     // A member with no grade row found gets discount 100. Otherwise the grade's
-                    // type and value are used, as SelectUserById sets them.
+                    // title is used, and its type and value, as SelectUserById sets them.
                     mMember.discountValue = 100;
-                    if (userGrade != null) { mMember.discountType = userGrade.discountType; mMember.discountValue = userGrade.discountValue; }
+                    if (userGrade != null) { mMember.gradeName = userGrade.title; mMember.discountType = userGrade.discountType; mMember.discountValue = userGrade.discountValue; }
                 }
             }
             return mMember;

@@ -25,17 +25,22 @@ namespace FendaRo.Tests
         /// <summary>A Grid++ report of the dish rows (name), for 驱动打印.</summary>
         internal const string DishReport = "Object Report\n Object Recordset\n  Item Field\n   Name=name\n Object ColumnContent\n";
 
-        /// <summary>A desk opened on the table map, two dishes placed, the member logged in (on the ordering page unless `atCheckout`), then 结帐 answered by `pay`.</summary>
+        /// <summary>A desk opened on the table map from the home page's 桌台 (in orderingMode 1 the
+        /// counter order, desk 0), two dishes placed, the member logged in (on the ordering page
+        /// unless `atCheckout`), then 结帐 answered by `pay`.</summary>
         internal static long CheckOutADesk(Action<frmSetBalance> pay, bool atCheckout = false)
         {
             long deskId = 0;
             Ui.Run(() =>
             {
                 FrontDesk.ShowMainWindow();
-                Program.frmMainWin.ShowTables();
-                var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
-                deskId = (long)tile.Tag;
-                Ui.Call(tile, "OnClick", EventArgs.Empty);
+                Home.Press("桌台");
+                if (AppConstVars.systemsetup.orderingMode != 1)
+                {
+                    var tile = Ui.FindAll<UITableItem>(Program.frmDesks).First(t => t.TableStatus == GlobalEnumVars.TableStatus.Empty);
+                    deskId = (long)tile.Tag;
+                    Ui.Call(tile, "OnClick", EventArgs.Empty);
+                }
                 var ordering = Program.frmOrdering;
                 ordering.AddDataRow(101, 1);   // 西湖醋鱼 88
                 ordering.AddDataRow(108, 1);   // 青岛啤酒 10

@@ -29,13 +29,7 @@ namespace FendaRo.Tests
         /// of each spec added (FOrdering.AddDataRow) and paid in cash through the services
         /// frmSetBalance.DoSettle calls. Returns the settled order.
         /// </summary>
-        internal static weldetofoodordermaster SettleDeskOrder(long deskId, params long[] specIds) => Settle(deskId, null, specIds);
-
-        /// <summary>
-        /// As SettleDeskOrder; with a member the order is the member's and paid from the balance,
-        /// spent at the back office first (frmSetBalance.DoSettle: PosRemoteServices.SetPaymentMember).
-        /// </summary>
-        private static weldetofoodordermaster Settle(long deskId, weldetouser member, params long[] specIds)
+        internal static weldetofoodordermaster SettleDeskOrder(long deskId, params long[] specIds)
         {
             var user = AppConstVars.sysUser;
             var masters = new weldetofoodorderingmasterServices();
@@ -49,19 +43,12 @@ namespace FendaRo.Tests
             }
             var master = masters.GetForUpdateOrderingMaster(ordering.orderId, AppConstVars.systemsetup.sumAmountDecimal);
             var detail = new weldetofoodorderingServices().QueryByOrderId(ordering.orderId);
-            string payName = member == null ? "现金" : "储值卡";
             var cash = new weldetofoodorderpayment
             {
-                orderId = master.orderId, paymentId = (int)(member == null ? GlobalEnumVars.Payment.cash : GlobalEnumVars.Payment.balancepay), payName = payName, btnTitle = payName,
+                orderId = master.orderId, paymentId = (int)GlobalEnumVars.Payment.cash, payName = "现金", btnTitle = "现金",
                 payAmount = master.sumAllAmount, takeAmount = master.sumAllAmount, paymentCode = "", payCode = "", status = 1,
                 corpId = user.corpId, storeId = user.storeId,
             };
-            if (member != null)
-            {
-                string msg = "";
-                master.userId = member.id;
-                Assert.True(new PosRemoteServices(AppConstVars.sUrl).SetPaymentMember(cash, member, user, ref msg), msg);
-            }
             master.orderNo = ProcessUtil.GetNumberPos(8);
             weldetofoodordermaster order = null;
             var tags = new weldetofoodorderingtagServices().QueryByOrderId(master.orderId);
@@ -172,12 +159,27 @@ namespace FendaRo.Tests
         [Fact]
         public void RefundOfACounterOrderPaidFromTheBalanceGivesTheMoneyBack()
         {
-            var member = new weldetouserServices().GetById(2);
-            decimal before = member.balance;
-            var order = Settle(0, member, 1003);
+            // 现翻模式 (orderingMode 1): the home page's 桌台 opens the counter order, desk 0; the
+            // member (赵丽华) pays it from the balance.
+            var setups = new weldetosystemsetupService();
+            var setup = setups.SelectDataFirst();
+            int mode = setup.orderingMode;
+            setup.orderingMode = 1;
+            setups.Update(setup);
+            decimal before = new weldetouserServices().GetById(1).balance;
+            var settled = new weldetofoodordermasterServices().GetList().Select(m => m.orderId).ToList();
+            weldetofoodordermaster order = null;
             try
             {
-                Assert.Equal(before - order.sumAllAmount, new weldetouserServices().GetById(2).balance);
+                CheckoutTests.CheckOutADesk(checkout =>
+                {
+                    Ui.Find<UITextBox>(checkout).Text = "1000";
+                    CheckoutTests.Press(checkout, "储值卡");
+                    CheckoutTests.Press(checkout, "结账");
+                });
+                order = new weldetofoodordermasterServices().GetList().Single(m => !settled.Contains(m.orderId));
+                Assert.Equal(0, order.deskId);
+                Assert.Equal(before - order.sumAllAmount, new weldetouserServices().GetById(1).balance);
                 var paid = new weldetofoodorderclassServices().GetClassData(AppConstVars.classId);
                 Ui.Run(() =>
                 {
@@ -192,7 +194,7 @@ namespace FendaRo.Tests
                 }, form => form is frmBusinessData);
                 Assert.Contains("订单退款成功", Ui.Messages);
                 Assert.Equal((int)GlobalEnumVars.OrderPayStatus.Cancel, new weldetofoodordermasterServices().GetById(order.orderId).status);
-                Assert.Equal(before, new weldetouserServices().GetById(2).balance);
+                Assert.Equal(before, new weldetouserServices().GetById(1).balance);
                 // Out of the takings: under 退款 in 支付统计, and off the shift's orders and 分类销售统计.
                 int count = 0;
                 var pays = new FendaRo.Services.Services.Report.corereportServices().GetOrderPaymentSum(ref count, 0, 0,
@@ -200,11 +202,15 @@ namespace FendaRo.Tests
                 Assert.Equal(new decimal?[] { order.sumAllAmount, 0 }, new[] { pays.refundAmount, pays.payAmount });
                 var shift = new weldetofoodorderclassServices().GetClassData(AppConstVars.classId);
                 Assert.Equal(paid.allCount - 1, shift.allCount);
-                Assert.Equal(paid.foodTypes.Sum(t => t.typeQuantity) - 1, shift.foodTypes.Sum(t => t.typeQuantity));
+                Assert.Equal(paid.foodTypes.Sum(t => t.typeQuantity) - 2, shift.foodTypes.Sum(t => t.typeQuantity));
             }
             finally
             {
-                DeleteOrder(order.orderId);
+                if (order != null) DeleteOrder(order.orderId);
+                new weldetofoodorderingmasterServices().Delete(p => p.deskId == 0);
+                setup.orderingMode = mode;
+                setups.Update(setup);
+                ProcessUtil.GetSystemSetup();
             }
         }
     }

@@ -281,6 +281,7 @@ namespace FendaRo.Tests
                 {
                     IniFiles.IniWriteValue("SystemPara", "printscheme_id", front.id.ToString());
                     ProcessUtil.GetPrintScheme();
+                    string card = null;
                     long orderId = OnNewDesk(page =>
                     {
                         Ui.Call(page, "Item_Click", Dish(page, "宫保鸡丁"), EventArgs.Empty);
@@ -294,8 +295,10 @@ namespace FendaRo.Tests
                         if (!(form is FrmUserGetInfo)) return false;
                         Ui.FindAll<UITextBox>(form).First().Text = "13900001111";
                         Ok(form);
+                        card = Ui.Get<UILabel>(form, "lblInfo").Text;
                         return true;
                     });
+                    Assert.Contains("等级：金卡会员", card);
                     var master = new weldetofoodorderingmasterServices().GetById(orderId);
                     Assert.Equal(1L, master.userId);
                     // The grade (type 1, 88%) prices both: vipPrice 35 at 88%, at login and after reopening.
