@@ -121,14 +121,12 @@ namespace FendaRo.Tests
                 var till = AppConstVars.printServices.PrintSchemeInfo;
                 till.sendPrintWay = 2;
                 till.printschemedetails.Add(new weldetoprintschemedetail { billtypeId = 16, selectedFlag = true, billtemplate = template });
-                string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;
-                var before = Directory.GetFiles(dir);
-                AppConstVars.printServices.SetPrintSettlement(order);
-                AppConstVars.printServices.SetPrintCancelTakeOutOrder(order);
-                var made = Directory.GetFiles(dir).Except(before).ToList();
-                var texts = made.Select(File.ReadAllText).ToList();
-                made.ForEach(File.Delete);
-                Assert.Equal(2, texts.Count(t => t.Contains("[records] 2")));
+                using (var printed = new PrintedFiles())
+                {
+                    AppConstVars.printServices.SetPrintSettlement(order);
+                    AppConstVars.printServices.SetPrintCancelTakeOutOrder(order);
+                    Assert.Equal(2, printed.New().Select(File.ReadAllText).Count(t => t.Contains("[records] 2")));
+                }
             }
             finally
             {

@@ -273,8 +273,7 @@ namespace FendaRo.Tests
             var list = new weldetoprintbilltemplate { billtypeId = 3, name = "客户点菜单", reportFile = "FoodList58.grf", reportData = CheckoutTests.DishReport };
             list.id = (int)new weldetoprintbilltemplateServices().InsertReturnBigIdentity(list);
             new Repository<weldetoprintschemedetail>().Insert(new weldetoprintschemedetail { printSchemeId = front.id, billtypeId = 3, templateId = list.id, selectedFlag = true, printCount = 1 });
-            string dir = Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Print")).FullName;
-            var before = Directory.GetFiles(dir);
+            var printed = new PrintedFiles();
             try
             {
                 using (var printer = new Recorder(9100))
@@ -306,12 +305,12 @@ namespace FendaRo.Tests
                     Assert.Equal((int)GlobalEnumVars.TableStatus.PreSettled, master.status);
                     Assert.True(printer.WaitForClosed(1, 10000), "no pre-bill");
                     Assert.True(Printed(printer, "预结账单", System.Text.Encoding.GetEncoding("GBK")) && Printed(printer, "宫保鸡丁"), "pre-bill without its dish");
-                    Assert.Contains("name=宫保鸡丁", File.ReadAllText(Assert.Single(Directory.GetFiles(dir).Except(before))));
+                    Assert.Contains("name=宫保鸡丁", File.ReadAllText(Assert.Single(printed.New())));
                 }
             }
             finally
             {
-                Directory.GetFiles(dir).Except(before).ToList().ForEach(File.Delete);
+                printed.Dispose();
                 new weldetoprintbilltemplateServices().DeleteById(list.id);
                 IniFiles.IniWriteValue("SystemPara", "printscheme_id", oldScheme);
                 ProcessUtil.GetPrintScheme();

@@ -211,25 +211,34 @@ namespace FendaRo.Tests
                 userName = "收银员1", classNumber = "B" + Scheme, sumRealAmount = 888.5m,
                 payments = new List<ClassPayment> { new ClassPayment { payName = "现金", allAmount = 500m }, new ClassPayment { payName = "微信", allAmount = 388.5m } },
             };
-            string dir = Path.Combine(Application.StartupPath, "Print");
-            var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
-
-            var printServices = Join(PrintScheme(Scheme, 2, 11, template));
-            printServices.SetPrintClassBill(classData, false);
-
-            var made = Directory.GetFiles(dir).Except(before).ToList();
-            try
+            using (var printed = new PrintedFiles())
             {
-                string text = File.ReadAllText(Assert.Single(made));
+                var printServices = Join(PrintScheme(Scheme, 2, 11, template));
+                printServices.SetPrintClassBill(classData, false);
+
+                string text = File.ReadAllText(Assert.Single(printed.New()));
                 Assert.Contains("[records] 2", text);
                 Assert.Contains("1: payName=现金; allAmount=500; userName=收银员1; classNumber=B" + Scheme + "; sumRealAmount=888.5", text);
                 Assert.Contains("2: payName=微信; allAmount=388.5;", text);
             }
-            finally
-            {
-                made.ForEach(File.Delete);
-                if (Directory.GetFileSystemEntries(dir).Length == 0) Directory.Delete(dir);
-            }
+        }
+    }
+
+    /// <summary>The files the Grid++ stand-in writes into bin/Print (驱动打印) from now on; disposed, it
+    /// deletes them, and the folder when that leaves it empty.</summary>
+    internal sealed class PrintedFiles : IDisposable
+    {
+        private readonly string dir = Path.Combine(Application.StartupPath, "Print");
+        private readonly string[] before;
+
+        public PrintedFiles() => before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+
+        public List<string> New() => Directory.Exists(dir) ? Directory.GetFiles(dir).Except(before).ToList() : new List<string>();
+
+        public void Dispose()
+        {
+            New().ForEach(File.Delete);
+            if (Directory.Exists(dir) && Directory.GetFileSystemEntries(dir).Length == 0) Directory.Delete(dir);
         }
     }
 }

@@ -26,8 +26,7 @@ namespace FendaRo.Tests
             var detail = new weldetoprintschemedetail { printSchemeId = schemeId, billtypeId = 11, templateId = template.id, selectedFlag = true, printCount = 1 };
             detail.id = (int)new weldetoprintschemedetailServices().InsertReturnBigIdentity(detail);
             ProcessUtil.GetPrintScheme();
-            string dir = Path.Combine(Application.StartupPath, "Print");
-            var before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+            var printed = new PrintedFiles();
             // A shift of its own, so that only this test's order is in its figures.
             var classes = new weldetofoodorderclassServices();
             var earlier = classes.GetById(AppConstVars.classId);
@@ -83,12 +82,11 @@ namespace FendaRo.Tests
                 Assert.True(new weldetofoodorderclassServices().GetById(classId).classOff);
                 Assert.NotEqual(classId, AppConstVars.classId);
                 Assert.Contains("payName=现金; allAmount=77.44", preview);
-                string printed = File.ReadAllText(Assert.Single(Directory.GetFiles(dir).Except(before)));
-                Assert.Contains("payName=现金; allAmount=77.44", printed);
+                Assert.Contains("payName=现金; allAmount=77.44", File.ReadAllText(Assert.Single(printed.New())));
             }
             finally
             {
-                if (Directory.Exists(dir)) foreach (var f in Directory.GetFiles(dir).Except(before)) File.Delete(f);
+                printed.Dispose();
                 new weldetoprintschemedetailServices().DeleteById(detail.id);
                 new weldetoprintbilltemplateServices().DeleteById(template.id);
                 ProcessUtil.GetPrintScheme();
