@@ -94,8 +94,9 @@ namespace FendaRo.Services
             }
             catch(Exception ex)
             {
-                // Exceptions are swallowed. A null return with data.code still 0 means the call or
-                // parse threw.
+                // On any failure data is a fresh LoginData (code 1, no message), as for an
+                // unreachable server.
+                data = new LoginData();
                 return null;
             }
             
@@ -681,9 +682,9 @@ namespace FendaRo.Services
             }
             catch (Exception ex)
             {
-
+                msg = "系统出错：" + ex.Message;
             }
-            return member;
+            return null;
         }
 
         /// <summary>
@@ -1578,8 +1579,8 @@ namespace FendaRo.Services
                     var sc = new weldetofooddetailtaskServices().InsertOrUpdate(list);
                     var lastId = list.Max(p => p.id);
                     var lastTime = CommFunc.ConvertToBtInt(list.Max(p => p.modifyTime));
-                    exchange.foodCategoryId = lastId;
-                    exchange.foodCategoryTime = lastTime;
+                    exchange.foodDetailTaskId = lastId;
+                    exchange.foodDetailTaskTime = lastTime;
                     sc = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodDetailTaskId = lastId, foodDetailTaskTime = lastTime });
                 }
                 return list.Count;
@@ -1859,8 +1860,8 @@ namespace FendaRo.Services
                     var sc = new weldetofooddeskcategoryServices().InsertOrUpdate(list);
                     var lastId = list.Max(p => p.id);
                     var lastTime = CommFunc.ConvertToBtInt(list.Max(p => p.modifyTime));
-                    exchange.foodCategoryId = lastId;
-                    exchange.foodCategoryTime = lastTime;
+                    exchange.foodDeskCategoryId = lastId;
+                    exchange.foodDeskCategoryTime = lastTime;
                     sc = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodDeskCategoryId = lastId, foodDeskCategoryTime = lastTime });
                 }
                 return list.Count;
@@ -2655,8 +2656,8 @@ namespace FendaRo.Services
                     var sc = new weldetofoodsoldoutServices().InsertOrUpdate(list);
                     var lastId = list.Max(p => p.id);
                     var lastTime = CommFunc.ConvertToBtInt(list.Max(p => p.modifyTime));
-                    exchange.foodSpecId = lastId;
-                    exchange.foodSpecTime = lastTime;
+                    exchange.foodSoldoutId = lastId;
+                    exchange.foodSoldoutTime = lastTime;
                     sc = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodSoldoutId = lastId, foodSoldoutTime = lastTime });
                 }
                 return list.Count;
