@@ -91,7 +91,9 @@ namespace FendaRo.Services
             }
             catch
             {
-                // Any exception returns null, including a reply without data or token.
+                // Any exception returns null, including a reply without data or token, and
+                // data is a fresh LoginData (code 1, no message), as for an unreachable server.
+                data = new LoginData();
                 return null;
             }
         }
@@ -678,8 +680,9 @@ namespace FendaRo.Services
             }
             catch (Exception ex)
             {
+                msg = "系统出错：" + ex.Message;
             }
-            return member;
+            return null;
         }
         public weldetofoodPost DoEditFood(weldetofoodPost food, string token, ref string rsstring)
         {
@@ -1592,8 +1595,8 @@ namespace FendaRo.Services
                     var rs = new weldetofooddetailtaskServices().InsertOrUpdate(clist);
                     long id = clist.Select(p => p.id).Max();
                     long tipticks = clist.Select(p => p.modifyTime).Max().ConvertToBtInt();
-                    exchange.foodCategoryId = id;
-                    exchange.foodCategoryTime = tipticks;
+                    exchange.foodDetailTaskId = id;
+                    exchange.foodDetailTaskTime = tipticks;
                     rs = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodDetailTaskId = id, foodDetailTaskTime = tipticks });
                 }
                 return clist.Count;
@@ -1851,7 +1854,7 @@ namespace FendaRo.Services
                     var rs = new weldetofooddeskcategoryServices().InsertOrUpdate(clist);
                     long id = clist.Select(p => p.id).Max();
                     long tipticks = clist.Select(p => p.modifyTime).Max().ConvertToBtInt();
-                    exchange.foodCategoryId = id; exchange.foodCategoryTime = tipticks;
+                    exchange.foodDeskCategoryId = id; exchange.foodDeskCategoryTime = tipticks;
                     rs = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodDeskCategoryId = id, foodDeskCategoryTime = tipticks });
                 }
                 return clist.Count;
@@ -2580,8 +2583,8 @@ namespace FendaRo.Services
                     var rs = new weldetofoodsoldoutServices().InsertOrUpdate(clist);
                     long id = clist.Select(p => p.id).Max();
                     long tipticks = clist.Select(p => p.modifyTime).Max().ConvertToBtInt();
-                    exchange.foodSpecId = id;
-                    exchange.foodSpecTime = tipticks;
+                    exchange.foodSoldoutId = id;
+                    exchange.foodSoldoutTime = tipticks;
                     rs = new weldetoexchangeServices().UpdateAsync(new weldetoexchange() { storeId = store.id, foodSoldoutId = id, foodSoldoutTime = tipticks });
                 }
                 return clist.Count;
