@@ -47,7 +47,7 @@ namespace FendaRo.Services.Services.Report
                 .InnerJoin<weldetofooddesk>((a, c, s,fd) => a.deskId == fd.id)
                 .LeftJoin<weldetouser>((a, c, s, fd, u) => a.userId == u.id)
                 .InnerJoin<weldetofoodorderdetail>((a, c, s, fd, u, d) => a.orderId == d.orderId)
-                .Where((a, c, s, fd, u, d) => c.classNumber.Contains(className) && foodType>0 ? d.foodTypeId == foodType :true)
+                .Where((a, c, s, fd, u, d) => foodType>0 ? d.foodTypeId == foodType :true)
                 .WhereIF(true, where.ToExpression())
                 .Select((a, c, s, fd, u, d) => new ReportOrderDetail
                 {
