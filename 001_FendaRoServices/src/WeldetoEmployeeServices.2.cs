@@ -65,7 +65,7 @@ namespace FendaRo.Services
             foreach (var item in entity)
             {
                 // Issues one update per item, in list order, keyed by each item's id.
-                opertion= Change<weldetoemployee>().Update(a => new weldetoemployee()
+                opertion &= Change<weldetoemployee>().Update(a => new weldetoemployee()
                 {
                     parentId = item.parentId,
                     storeId = item.storeId,
@@ -104,7 +104,7 @@ namespace FendaRo.Services
             var opertion = true;
             foreach (var id in ids)
             {
-                opertion = Change<weldetoemployee>().Update(a => new weldetoemployee()
+                opertion &= Change<weldetoemployee>().Update(a => new weldetoemployee()
                 {
                     isDelete = true
                 }, a => a.id == id);
@@ -135,14 +135,14 @@ namespace FendaRo.Services
             // A null or empty search string applies no name filter.
             if (!string.IsNullOrEmpty(sName))
             {
-                expable = expable.And(a => a.name.Contains(sName)).Or(a => a.name.Contains(sName)).Or(a => a.nickName.Contains(sName)).Or(a => a.areaName.Contains(sName));
+                expable = expable.And(a => a.name.Contains(sName) || a.nickName.Contains(sName) || a.areaName.Contains(sName));
             }
             // Paging needs both a page index of at least 1 and a page size above 0. For example,
             // pageIndex 2 with pageSize 20 returns rows 21 to 40. A null or out-of-range value
             // returns all matching rows instead.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                listall = AsQueryable().WhereIF(true, expable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                listall = AsQueryable().WhereIF(true, expable.ToExpression()).OrderBy(a => a.name, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
