@@ -63,7 +63,7 @@ namespace FendaRo.Services
             bool res = true;
             foreach (var item in entity)
             {
-                res = Change<sysrolepos>().Update(a => new sysrolepos
+                res &= Change<sysrolepos>().Update(a => new sysrolepos
                 {
                     isClassOff = item.isClassOff,
                     isFoodRefund = item.isFoodRefund,
