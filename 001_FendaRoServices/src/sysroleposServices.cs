@@ -44,7 +44,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                flag = Change<sysrolepos>().Update(a => new sysrolepos()
+                flag &= Change<sysrolepos>().Update(a => new sysrolepos()
                 {
                     isClassOff = item.isClassOff,
                     isFoodRefund = item.isFoodRefund,
