@@ -67,7 +67,7 @@ namespace FendaRo.Services
             bool res = true;
             foreach (var item in entity)
             {
-                res = Change<sysuser>().Update(a => new sysuser
+                res &= Change<sysuser>().Update(a => new sysuser
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -110,7 +110,7 @@ namespace FendaRo.Services
             bool res = true;
             foreach (var id in ids)
             {
-                res = Change<sysuser>().Update(a => new sysuser { deleted = true }, a => a.id == id);
+                res &= Change<sysuser>().Update(a => new sysuser { deleted = true }, a => a.id == id);
             }
             return res;
         }
@@ -139,7 +139,7 @@ namespace FendaRo.Services
             }
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
