@@ -49,7 +49,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                flag = Change<sysuser>().Update(a => new sysuser()
+                flag &= Change<sysuser>().Update(a => new sysuser()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -83,7 +83,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var id in ids)
             {
-                flag = Change<sysuser>().Update(a => new sysuser()
+                flag &= Change<sysuser>().Update(a => new sysuser()
                 {
                     deleted = true
                 }, a => a.id == id);
@@ -112,8 +112,8 @@ namespace FendaRo.Services
             {
                 request = base.AsQueryable()
                     .WhereIF(true, expressionWhere.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                    .OrderBy(a => a.id).ToList();
+                    .OrderBy(a => a.id)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
