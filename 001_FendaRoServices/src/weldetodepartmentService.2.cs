@@ -41,7 +41,7 @@ namespace FendaRo.Services
 
         public weldetodepartment SelectDataByNumber(string number)
         {
-            var data = GetFirst(a => a.number.Contains(number));
+            var data = GetFirst(a => a.number == number);
             return data;
         }
 
