@@ -50,7 +50,7 @@ namespace FendaRo.Services
         /// <returns></returns>
         public weldetodepartment SelectDataByNumber(string number)
         {
-            var result = GetFirst(a => a.number.Contains(number));
+            var result = GetFirst(a => a.number == number);
             return result;
         }
         /// <summary>
