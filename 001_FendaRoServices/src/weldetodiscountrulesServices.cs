@@ -68,8 +68,8 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Modifies ordering in place and returns nothing. Any exception is caught and discarded,
-        /// so the caller cannot tell whether a rule was applied.
+        /// Modifies ordering in place and returns nothing. Any exception is passed on to the
+        /// caller, so a failed rule lookup is not mistaken for no matching rule.
         /// </summary>
         public void SetFoodDiscount(weldetofoodordering ordering, int storeId, long memberId)
         {
@@ -134,6 +134,7 @@ namespace FendaRo.Services
             }
             catch (Exception)
             {
+                throw;
             }
         }
         public List<weldetodiscountrules> GetCaChe()
