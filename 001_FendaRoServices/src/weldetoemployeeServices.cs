@@ -68,7 +68,7 @@ namespace FendaRo.Services
             bool tag = true;
             foreach (var item in entity)
             {
-                tag = Change<weldetoemployee>().Update(a => new weldetoemployee() {
+                tag &= Change<weldetoemployee>().Update(a => new weldetoemployee() {
                     parentId = item.parentId,
                     storeId = item.storeId,
                     departmentId = item.departmentId,
@@ -104,7 +104,7 @@ namespace FendaRo.Services
 
             foreach (var id in ids)
             {
-                tag = Change<weldetoemployee>().Update(a => new weldetoemployee() { isDelete = true }, a => a.id == id);
+                tag &= Change<weldetoemployee>().Update(a => new weldetoemployee() { isDelete = true }, a => a.id == id);
             }
 
             return tag;
@@ -142,7 +142,8 @@ namespace FendaRo.Services
             {
                 list = AsQueryable()
                     .WhereIF(true, whereExpression.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                    .OrderBy(a => a.name, OrderByType.Asc)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
