@@ -71,10 +71,10 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                // Only the last item's outcome is returned. Unlike the single-item update,
+                // The result is true only if every item's update succeeds. Unlike the single-item update,
                 // isDelete is not written here, so a batch update never deletes or restores an
                 // item.
-                result = Change<weldetofood>().Update(a => new weldetofood
+                result &= Change<weldetofood>().Update(a => new weldetofood
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -115,8 +115,8 @@ namespace FendaRo.Services
             foreach (var item in entity)
             {
                 // Sets the price on the spec row whose id is item.foodSpecIds, not on the food row
-                // itself. Only the last item's outcome is returned.
-                result = Change<weldetofoodspec>().Update(a => new weldetofoodspec
+                // itself. The result is true only if every item's update succeeds.
+                result &= Change<weldetofoodspec>().Update(a => new weldetofoodspec
                 {
                     posPrice = item.posPrice
                 }, a => a.id == item.foodSpecIds);
@@ -139,9 +139,9 @@ namespace FendaRo.Services
             var result = true;
             foreach (var id in ids)
             {
-                // Each id is soft-deleted in its own update. Only the last id's outcome is
-                // returned.
-                result = Change<weldetofood>().Update(a => new weldetofood
+                // Each id is soft-deleted in its own update. The result is true only if every
+                // id's update succeeds.
+                result &= Change<weldetofood>().Update(a => new weldetofood
                 {
                     isDelete = true
                 }, a => a.id == id);
@@ -179,9 +179,9 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is fetched first and then sorted by number, so the sort orders only the
-                // rows of that page. The count gets the total number of matches.
-                list = AsQueryable().WhereIF(true, exp1.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                // Matches are sorted by number before paging, so each page is a slice of the
+                // sorted matches. The count gets the total number of matches.
+                list = AsQueryable().WhereIF(true, exp1.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -200,10 +200,9 @@ namespace FendaRo.Services
 
             Expressionable<weldetofood, weldetofoodspec, weldetofoodcategory> exp1 = Expressionable.Create<weldetofood, weldetofoodspec, weldetofoodcategory>();
 
-            // With no category filter, or a category id that differs from the store's corpId,
-            // results are limited to this store's own items. This reads store.corpId whenever
-            // foodTypeId is above zero.
-            if (foodTypeId == 0 || (foodTypeId > 0 && foodTypeId != store.corpId))
+            // When a store is given, with no category filter, or a category id that differs from the store's corpId,
+            // results are limited to this store's own items.
+            if (store != null && (foodTypeId == 0 || (foodTypeId > 0 && foodTypeId != store.corpId)))
                 exp1 = exp1.And((f, s, c) => f.storeId == store.id);
 
             List<int> orgIds = new List<int>();
@@ -224,7 +223,7 @@ namespace FendaRo.Services
 
             exp1 = exp1.And((f, s, c) => f.isDelete == false);
 
-            if (foodTypeId > 0 && foodTypeId != store.corpId)
+            if (foodTypeId > 0 && (store == null || foodTypeId != store.corpId))
             {
                 // Only direct children of the chosen category are added. Grandchildren are not
                 // matched.
