@@ -78,7 +78,7 @@ namespace FendaRo.Services
             {
                 // The column list matches the single-item update except that isDelete is left out,
                 // so a batch update never changes an item's deleted state.
-                result = Change<weldetofood>().Update(
+                result &= Change<weldetofood>().Update(
                     a => new weldetofood()
                     {
                         corpId = item.corpId,
@@ -121,7 +121,7 @@ namespace FendaRo.Services
                 // Writes only posPrice, and writes it to the spec table rather than the item
                 // table, using foodSpecIds as the spec row id; the store search sets that field to
                 // the joined spec id.
-                result = Change<weldetofoodspec>().Update(
+                result &= Change<weldetofoodspec>().Update(
                     a => new weldetofoodspec
                     {
                         posPrice = item.posPrice                      
@@ -142,7 +142,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofood>().Update(a => new weldetofood() { isDelete = true }, a => a.id == id);
+                result &= Change<weldetofood>().Update(a => new weldetofood() { isDelete = true }, a => a.id == id);
             }
             return result;
         }
@@ -174,7 +174,7 @@ namespace FendaRo.Services
             // returned and count keeps the value passed in.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                List = base.AsQueryable().WhereIF(true, query.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a=>a.number).ToList();
+                List = base.AsQueryable().WhereIF(true, query.ToExpression()).OrderBy(a => a.number).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -190,7 +190,7 @@ namespace FendaRo.Services
             
             // A foodTypeId of 0 means all categories, and the search then starts from items of
             // this store.
-            if (foodTypeId == 0 || (foodTypeId > 0 && foodTypeId != store.corpId))
+            if (store != null && (foodTypeId == 0 || (foodTypeId > 0 && foodTypeId != store.corpId)))
                 query = query.And((f,s,c) => f.storeId == store.id);    
           
             var orgIds = new List<int>();
@@ -208,7 +208,7 @@ namespace FendaRo.Services
                 query = query.Or((f, s, c) => f.storeId == store.corpId && orgIds.Contains(f.organizationId));
            
             query = query.And((f,s, c) => f.isDelete == false);
-            if (foodTypeId > 0 && foodTypeId != store.corpId)
+            if (foodTypeId > 0 && (store == null || foodTypeId != store.corpId))
             {
                 // Only direct children are looked up: for foodTypeId 5 with child categories 8 and
                 // 9, items in 5, 8 or 9 match, but items in a grandchild category do not.
