@@ -157,7 +157,7 @@ namespace FendaRo.Services
             // Otherwise every match is returned, ordered by sort.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                searchModelList = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.sort).ToList();
+                searchModelList = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.sort, SqlSugar.OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -178,7 +178,7 @@ namespace FendaRo.Services
             // link matches.
             if (store.corpId > 0)
             {
-                var orgStores = Change<weldetostoreorganization>().AsQueryable().Where(p => p.isDelete == false && p.orgType == 0).ToList();
+                var orgStores = Change<weldetostoreorganization>().AsQueryable().Where(p => p.isDelete == false && p.orgType == 0 && p.storeId == store.id).ToList();
                 if (orgStores.Count > 0)
                 {
                     orgIdList = orgStores.Select(p => p.organizationId.Value).ToList();
