@@ -57,7 +57,7 @@ namespace FendaRo.Services
             {
                 // Unlike the single-row overload, isDelete is not written here, so a batch edit
                 // cannot restore or delete a category.
-                result = Change<weldetofoodcategory>().Update(a => new weldetofoodcategory()
+                result &= Change<weldetofoodcategory>().Update(a => new weldetofoodcategory()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -92,7 +92,7 @@ namespace FendaRo.Services
             {
                 // Each id gets its own update statement; an empty array runs none and returns
                 // true.
-                result = Change<weldetofoodcategory>().Update(a => new weldetofoodcategory()
+                result &= Change<weldetofoodcategory>().Update(a => new weldetofoodcategory()
                 {
                     isDelete=true,
                 }, a => a.id == id);
@@ -151,7 +151,7 @@ namespace FendaRo.Services
             // filtered list is sorted by sort ascending and count keeps its incoming value.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                data = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.sort).ToList();
+                data = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.sort, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else {
                 data = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.sort, OrderByType.Asc).ToList();
@@ -168,7 +168,7 @@ namespace FendaRo.Services
             //查询门店所属机构
             if (store.corpId > 0)
             {
-                var orgStores = Change<weldetostoreorganization>().AsQueryable().Where(p => p.isDelete == false && p.orgType == 0).ToList();
+                var orgStores = Change<weldetostoreorganization>().AsQueryable().Where(p => p.isDelete == false && p.orgType == 0 && p.storeId == store.id).ToList();
                 if (orgStores.Count > 0)
                 {
                     orgId = orgStores.Select(p => p.organizationId.Value).ToList();
