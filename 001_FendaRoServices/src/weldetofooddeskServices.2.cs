@@ -60,11 +60,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddesk> entity)
         {
-            // Each row is updated on its own, so isSuccess reflects only the last row; an empty
+            // Each row is updated on its own, and isSuccess is false if any row fails; an empty
             // list returns true without touching the database.
             bool isSuccess = true;
             foreach (var item in entity) {
-                isSuccess = Change<weldetofooddesk>().Update(a => new weldetofooddesk()
+                isSuccess &= Change<weldetofooddesk>().Update(a => new weldetofooddesk()
                 {
                     number = item.number,
                     name = item.name,
@@ -102,12 +102,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Same pattern as the batch update: earlier failures are overwritten by later results,
+            // Same pattern as the batch update: any failure makes the result false,
             // and an empty array returns true.
             var isSuccess = true;
             foreach (var id in ids)
             {
-                isSuccess = Change<weldetofooddesk>().Update(a => new weldetofooddesk()
+                isSuccess &= Change<weldetofooddesk>().Update(a => new weldetofooddesk()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -149,12 +149,12 @@ namespace FendaRo.Services
             // either returns the full filtered list instead.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // ToPageList runs the query first, so the OrderBy after it sorts only the page
-                // already fetched, in memory, not the whole result set.
+                // The OrderBy is applied in the query before ToPageList, so the whole result set
+                // is sorted before the page is taken.
                 list = AsQueryable()
                 .WhereIF(true, whereExpressionable.ToExpression())
-                .ToPageList(pageIndex: pageIndex.Value, pageSize: pageSize.Value, totalCount: ref count)
-                .OrderBy(a => a.number).ToList();
+                .OrderBy(a => a.number, OrderByType.Asc)
+                .ToPageList(pageIndex: pageIndex.Value, pageSize: pageSize.Value, totalCount: ref count);
             }
             else
             {
