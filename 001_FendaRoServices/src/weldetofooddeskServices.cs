@@ -174,9 +174,8 @@ namespace FendaRo.Services
             // filtered list is then returned and count is left unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting by number runs after the page is fetched, so it orders rows within this
-                // page only.
-                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                // Rows are sorted by number in the query before the page is taken.
+                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
