@@ -121,7 +121,7 @@ namespace FendaRo.Services
             // number.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                searchModelList = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                searchModelList = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.number, SqlSugar.OrderByType.Asc).OrderBy(a => a.id, SqlSugar.OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
