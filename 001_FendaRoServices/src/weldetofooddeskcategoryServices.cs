@@ -49,7 +49,7 @@ namespace FendaRo.Services
             {
                 // Each item is matched by its own id in a separate update; an empty list runs none
                 // and returns true.
-                result = Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory()
+                result &= Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -77,7 +77,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (int id in ids)
             {
-                result = Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory()
+                result &= Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory()
                 {
                     isDelete=true,
                     updateTime = DateTime.Now
@@ -106,7 +106,7 @@ namespace FendaRo.Services
             // filtered list comes back sorted by number, and count keeps its incoming value.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                data = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                data = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else {
                 data = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToList();
