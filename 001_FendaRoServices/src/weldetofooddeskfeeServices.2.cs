@@ -123,9 +123,9 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
 
-                // The OrderBy comes after ToPageList, so it sorts only the fetched page in memory;
-                // which rows land on a page is decided before sorting.
-                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The OrderBy runs in the query before ToPageList, so rows are sorted by id
+                // before the page is chosen.
+                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.id, SqlSugar.OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
