@@ -88,12 +88,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // bl is reassigned on every id, so only the last update decides the return value, and
-            // an empty array returns true.
+            // bl is cleared by any failed update, so it stays true only when every update succeeds,
+            // and an empty array returns true.
             bool bl = true;
             foreach (int id in ids)
             {
-                bl = Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
+                bl &= Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
                 {
                     isDelete = true
                 }, a => a.id == id);
@@ -135,9 +135,9 @@ namespace FendaRo.Services
             // pageIndex 0 with pageSize 20 also returns everything.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // ToPageList fills count with the total number of matching rows. The OrderBy after
-                // it sorts only the rows of the fetched page, in memory.
-                list = AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // ToPageList fills count with the total number of matching rows. The OrderBy before
+                // it sorts the rows in the query, so pages follow id order.
+                list = AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
