@@ -164,9 +164,9 @@ namespace FendaRo.Services
             whereLambda = whereLambda.And(a => a.modifyTime > lastId);
           
             list = AsQueryable().WhereIF(true, whereLambda.ToExpression()).OrderBy(a => a.deskId).ToList();
-            // Takes each row's modifyTime, so the list holds marker values ordered by their rows'
+            // Takes each row's deskId, so the list holds the changed tables' ids ordered by
             // deskId.
-            return list.Select(p => p.modifyTime).ToList();
+            return list.Select(p => p.deskId).ToList();
         }
     }
 }
