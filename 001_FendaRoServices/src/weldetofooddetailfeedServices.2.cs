@@ -151,10 +151,10 @@ namespace FendaRo.Services
             // returned, ordered by id.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting after ToPageList orders only the fetched page in memory, so which rows
-                // land on a page depends on the database's default order.
+                // Rows are ordered by id in the query before paging, so pages are stable.
                 list = AsQueryable()
                 .WhereIF(true, whereExpressionable.ToExpression())
+                .OrderBy(p => p.id, OrderByType.Asc)
                 .ToPageList(pageIndex: pageIndex.Value, pageSize: pageSize.Value, totalCount: ref count)
                 .OrderBy(a => a.id).ToList();
             }
