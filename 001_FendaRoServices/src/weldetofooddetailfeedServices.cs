@@ -76,8 +76,8 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddetailfeed> entity)
         {
-            // Batch rows leave selectType, minQuantity and maxQuantity as stored. t keeps only the
-            // last row's result, and an empty list returns true.
+            // Batch rows leave selectType, minQuantity and maxQuantity as stored. t turns false if
+            // any row fails, and an empty list returns true.
             var t = true;
             foreach (var item in entity)
             {
@@ -90,7 +90,7 @@ namespace FendaRo.Services
                     feedId = item.feedId,//加料id
                     updateTime = DateTime.Now,
 
-                }, a => a.id == item.id);
+                }, a => a.id == item.id) && t;
             }
             return t;
 
@@ -177,8 +177,8 @@ namespace FendaRo.Services
             // unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Ordering by id runs after paging, so it sorts rows within the fetched page only.
-                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // Ordering by id runs before paging, so pages follow a stable id order.
+                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
