@@ -125,8 +125,8 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
 
-                // The sort runs after paging, so it orders only the rows on the current page.
-                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The sort runs before paging, so pages follow id order.
+                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.id, SqlSugar.OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
