@@ -68,12 +68,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddetailgroup> entity)
         {
-            // Each item is updated on its own. res holds only the last item's result, and an empty
+            // Each item is updated on its own. res is false if any item's update fails, and an empty
             // list returns true.
             bool res = true;
             foreach (var item in entity)
             {
-                res = Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
+                res &= Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -112,12 +112,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // bl is overwritten for each id, so the return value is the last update's result, and
+            // bl is false if any id's update fails, and
             // an empty array returns true.
             bool bl = true;
             foreach (int id in ids)
             {
-                bl = Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
+                bl &= Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -153,8 +153,8 @@ namespace FendaRo.Services
             // deleted is returned. ToPageList also sets count to the total number of matches.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                    .OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
