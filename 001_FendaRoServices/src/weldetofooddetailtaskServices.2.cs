@@ -69,11 +69,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddetailtask> entity)
         {
-            // Writes the same columns as the single update, row by row; only the last row's result
-            // is returned, and an empty list returns true.
+            // Writes the same columns as the single update, row by row; returns false if any row
+            // fails, and an empty list returns true.
             bool isSuccess = true;
             foreach (var item in entity) {
-                isSuccess = Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
+                isSuccess &= Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -163,12 +163,11 @@ namespace FendaRo.Services
             // count is left unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The id ordering is applied to the fetched page in memory, after paging has
-                // already happened in the database.
+                // The id ordering is applied in the database before paging.
                 list = AsQueryable()
                 .WhereIF(true, whereExpressionable.ToExpression())
-                .ToPageList(pageIndex: pageIndex.Value, pageSize: pageSize.Value, totalCount: ref count)
-                .OrderBy(a => a.id).ToList();
+                .OrderBy(a => a.id, OrderByType.Asc)
+                .ToPageList(pageIndex: pageIndex.Value, pageSize: pageSize.Value, totalCount: ref count);
             }
             else
             {
