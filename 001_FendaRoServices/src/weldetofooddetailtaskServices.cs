@@ -191,8 +191,8 @@ namespace FendaRo.Services
             // unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Ordering by id runs after paging, so it sorts rows within the fetched page only.
-                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // Ordering by id runs before paging, so pages follow a stable order.
+                lst = base.AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
