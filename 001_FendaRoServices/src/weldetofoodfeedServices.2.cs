@@ -156,11 +156,11 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is fetched first and only sorted by name afterwards, so ordering holds
-                // within the page only.
+                // The query is sorted by name (then id) before the page is fetched, so ordering holds
+                // across pages.
                 foodFeedList = base.AsQueryable().WhereIF(true, Where.ToExpression())
-
-                 .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                 .OrderBy(a => a.name, OrderByType.Asc).OrderBy(a => a.id, OrderByType.Asc)
+                 .ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
