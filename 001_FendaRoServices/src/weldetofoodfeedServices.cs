@@ -86,7 +86,7 @@ namespace FendaRo.Services
             {
                 // isDelete is left out here, so the batch update cannot delete or restore an
                 // ingredient. Each item is its own update, matched by id.
-                result = base.Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
+                result &= base.Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -138,7 +138,7 @@ namespace FendaRo.Services
             bool result = true;
             foreach(var id in ids)
             {
-                result = base.Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
+                result &= base.Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -187,8 +187,9 @@ namespace FendaRo.Services
                 // number of rows returned.
                 var queryResultPage = base.AsQueryable()
                                   .WhereIF(true, where.ToExpression())
+                                  .OrderBy(a => a.name, OrderByType.Asc)
                                     .ToPageList(pageIndex.Value, pageSize.Value, ref count);
-                // Sorting by name happens in memory over this page's rows only.
+                // Pages are taken in name order, and this page's rows are sorted by name again in memory.
                 result = queryResultPage.OrderBy(a => a.name).ToList();
             }
             else
