@@ -69,7 +69,7 @@ namespace FendaRo.Services
                 // Unlike the single-entity overload, isDelete is not in the column list, so this
                 // batch update never deletes or restores a category. Each item is a separate
                 // update matched by its own id.
-                result = base.Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
+                result &= base.Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -110,7 +110,7 @@ namespace FendaRo.Services
             foreach (var id in ids)
             {
                 // Each id is updated on its own, and an id with no matching row changes nothing.
-                result = base.Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
+                result &= base.Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -157,8 +157,9 @@ namespace FendaRo.Services
                 // set count to 23.
                 var queryResultPage = base.AsQueryable()
                                   .WhereIF(true, where.ToExpression())
+                                  .OrderBy<weldetofoodfeedcategory>(a => a.name, OrderByType.Asc)
                                     .ToPageList(pageIndex.Value, pageSize.Value, ref count);
-                // The name sort runs in memory over the rows of this one page only.
+                // Pages are taken in name order, and this page's rows are sorted by name again in memory.
                 result = queryResultPage.OrderBy(a => a.name).ToList();
             }
             else
