@@ -41,12 +41,12 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetofoodorderfeed> entity)
         {
-            // state is overwritten on every pass, so the result is that of the last item only; an
+            // state stays true only if every item is updated; an
             // empty list does no work and returns true.
             bool state = true;
             foreach (var item in entity)
             {
-                state = base.Change<weldetofoodorderfeed>().Update(a => new weldetofoodorderfeed
+                state &= base.Change<weldetofoodorderfeed>().Update(a => new weldetofoodorderfeed
                 {
                     detailId = item.detailId,
                     orderId = item.orderId,
@@ -65,12 +65,12 @@ namespace FendaRo.Services
         }
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // As with the batch update, three ids give the result of the third delete only, and an
+            // As with the batch update, the result is true only if every delete succeeds, and an
             // empty array returns true.
             bool state = true;
             foreach (var item in ids)
             {
-                state = base.Change<weldetofoodorderfeed>().DeleteById(item);
+                state &= base.Change<weldetofoodorderfeed>().DeleteById(item);
             }
             return state;
         }
