@@ -249,7 +249,7 @@ namespace FendaRo.Services
             {
                 // Child quantity is its per-pack quantity times the parent quantity. A pack
                 // quantity of 2 with a parent of 3 gives 6, and its amounts scale the same way.
-                return Change<weldetofoodordering>().Update(a => new weldetofoodordering { quantity = a.foodPackQuantity * entity.quantity, amount = a.foodPackQuantity * entity.quantity * a.price, realAmount = a.foodPackQuantity * entity.quantity * a.realPrice, allAmount = a.foodPackQuantity * entity.quantity * a.price + a.foodPackQuantity * a.taskAmount + a.foodPackQuantity * a.feedAmount }, a => a.sourceId == entity.sourceId && (a.itemType == 5 || a.itemType == 7));
+                return Change<weldetofoodordering>().Update(a => new weldetofoodordering { quantity = a.foodPackQuantity * entity.quantity, amount = a.foodPackQuantity * entity.quantity * a.price, realAmount = a.foodPackQuantity * entity.quantity * a.realPrice, allAmount = a.foodPackQuantity * entity.quantity * a.realPrice + a.foodPackQuantity * a.taskAmount + a.foodPackQuantity * a.feedAmount }, a => a.sourceId == entity.sourceId && (a.itemType == 5 || a.itemType == 7));
             }
             return result;
         }
@@ -385,7 +385,7 @@ namespace FendaRo.Services
                 foodTypeId = f.foodTypeId,
                 rowId = 0,
                 foodId = f.id,
-                foodSpecId = f.foodSpecId,
+                foodSpecId = d.foodSpecId,
                 quantity = d.quantity,
                 itemType = 5,
                 itemCount = 0,
@@ -559,7 +559,7 @@ namespace FendaRo.Services
             {
                 id = p.id,
                 foodId = p.foodId,
-                foodSpecId = p.foodId,
+                foodSpecId = p.foodSpecId,
                 number = p.number,
                 name = p.name,
                 quantity = p.quantity,
@@ -614,6 +614,7 @@ namespace FendaRo.Services
                     discount = orderInfo.minDiscount> member.discountValue? orderInfo.minDiscount : (Decimal)member.discountValue;
                     // Example: price 50 at 90 gives 45.
                     realPrice = (orderInfo.price * discount/100);               
+                    discount = discount / 100;
                     break;
                 case 1://按会员价
                     discount = orderInfo.minDiscount > member.discountValue ? orderInfo.minDiscount : (Decimal)member.discountValue;
@@ -827,14 +828,14 @@ namespace FendaRo.Services
                 if (isOrder)
                 {
                     item.itemStatus = 1;
-                    var weldetofoodsoldout = soldList.Find(p => p.foodSpecId == item.foodSpecId);
+                    var soldoutItem = soldList.Find(p => p.foodSpecId == item.foodSpecId);
                     // Refunded lines (dataType -1) do not reduce stock.
-                    if (weldetofoodsoldout != null && item.dataType!=-1)
+                    if (soldoutItem != null && item.dataType!=-1)
                     {
-                        weldetofoodsoldout.soldout = weldetofoodsoldout.soldout - item.quantity;
+                        soldoutItem.soldout = soldoutItem.soldout - item.quantity;
                         // Stock is clamped at 0. Selling 5 with 3 left gives 0, not -2.
-                        if (weldetofoodsoldout.soldout < 0)
-                            weldetofoodsoldout.soldout = 0;
+                        if (soldoutItem.soldout < 0)
+                            soldoutItem.soldout = 0;
                     }
                 }
             }
@@ -970,9 +971,9 @@ namespace FendaRo.Services
             // maximum id with dataType -1.
             if (isRefund)
             {
-                // This query is not limited to this order, so any refund row above that id is
+                // This query is limited to this order, so only its refund rows above that id are
                 // tagged.
-                var refundDetail = base.AsQueryable().Where(p => p.id > orderingMaxId && p.dataType == -1).ToList();
+                var refundDetail = base.AsQueryable().Where(p => p.id > orderingMaxId && p.dataType == -1 && p.orderId == refund.orderId).ToList();
                 foreach (var item in refundDetail)
                 {                  
                     var tag = new weldetofoodorderingtag();
@@ -989,8 +990,8 @@ namespace FendaRo.Services
             {
                 new weldetofoodorderingtagServices().InsertRange(orderingtag);
             }
-            // Returns true once validation passes, whether or not saving succeeded.
-            return true;
+            // Returns whether the lines were saved.
+            return isReturn;
         }
 
         /// <summary>
