@@ -161,7 +161,7 @@ namespace FendaRo.Services
                             {
                                 disc = (item.minDiscount / 100);
                             }
-                            item.realPrice *= disc;
+                            item.realPrice = item.price * disc;
                             // realAmount is rebuilt from the undiscounted amount, e.g. an amount
                             // of 100 with factor 0.9 gives 90.
                             item.realAmount = item.amount * disc;
@@ -468,6 +468,7 @@ namespace FendaRo.Services
                 // Clears the stored task rows of each line, so the new selection replaces them.
                 resDel = new weldetofoodorderingtaskServices().Delete(delWhere);
                 ordering.taskTitle = "";
+                ordering.taskAmount = 0;
                 // 加上新加项
                 foreach (var item in foodTasks)
                 {
@@ -492,17 +493,17 @@ namespace FendaRo.Services
                         // the quantity: price 2 with quantity 3 gives 2 or 6.
                         if (fpTask.addPriceWay == 1)
                         {
-                            entity.taskAmount += item.price;
+                            ordering.taskAmount += item.price;
                         }
                         else if (fpTask.addPriceWay == 2)
                         {
-                            entity.taskAmount += item.price * entity.quantity;
+                            ordering.taskAmount += item.price * ordering.quantity;
                         }
                     }
                 }
-                // Recomputes the line total from the line's realAmount and the add-on and task
-                // amounts gathered on entity.
-                ordering.allAmount = ordering.realAmount + entity.feedAmount + entity.taskAmount;
+                // Recomputes the line total from the line's realAmount and its own add-on and task
+                // amounts.
+                ordering.allAmount = ordering.realAmount + ordering.feedAmount + ordering.taskAmount;
             }
 
             // New task rows are inserted only when something was selected; deletions have already
@@ -1279,7 +1280,7 @@ namespace FendaRo.Services
             // Only partial refunds create new rows, so only they receive tags.
             if (resUpd)
             {
-                var lstAdd = this.AsQueryable().Where(p => p.id > orderingMaxId && p.dataType == -1).ToList();
+                var lstAdd = this.AsQueryable().Where(p => p.id > orderingMaxId && p.dataType == -1 && p.orderId == itemref.orderId).ToList();
                 foreach (var item in lstAdd)
                 {
                     weldetofoodorderingtag detailtag = new weldetofoodorderingtag();
@@ -1296,7 +1297,7 @@ namespace FendaRo.Services
             {
                 new weldetofoodorderingtagServices().InsertRange(_tag);
             }
-            return true;
+            return result;
         }
 
         /// <summary>
