@@ -93,9 +93,8 @@ namespace FendaRo.Services
             // falls through to the full list and leaves count untouched.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting by id happens after the page is cut, so it orders rows within the page,
-                // not which rows form the page.
-                list = AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // Sorting by id happens before the page is cut, so it decides which rows form the page.
+                list = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
