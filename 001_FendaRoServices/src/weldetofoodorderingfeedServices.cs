@@ -39,12 +39,12 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetofoodorderingfeed> entity)
         {
-            // state is overwritten on every pass, so only the last item's result is returned; an
+            // state becomes false once any item's update fails and stays false; an
             // empty list returns true.
             bool state = true;
             foreach (var item in entity)
             {
-                state = base.Change<weldetofoodorderingfeed>().Update(a => new weldetofoodorderingfeed
+                state &= base.Change<weldetofoodorderingfeed>().Update(a => new weldetofoodorderingfeed
                 {
                     detailId = item.detailId,
                     stockId = item.stockId,
@@ -63,12 +63,12 @@ namespace FendaRo.Services
         }
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Three ids give the result of the third delete only; an empty array does nothing and
+            // The result is true only if every delete succeeds; an empty array does nothing and
             // returns true.
             bool state = true;
             foreach (var item in ids)
             {
-                state = base.Change<weldetofoodorderingfeed>().DeleteById(item);
+                state &= base.Change<weldetofoodorderingfeed>().DeleteById(item);
             }
             return state;
         }
@@ -97,9 +97,9 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
                 // ToPageList fetches a single page and sets count to the total number of matching
-                // rows; pageIndex 2 with pageSize 10 returns rows 11 to 20. The OrderBy that
-                // follows sorts only the rows of that page.
-                list = base.AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // rows; pageIndex 2 with pageSize 10 returns rows 11 to 20. Rows are sorted by id
+                // before the page is cut.
+                list = base.AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
