@@ -52,15 +52,14 @@ namespace FendaRo.Services
             }, a => a.orderId == entity.orderId);
         }
         /// <summary>
-        /// Only the result of the last update is returned, so an earlier failure is hidden when the
-        /// last update succeeds. An empty list returns true.
+        /// Returns false if any update fails. An empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodorderingmaster> entity)
         {
             bool bResult = true;
             foreach (var item in entity)
             {
-                bResult =
+                bResult &=
                 Change<weldetofoodorderingmaster>().Update(a => new weldetofoodorderingmaster()
                 {
                     number = item.number,
@@ -89,7 +88,7 @@ namespace FendaRo.Services
 
         /// <summary>
         /// Rebuilds every total of the order header from its lines and saves the header. Returns
-        /// null only when no header has this orderId. Once any line has itemStatus 1, a status
+        /// null when no header has this orderId or the totals cannot be rebuilt and saved. Once any line has itemStatus 1, a status
         /// below 3 is raised to 3.
         /// </summary>
         public weldetofoodorderingmaster GetForUpdateOrderingMaster(long orderId, int amountDecimal)
@@ -97,9 +96,7 @@ namespace FendaRo.Services
             var master = Change<weldetofoodorderingmaster>().GetSingle(a => a.orderId == orderId);
             if (master == null) return null;
 
-            // A failure while summing or saving returns the master as it stands. Some fields may
-            // then be recalculated in memory but never saved, so callers cannot tell a failed
-            // recalculation from a good one.
+            // A failure while summing or saving returns null.
             try
             {
                 // The lines are read WITH(NOLOCK), so the totals can include lines that another
@@ -152,7 +149,7 @@ namespace FendaRo.Services
             }
             catch
             {
-                return master;
+                return null;
             }
         }
 
@@ -161,14 +158,14 @@ namespace FendaRo.Services
             return Change<weldetofoodorderingmaster>().DeleteById(id);
         }
         /// <summary>
-        /// As above, only the last delete decides the result.
+        /// As above, any failed delete makes the result false.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
             var bResult = true;
             foreach (int key in ids)
             {
-                bResult = Change<weldetofoodorderingmaster>().DeleteById(key);
+                bResult &= Change<weldetofoodorderingmaster>().DeleteById(key);
             }
             return bResult;
         }
@@ -214,6 +211,7 @@ namespace FendaRo.Services
                             orderMaster.number = serialNumberFirst.ToString().PadLeft(4, '0');
                         else
                             orderMaster.number = (number + 1).ToString().PadLeft(4, '0');
+                        orderMaster.orderDate = DateTime.Now;
                         Change<weldetofoodorderingmaster>().Update(orderMaster);
                     }
 
@@ -411,9 +409,8 @@ namespace FendaRo.Services
             }
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting is applied after paging, so each page is sorted only within itself and
-                // pages are not cut in number order.
-                list = base.AsQueryable().WhereIF(true, expWhere.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count)
+                // Sorting is applied before paging, so pages are cut in number order.
+                list = base.AsQueryable().WhereIF(true, expWhere.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count)
                     .OrderBy(a => a.number)
                     .ToList();
             }
