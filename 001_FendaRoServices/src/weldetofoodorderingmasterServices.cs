@@ -59,7 +59,7 @@ namespace FendaRo.Services
             {
                 // Each row is updated on its own, and orderNo is not written, unlike the
                 // single-entity overload.
-                result = Change<weldetofoodorderingmaster>().Update(a => new weldetofoodorderingmaster
+                result &= Change<weldetofoodorderingmaster>().Update(a => new weldetofoodorderingmaster
                 {
                     number = item.number,
                     orderDate = item.orderDate,
@@ -84,7 +84,7 @@ namespace FendaRo.Services
                     a => a.orderId == item.orderId
                 );
             }
-            // Reflects only the last row's update.
+            // True only when every row's update succeeded.
             return result;
         }
 
@@ -152,9 +152,8 @@ namespace FendaRo.Services
             }
             catch
             {
-                // On any failure the master comes back with whatever fields were already changed,
-                // and none of them are saved.
-                return orderMaster;
+                // On any failure null is returned; nothing recomputed here was saved.
+                return null;
             }
         }
         #endregion
@@ -422,9 +421,9 @@ namespace FendaRo.Services
             // A null or non-positive page index or size returns every matching row unpaged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The number ordering is applied after the page is fetched, so it sorts rows
-                // within that page only.
-                joinquery = Change<weldetofoodorderingmaster>().AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                // The number ordering is applied before the page is fetched, so pages follow
+                // one overall order.
+                joinquery = Change<weldetofoodorderingmaster>().AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.number, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
