@@ -72,7 +72,7 @@ namespace FendaRo.Services
             {
                 // Each item is updated by its own statement, matched on item.id, and it writes the
                 // same four fields as the single-row overload.
-                flag = Change<weldetofoodorderingtag>().Update(a => new weldetofoodorderingtag()
+                flag &= Change<weldetofoodorderingtag>().Update(a => new weldetofoodorderingtag()
                 {
                     orderId = item.orderId,
                     detailId = item.detailId,
@@ -107,7 +107,7 @@ namespace FendaRo.Services
             foreach (var id in ids)
             {
                 // Removes the row itself, unlike the food tag service, which only sets isDelete.
-                flag = Change<weldetofoodorderingtag>().DeleteById(id);
+                flag &= Change<weldetofoodorderingtag>().DeleteById(id);
             }
             return flag;
         }
@@ -164,7 +164,7 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
 
-                list = AsQueryable().WhereIF(true, whereLambda.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, whereLambda.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
