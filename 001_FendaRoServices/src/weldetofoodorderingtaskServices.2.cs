@@ -95,7 +95,7 @@ namespace FendaRo.Services
             // returned and count is left unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                result = AsQueryable().WhereIF(true, wheres.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                result = AsQueryable().WhereIF(true, wheres.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
