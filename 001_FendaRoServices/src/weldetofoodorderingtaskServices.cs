@@ -118,8 +118,8 @@ namespace FendaRo.Services
             // left unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting by id happens in memory, after the page is fetched.
-                list = base.AsQueryable().WhereIF(true, whereExpress.ToExpression()).ToPageList((int)pageIndex, (int)pageSize, ref count).OrderBy(a => a.id).ToList();
+                // Rows are sorted by id in the query, before the page is taken.
+                list = base.AsQueryable().WhereIF(true, whereExpress.ToExpression()).OrderBy(a => a.id, SqlSugar.OrderByType.Asc).ToPageList((int)pageIndex, (int)pageSize, ref count);
             }
             else
             {
