@@ -356,7 +356,7 @@ namespace FendaRo.Services
                         // Source types 2 and 3 keep the order number they arrived with; every
                         // other source draws a new number from the counter.
                         if (item.sourceType != 2 && item.sourceType != 3)
-                            item.orderNo = GetNumberPos(splitNumberPlaceinfo, classInfo.id);
+                            item.orderNo = GetNumberPos(splitNumberPlaceinfo, classInfo?.id ?? 0);
                         var detailinfo = model.orderDetailList.Where(p => p.orderId == item.orderId).ToList();
                         item.userPoint = GetUserintegral(item, detailinfo);
                         if (item.classId == 0 && classInfo != null) item.classId = classInfo.id;
@@ -369,6 +369,7 @@ namespace FendaRo.Services
                             // the post would set it back to 0.
                             if (master.takeOutStatus == 1 && item.takeOutStatus == 0)
                             {
+                                base.Context.Ado.RollbackTran();
                                 var resModel = new FromBodyModel() { msg = $"{master.orderNo}已接单", status = 1 };
                                 return resModel;
                             }
@@ -531,7 +532,7 @@ namespace FendaRo.Services
             var userInfo = new sysuserServices().GetById(orderMaster.sysUserId);
             var foodSoldoutService = new weldetofoodsoldoutServices();
             var foodSoldoutList = foodSoldoutService.QueryFoodSoldoutByIds(foodIds);
-            var deskInfo = new weldetofooddeskServices().GetById(orderMaster.deskId);
+            var deskInfo = new weldetofooddeskServices().GetById(orderMaster.deskId) ?? new weldetofooddesk();
             // For source types 2 and 3 the desk shows the source type's description instead of a
             // table name; this also rewrites the loaded desk object.
             if (orderMaster.sourceType == 2 || orderMaster.sourceType == 3)
@@ -701,9 +702,9 @@ namespace FendaRo.Services
                 if (result)
                 {
                     result = new weldetofoodorderdetailServices().InsertOrUpdate(OrderDetail);
-                    // result ends up as the payment write's outcome; the feed, taste, tag and
-                    // balance writes do not affect it.
-                    result = new weldetofoodorderpaymentServices().InsertOrUpdate(orderPayment);
+                    // result is true only when both the detail and payment writes succeed; the
+                    // feed, taste, tag and balance writes do not affect it.
+                    result = new weldetofoodorderpaymentServices().InsertOrUpdate(orderPayment) && result;
                     new weldetofoodorderfeedServices().InsertOrUpdate(orderFeed);
                     new weldetofoodordertaskServices().InsertOrUpdate(orderTask);
                     new weldetofoodordertagServices().InsertOrUpdate(orderTag);
