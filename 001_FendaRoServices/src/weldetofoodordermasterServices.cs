@@ -220,8 +220,8 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
                 // ToPageList fills count with the total of matching rows and fetches one page; the
-                // OrderBy on number then sorts only the rows of that page, in memory.
-                list = AsQueryable().WhereIF(true, whereExpress.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a=> a.number).ToList();
+                // rows are ordered by number before the page is taken.
+                list = AsQueryable().WhereIF(true, whereExpress.ToExpression()).OrderBy(a=> a.number).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -566,6 +566,7 @@ namespace FendaRo.Services
                         {
                             if(temp.takeOutStatus==1 && item.takeOutStatus==0)
                             {
+                                Context.Ado.RollbackTran();//事物回滚
                                 return new FromBodyModel { msg = temp.orderNo+"已接单", status = 1 };
                             }
                         }
@@ -812,8 +813,8 @@ namespace FendaRo.Services
         /// Turns a pending ordering into a final order inside a transaction. Master, details,
         /// feeds, tastes and tags are cloned into the order types by JSON, given status, totals,
         /// costs and new ids, saved, and the pending rows are deleted. orderMaster is handed back
-        /// by ref. On an exception the transaction is rolled back, the exception is swallowed and
-        /// data is returned.
+        /// by ref. On an exception before the commit the transaction is rolled back, the exception
+        /// is swallowed and false is returned.
         /// </summary>
         public bool SaveOrderData(sysuser sysUser, weldetofoodorderingmaster orderingMaster, List<weldetofoodordering> orderingDetail, List<weldetofoodorderingtag> orderingTag, List<weldetofoodorderpayment> orderPayment, long classId,ref weldetofoodordermaster orderMaster, weldetouserbalance balance=null)
         {
@@ -907,7 +908,10 @@ namespace FendaRo.Services
 
                     // Every detail gets a fresh id from GetCorpNextId with the store id and a
                     // Yitter id, and takes its orderNo from the master.
+                    var oldDetailId = item.id;
                     item.id = CommFunc.GetCorpNextId(sysUser.storeId, YitIdHelper.NextId());
+                    orderFeed.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
+                    orderTask.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
                     item.orderNo = orderMaster.orderNo;
 
                     //记录成本价
@@ -957,12 +961,13 @@ namespace FendaRo.Services
                 Context.Ado.CommitTran();
 
                 //解锁桌台状态
-                new weldetofooddesktagServices().UpdateDeskTag(orderingMaster.deskId);
+                try { new weldetofooddesktagServices().UpdateDeskTag(orderingMaster.deskId); } catch { }
             }
             catch (Exception e)
             {
                 //回滚事务
                 Context.Ado.RollbackTran();
+                data = false;
             }
 
             return data;
