@@ -165,6 +165,7 @@ namespace FendaRo.Services
                     paymentCode = a.paymentCode,
                     payAmount = a.payAmount,
                     payName = b.name,
+                    takeAmount = a.takeAmount,
                     getBackAmount = a.takeAmount - a.payAmount
                 }).With("WITH(NOLOCK) ")
                 .ToList();
