@@ -149,7 +149,7 @@ namespace FendaRo.Services
 
                 // count is set by reference to the total number of matches; with pageSize 20 and
                 // pageIndex 3, matches 41 to 60 are returned.
-                list = AsQueryable().WhereIF(true, whereLambda.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, whereLambda.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
