@@ -98,12 +98,12 @@ namespace FendaRo.Services
             }
 
             // Paging is used only for pageIndex 1 or more and a positive pageSize. In that branch
-            // the ordering by name is applied to the page after it has been fetched.
+            // the ordering by name is applied in the query before the page is taken.
             if (pageIndex >= 1 && pageSize > 0)
             {
                 list = AsQueryable().WhereIF(true, whereExpression.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                    .OrderBy(a => a.name).ToList();
+                    .OrderBy(a => a.name, SqlSugar.OrderByType.Asc)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
