@@ -90,10 +90,10 @@ namespace FendaRo.Services
             // rows 11 to 20 and set count to the total number of rows.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // ToPageList already returns a list, so this OrderBy is LINQ in memory: it sorts
-                // the fetched page and has no say in which rows the page holds.
-                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression()))
-                      .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The database sorts by id before paging, so the order decides which rows each
+                // page holds.
+                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression())).OrderBy(a => a.id, OrderByType.Asc)
+                      .ToPageList(pageIndex.Value, pageSize.Value, ref count);
 
             }
             else
