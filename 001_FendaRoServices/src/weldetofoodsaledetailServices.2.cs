@@ -150,10 +150,11 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
 
-                // The page is fetched in database default order, and only that page is then sorted
-                // by id in memory, so the pages are not ordered by id overall.
+                // The rows are ordered by id in the database before paging, so the pages are
+                // ordered by id overall.
                 dbEntity = base.AsQueryable()
                   .WhereIF(true, expression.ToExpression())
+                  .OrderBy(it => it.id, OrderByType.Asc)
                   .ToPageList(pageIndex.Value, pageSize.Value, ref count)
                   .OrderBy(a => a.id)
                   .ToList();
