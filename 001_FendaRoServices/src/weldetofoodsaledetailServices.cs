@@ -164,7 +164,7 @@ namespace FendaRo.Services
             // the paged branch ToPageList fills count with the total number of rows.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = base.AsQueryable().WhereIF(true, whereExpression.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = base.AsQueryable().WhereIF(true, whereExpression.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
