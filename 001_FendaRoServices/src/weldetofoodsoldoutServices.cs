@@ -40,6 +40,7 @@ namespace FendaRo.Services
             // Overwrites every listed column of the row with this id, so fields left unset on
             // entity are written as their defaults. modifyTime is stamped here rather than taken
             // from entity.
+            long _modifyTime = DateTime.Now.Ticks;
             return Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout
             {
                 corpId= entity.corpId,
@@ -52,7 +53,7 @@ namespace FendaRo.Services
                 soldoutTime=entity.soldoutTime,
                 recoveryTime=entity.recoveryTime,
                 recoveryQty=entity.recoveryQty,
-                modifyTime = Convert.ToInt64(DateTime.Now),//这里自动更新时间戳
+                modifyTime = _modifyTime,//这里自动更新时间戳
             }, a => a.id == entity.id
             );
         }
@@ -69,6 +70,7 @@ namespace FendaRo.Services
             bool _updateResult = true;
             foreach(var item in entity)
             {
+                long _modifyTime = DateTime.Now.Ticks;
                 _updateResult= Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout
                 {
                    corpId = item.corpId,
@@ -81,7 +83,7 @@ namespace FendaRo.Services
                    soldoutTime = item.soldoutTime,
                    recoveryTime = item.recoveryTime,
                    recoveryQty = item.recoveryQty,
-                   modifyTime = Convert.ToInt64(DateTime.Now),//这里自动更新时间戳
+                   modifyTime = _modifyTime,//这里自动更新时间戳
                 }, a => a.id == item.id
                 );
 
