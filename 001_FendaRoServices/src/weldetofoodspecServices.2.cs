@@ -103,9 +103,9 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// sName matches either code or specName as a substring. With paging, sorting by specName
-        /// happens in memory after the page is fetched, so it orders only within that page and not
-        /// across pages. Without valid paging, the database sorts everything and count is not set.
+        /// sName matches either code or specName as a substring. With paging, the database sorts by
+        /// specName before the page is taken, so pages follow that order across the whole result.
+        /// Without valid paging, the database sorts everything and count is not set.
         /// </summary>
         public List<weldetofoodspec> QueryPageAsync(ref int count, int? pageIndex = null, int? pageSize = 20, string sName = null)
         {
@@ -124,8 +124,9 @@ namespace FendaRo.Services
             {
                 dto = base.AsQueryable()
                     .WhereIF(true, predicate.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                    .OrderBy(a => a.specName).ToList();
+                    .OrderBy(a => a.specName, OrderByType.Asc)
+                    .OrderBy(a => a.id, OrderByType.Asc)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
