@@ -144,10 +144,10 @@ namespace FendaRo.Services
             // count is filled only when paging, and the unpaged branch returns every live spec.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The database cuts the page before sorting, so specName order holds only inside
-                // the returned page.
-                _fixList = AsQueryable().WhereIF(true, whereLambda.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value,
-                    ref count).OrderBy((a) => a.specName).ToList();
+                // The database sorts by specName before cutting the page, so order holds across
+                // pages.
+                _fixList = AsQueryable().WhereIF(true, whereLambda.ToExpression()).OrderBy((a) => a.specName).ToPageList(pageIndex.Value, pageSize.Value,
+                    ref count).ToList();
             }
             else
             {
