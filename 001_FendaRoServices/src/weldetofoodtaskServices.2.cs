@@ -175,7 +175,7 @@ namespace FendaRo.Services
             // zero value returns every match and leaves count untouched.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                list = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.name, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
