@@ -140,10 +140,11 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is fetched first and then sorted by name in memory, so the sort orders
-                // rows only within that page.
+                // The matches are sorted by name before the page is taken, so pages follow one
+                // name order across the whole result.
                 modelList = (from f in base.AsQueryable()
                                  .WhereIF(true, @where.ToExpression())
+                                 .OrderBy(a => a.name)
                                  .ToPageList(pageIndex.Value, pageSize.Value, ref count)
                              orderby f.name
                              select f).ToList();
