@@ -56,9 +56,8 @@ namespace FendaRo.Services
         /// <returns></returns>
         public weldetopayments SelectDataByNumber(string number)
         {
-            // This is a substring match on code, so a value such as "1" can return a method whose
-            // code merely contains it. It returns null when nothing matches.
-            var sysPayment = GetFirst(a => a.code.Contains(number));
+            // This is an exact match on code. It returns null when nothing matches.
+            var sysPayment = GetFirst(a => a.code == number);
             return sysPayment;
         }
 
