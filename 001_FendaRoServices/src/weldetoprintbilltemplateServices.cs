@@ -98,12 +98,12 @@ namespace FendaRo.Services
 
 
             // Null or non-positive paging values fall through to the full id-ordered list. With
-            // paging, count receives the total, and the id sort runs in memory on the returned
-            // page only.
+            // paging, count receives the total, and the query sorts by id before the page is
+            // taken.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression()))
-                      .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression())).OrderBy(a => a.id, OrderByType.Asc)
+                      .ToPageList(pageIndex.Value, pageSize.Value, ref count);
 
             }
             else
