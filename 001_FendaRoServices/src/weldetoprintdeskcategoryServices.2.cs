@@ -77,7 +77,7 @@ namespace FendaRo.Services
             var wheres = Expressionable.Create<weldetoprintdeskcategory>();
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, wheres.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, wheres.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
