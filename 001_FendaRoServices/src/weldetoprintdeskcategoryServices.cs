@@ -70,7 +70,7 @@ namespace FendaRo.Services
             var queryWhere = Expressionable.Create<weldetoprintdeskcategory>();
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, queryWhere.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, queryWhere.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
