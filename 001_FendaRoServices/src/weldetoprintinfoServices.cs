@@ -116,10 +116,10 @@ namespace FendaRo.Services
             // because lifted comparisons with null are false.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // This OrderBy runs in memory on the page already fetched, so it orders that page
-                // only.
-                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression()))
-                      .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // This OrderBy is part of the query and runs before paging, so pages follow id
+                // order.
+                plist = AsQueryable().WhereIF(true, (expressionable.ToExpression())).OrderBy(a => a.id, OrderByType.Asc)
+                      .ToPageList(pageIndex.Value, pageSize.Value, ref count);
 
             }
             else
