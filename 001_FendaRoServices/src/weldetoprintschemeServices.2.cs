@@ -142,9 +142,9 @@ namespace FendaRo.Services
             }
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is taken before the in-memory sort by id, so the order inside each page
-                // is by id but the split into pages is not.
-                list = AsQueryable().WhereIF(true, queryEx.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The page is taken after the sort by id, so both the order inside each page
+                // and the split into pages are by id.
+                list = AsQueryable().WhereIF(true, queryEx.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
