@@ -65,11 +65,11 @@ namespace FendaRo.Services
         public bool UpdateAsync(List<weldetoprintscheme> entity)
         {
             // Unlike the single-row overload, this leaves status, address and linkPhone as stored.
-            // isok keeps only the last row's outcome, and an empty list returns true.
+            // isok turns false if any row's update fails, and an empty list returns true.
             var isok = true;
             foreach (var item in entity)
             {
-                isok = Change<weldetoprintscheme>().Update(a => new weldetoprintscheme
+                isok &= Change<weldetoprintscheme>().Update(a => new weldetoprintscheme
                 {
                     gearName = item.gearName,
                     region = item.region,
@@ -98,12 +98,12 @@ namespace FendaRo.Services
         }
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Deletes run one id at a time; the final delete alone decides the result, and an
+            // Deletes run one id at a time; any failed delete makes the result false, and an
             // empty array gives true.
             var isok = true;
             foreach (var item in ids)
             {
-                isok = Change<weldetoprintscheme>().DeleteById(item);
+                isok &= Change<weldetoprintscheme>().DeleteById(item);
             }
             return isok;
         }
@@ -127,13 +127,14 @@ namespace FendaRo.Services
             // list is returned.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting by id happens in memory after the page is cut, so it orders rows within
-                // the page only; count receives the total number of matches.
+                // Rows are sorted by id in the query before the page is cut; count receives the
+                // total number of matches.
                 list = base
                    .AsQueryable()
                    .WhereIF(true, exp.ToExpression())
+                   .OrderBy(a => a.id, OrderByType.Asc)
                    .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                   .OrderBy(a => a.id).ToList();
+                   .ToList();
             }
             else
             {
