@@ -51,9 +51,9 @@ namespace FendaRo.Services
         public bool UpdateAsync(List<weldetoprintschemedetail> entity)
         {
             var isok = true;
-            // Each item is updated by its own call, and isok is overwritten on every pass, so the
-            // result is the last item's outcome. An empty list returns true without touching the
-            // table.
+            // Each item is updated by its own call, and isok turns false if any update fails, so
+            // the result is true only when every item succeeded. An empty list returns true
+            // without touching the table.
             foreach (var item in entity)
             {
                 isok = Change<weldetoprintschemedetail>().Update(a => new weldetoprintschemedetail
@@ -62,7 +62,7 @@ namespace FendaRo.Services
                     templateId =item.templateId,
                     billtypeId =item.billtypeId
                  
-                }, a => a.id == item.id);
+                }, a => a.id == item.id) && isok;
             }
             return isok;
         }
@@ -73,11 +73,11 @@ namespace FendaRo.Services
         public bool DeleteByIdsAsync(int[] ids)
         {
             var isok = true;
-            // Ids are deleted one at a time in array order; only the last delete sets the result,
-            // and an empty array returns true.
+            // Ids are deleted one at a time in array order; any failed delete makes the result
+            // false, and an empty array returns true.
             foreach (var item in ids)
             {
-                isok = Change<weldetoprintschemedetail>().DeleteById(item);
+                isok = Change<weldetoprintschemedetail>().DeleteById(item) && isok;
             }
             return isok;
         }
@@ -96,13 +96,13 @@ namespace FendaRo.Services
             // paging. A pageIndex of 0 does the same, and both return every row ordered by id.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is cut in the database, with count set to the total number of matches,
-                // and only then sorted by id in memory, so the order holds within that page only.
+                // The rows are ordered by id and the page is cut in the database, with count set
+                // to the total number of matches.
                 list = base
                    .AsQueryable()
                    .WhereIF(true, exp.ToExpression())
-                   .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                   .OrderBy(a => a.id).ToList();
+                   .OrderBy(a => a.id, OrderByType.Asc)
+                   .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -153,9 +153,9 @@ namespace FendaRo.Services
 
       
             var schemedetailService = new weldetoprintschemedetailServices();
-            // Rows of this scheme are kept whatever their selectedFlag is. If no bill type carries
+            // Only selected rows of this scheme are kept. If no bill type carries
             // the tag, billtypeIds is empty and no rows match.
-            var schemedetails = schemedetailService.AsQueryable().Where(p => p.printSchemeId == printscheme.id && billtypeIds.Contains(p.billtypeId)).ToList();
+            var schemedetails = schemedetailService.AsQueryable().Where(exp.ToExpression()).Where(p => billtypeIds.Contains(p.billtypeId)).ToList();
 
             var templateIds = schemedetails.Select(p => p.templateId).ToList();
             var billtemplateService = new weldetoprintbilltemplateServices();
