@@ -90,12 +90,12 @@ namespace FendaRo.Services
         /// </summary>
         public bool UpdateAsync(List<weldetoprinttaskdetail> entity)
         {
-            // Starts as true, so an empty list returns true. Each pass overwrites it, so the value
-            // returned is the outcome of the last item only.
+            // Starts as true, so an empty list returns true. Each pass combines its outcome into
+            // it, so the value returned is false if any item's update failed.
             bool result = true;
             foreach (var item in entity)
             {
-                result = this.Change<weldetoprinttaskdetail>().Update(a => new weldetoprinttaskdetail()
+                result &= this.Change<weldetoprinttaskdetail>().Update(a => new weldetoprinttaskdetail()
                 {
 
                     batchId = item.batchId,
@@ -143,12 +143,12 @@ namespace FendaRo.Services
 
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Starts as true, so an empty array returns true. Each delete overwrites it, so only
-            // the last id's outcome is returned.
+            // Starts as true, so an empty array returns true. Each delete combines its outcome
+            // into it, so false is returned if any id's delete failed.
             bool result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetoprinttaskdetail>().DeleteById(id);
+                result &= this.Change<weldetoprinttaskdetail>().DeleteById(id);
             }
 
             return result;
