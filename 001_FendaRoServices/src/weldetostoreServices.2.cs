@@ -192,7 +192,7 @@ namespace FendaRo.Services
 
             if (!string.IsNullOrEmpty(sName))
             {
-                expressionable = expressionable.And(a => a.storeName.Contains(sName)).Or(a => a.storeName.Contains(sName));
+                expressionable = expressionable.And(a => a.storeName.Contains(sName));
             }
 
 
@@ -201,7 +201,7 @@ namespace FendaRo.Services
             // is returned sorted by storeName.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.storeName).ToList();
+                list = AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.storeName, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
