@@ -162,18 +162,16 @@ namespace FendaRo.Services
 
             if (!string.IsNullOrEmpty(sName))
             {
-                where = where.And(a => a.storeName.Contains(sName)).Or(a => a.storeName.Contains(sName));
+                where = where.And(a => a.storeName.Contains(sName));
             }
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is sorted by storeName in memory after it is fetched, so the ordering
-                // holds only within that page.
-                modelList = (from f in base.AsQueryable()
-                                 .WhereIF(true, @where.ToExpression())
-                                 .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                             orderby f.storeName
-                             select f).ToList();
+                // The matches are sorted by storeName in the query before the page is cut.
+                modelList = base.AsQueryable()
+                            .WhereIF(true, @where.ToExpression())
+                            .OrderBy(a => a.storeName)
+                            .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
