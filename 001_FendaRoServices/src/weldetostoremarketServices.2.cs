@@ -46,7 +46,7 @@ namespace FendaRo.Services
                     starTime = item.starTime,                //开始时间
                     endTime = item.endTime,                //结束时间
                     status = item.status                //活动状态开启1 禁用0
-                }, p => p.id == item.id);
+                }, p => p.id == item.id) && result;
             }
             return result;
         }
@@ -62,7 +62,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (int id in ids)
             {
-                result = Change<weldetostoremarket>().DeleteById(id);
+                result = Change<weldetostoremarket>().DeleteById(id) && result;
             }
             return result;
         }
@@ -87,7 +87,7 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, wheres.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                list = AsQueryable().WhereIF(true, wheres.ToExpression()).OrderBy(a => a.name).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
