@@ -37,7 +37,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var item in entity)
             {
-                flag = Change<weldetostoremarket>().Update(a => new weldetostoremarket()
+                flag &= Change<weldetostoremarket>().Update(a => new weldetostoremarket()
                 {
                     storeId = item.storeId,
                     name = item.name,
@@ -59,7 +59,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var item in ids)
             {
-                flag = Change<weldetostoremarket>().DeleteById(item);
+                flag &= Change<weldetostoremarket>().DeleteById(item);
             }
             return flag;
         }
@@ -79,7 +79,7 @@ namespace FendaRo.Services
                 }
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, queryWhere.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.name).ToList();
+                list = AsQueryable().WhereIF(true, queryWhere.ToExpression()).OrderBy(a => a.name).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
