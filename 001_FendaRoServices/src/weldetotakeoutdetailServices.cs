@@ -20,6 +20,10 @@ namespace FendaRo.Services
         public weldetotakeoutdetail QueryById(long id)
         {
             var modet = Change<weldetotakeoutdetail>().GetSingle(a => a.orderId == id);
+            if (modet == null)
+            {
+                return null;
+            }
             // A deliveryTime of 0 shows "立即送达"; any other value is passed as text to
             // CommFunc.ToDateTime and shown as month-day hour:minute, for example "03-07 18:30".
             modet.deliveryTimeStr = modet.deliveryTime == 0 ? "立即送达" : CommFunc.ToDateTime(modet.deliveryTime.ToString()).ToString("MM-dd HH:mm");
@@ -30,7 +34,7 @@ namespace FendaRo.Services
                 modet.recipientPhone = modet.recipientPhone + "," + modet.backupRecipientPhone;
             }
             // remark is overwritten with caution after surrounding whitespace is trimmed.
-            modet.remark = modet.caution.Trim();
+            modet.remark = (modet.caution ?? string.Empty).Trim();
             // ctimeStr uses the parameterless ToString of the converted value, so its layout
             // follows the current culture.
             modet.ctimeStr = CommFunc.ToDateTime(modet.ctime.ToString()).ToString();
