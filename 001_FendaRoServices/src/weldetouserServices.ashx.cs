@@ -96,9 +96,9 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                // Each pass overwrites result, so the returned value is the outcome for the last
-                // item only.
-                result = this.Change<weldetouser>().Update(a => new weldetouser
+                // Each pass is combined into result, so the returned value is true only when every
+                // item's update succeeded.
+                result &= this.Change<weldetouser>().Update(a => new weldetouser
                 {
                     
                     userName = item.userName,
@@ -287,9 +287,9 @@ namespace FendaRo.Services
             context.And(a => a.isDelete == false && a.id > 0);
             if (typeId > 0)
             {
-                // For typeId 138 the text "138" is sought inside number, with the mobile match
-                // chained by Or after the And conditions.
-                context.And(a => a.number.Contains(Convert.ToString(typeId))).Or(a=>a.mobile.Contains(Convert.ToString(typeId)));
+                // For typeId 138 the text "138" is sought inside number or mobile, within the
+                // And conditions.
+                context.And(a => a.number.Contains(Convert.ToString(typeId)) || a.mobile.Contains(Convert.ToString(typeId)));
             }
           
             
