@@ -164,11 +164,12 @@ namespace FendaRo.Services
             // negative values fall through to the unpaged query.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is cut in the database first and only then sorted by id in memory, so
-                // the ordering applies within that page, not across pages. count receives the
+                // Rows are sorted by id in the database before the page is cut, so the ordering
+                // applies across pages. count receives the
                 // total row count.
                 d = AsQueryable()
                     .WhereIF(true, where.ToExpression())
+                    .OrderBy(a => a.id, OrderByType.Asc)
                     .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
             }
             else
