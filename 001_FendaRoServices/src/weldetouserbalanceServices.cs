@@ -70,8 +70,8 @@ namespace FendaRo.Services
 
         /// <summary>
         /// Writes the same columns as the single update except payStatus and status, which keep
-        /// their stored values here. Each item is a separate Update, and flag is overwritten on
-        /// every pass, so the returned value is the last item's result. An empty list returns true.
+        /// their stored values here. Each item is a separate Update, and the returned value is true
+        /// only if every item's update succeeded. An empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetouserbalance> entity)
         {
@@ -79,7 +79,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                flag = Change<weldetouserbalance>().Update(a => new weldetouserbalance
+                flag &= Change<weldetouserbalance>().Update(a => new weldetouserbalance
                 {
                     orderId = item.orderId,
                     userId = item.userId,
@@ -116,8 +116,8 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Deletes one id at a time; only the last delete's result is returned, and an empty array
-        /// gives true.
+        /// Deletes one id at a time; true is returned only if every delete succeeded, and an empty
+        /// array gives true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
@@ -125,7 +125,7 @@ namespace FendaRo.Services
 
             foreach (var id in ids)
             {
-                flag = Change<weldetouserbalance>().DeleteById(id);
+                flag &= Change<weldetouserbalance>().DeleteById(id);
             }
 
             return flag;
@@ -160,9 +160,9 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
                 // ToPageList fetches one page and sets count to the total number of matching rows.
-                // The id ordering then sorts only that page's rows: with pageIndex 2 and pageSize
-                // 10, rows 11 to 20 are fetched and then sorted.
-                list = AsQueryable().WhereIF(true, pr.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // Rows are ordered by id before paging: with pageIndex 2 and pageSize 10, rows 11
+                // to 20 in id order are fetched.
+                list = AsQueryable().WhereIF(true, pr.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
