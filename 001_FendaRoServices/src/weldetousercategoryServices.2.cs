@@ -151,17 +151,17 @@ namespace FendaRo.Services
             // apply.
             if (!string.IsNullOrEmpty(sName))
             {
-                where = where.And(a => a.name.Contains(sName)).Or(a=>a.id.Equals(sName));
+                where = where.And(a => a.name.Contains(sName) || a.id.Equals(sName));
             }
 			
             // Null, zero or negative paging values make this false and return the full filtered
             // list.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is taken in database order and then sorted by sort in memory, so sort
-                // order holds within one page only.
+                // Rows are ordered by sort in the database before the page is taken, so sort
+                // order holds across pages.
                 d = AsQueryable()
-                    .WhereIF(true, where.ToExpression())
+                    .WhereIF(true, where.ToExpression()).OrderBy(a => a.sort, OrderByType.Asc)
                     .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.sort).ToList();
             }
             else
