@@ -157,14 +157,14 @@ namespace FendaRo.Services
             // store.
             if (!string.IsNullOrEmpty(sName))
             {
-                pr = pr.And(a => a.name.Contains(sName)).Or(a => a.id.Equals(sName));
+                pr = pr.And(a => a.name.Contains(sName) || a.id.Equals(sName));
             }
             // A null, zero or negative pageIndex or pageSize skips paging and returns all matches.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // count receives the total number of matching rows. Sorting by sort applies after
-                // paging, so it reorders only that page's rows.
-                list = AsQueryable().WhereIF(true, pr.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.sort).ToList();
+                // count receives the total number of matching rows. Sorting by sort applies before
+                // paging, so pages follow one overall order.
+                list = AsQueryable().WhereIF(true, pr.ToExpression()).OrderBy(a => a.sort).ToPageList(pageIndex.Value, pageSize.Value, ref count).ToList();
             }
             else
             {
