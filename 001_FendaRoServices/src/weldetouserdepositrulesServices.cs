@@ -3,8 +3,8 @@
  * soft and set isDelete. The money, page and id queries return only rules that are undeleted and
  * have depositRuleStatus 1. Writes go through Change<weldetouserdepositrules>(), and reads go
  * through the base GetList and AsQueryable with Expressionable conditions and optional ToPageList
- * paging. Batch updates and deletes issue one call per item and report only the last call's
- * result.
+ * paging. Batch updates and deletes issue one call per item; updates report only the last call's
+ * result, and deletes report false if any call failed.
  */
 using FendaRo.Model;
 using FendaRo.Repository;
@@ -135,7 +135,7 @@ namespace FendaRo.Services
 
             foreach (var id in ids)
             {
-                flag = Change<weldetouserdepositrules>().Update(a => new weldetouserdepositrules
+                flag &= Change<weldetouserdepositrules>().Update(a => new weldetouserdepositrules
                 {
                     isDelete = true
                 },
@@ -179,9 +179,9 @@ namespace FendaRo.Services
             // then left as passed.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // count receives the total number of matching rules, and the id sort reorders only
-                // the fetched page.
-                list = AsQueryable().WhereIF(true, pr.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // count receives the total number of matching rules, and rows are sorted by id
+                // before the page is taken.
+                list = AsQueryable().WhereIF(true, pr.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
