@@ -80,10 +80,10 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                // Each pass overwrites result, so only the last item's outcome is returned. For
-                // example, if the first of three fails and the others succeed, the method returns
-                // true.
-                result = Change<weldetousergrade>()
+                // Each pass combines its outcome into result, so any failed item makes the method
+                // return false. For example, if the first of three fails and the others succeed,
+                // the method returns false.
+                result &= Change<weldetousergrade>()
                     .Update(
                         a => new weldetousergrade()
                         {
@@ -129,12 +129,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // The ids are int values, each updated separately. As in the batch update, only the
-            // last outcome counts, and an empty array gives true.
+            // The ids are int values, each updated separately. As in the batch update, any failed
+            // outcome gives false, and an empty array gives true.
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetousergrade>().Update(
+                result &= Change<weldetousergrade>().Update(
                     a => new weldetousergrade()
                     {
                         isDelete = true
@@ -187,11 +187,10 @@ namespace FendaRo.Services
             // of 0, or a pageSize of 0 takes the unpaged branch and leaves count unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // ToPageList cuts the page and writes the total match count into count before the
-                // in-memory OrderBy runs. The id sort therefore only reorders rows already chosen;
-                // for example, pageIndex 2 with pageSize 10 takes the second block of ten in query
-                // order.
-                dataList = AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a=>a.id).ToList();
+                // ToPageList cuts the page and writes the total match count into count after the
+                // query is sorted by id; for example, pageIndex 2 with pageSize 10 takes the second
+                // block of ten in id order.
+                dataList = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
