@@ -83,9 +83,9 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                // result is replaced on each pass, so only the last item's outcome reaches the
+                // result stays false once any item's update fails, and that outcome reaches the
                 // caller.
-                result = Change<weldetouserpoint>()
+                result &= Change<weldetouserpoint>()
                     .Update(
                         a => new weldetouserpoint()
                         {
@@ -123,12 +123,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Each int id is deleted with its own call. Only the last call's result is returned,
+            // Each int id is deleted with its own call. false is returned if any call fails,
             // and an empty array gives true.
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetouserpoint>().DeleteById(id);
+                result &= Change<weldetouserpoint>().DeleteById(id);
             }
             return result;
         }
@@ -173,9 +173,9 @@ namespace FendaRo.Services
             // row and leaves count unchanged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // count receives the total number of rows. The page is cut before the in-memory
-                // sort, so sorting by id only reorders the rows within that page.
-                dataList = AsQueryable().WhereIF(true, exp.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // count receives the total number of rows. Rows are sorted by id in the query
+                // before the page is cut.
+                dataList = AsQueryable().WhereIF(true, exp.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
