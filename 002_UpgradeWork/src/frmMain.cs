@@ -49,7 +49,7 @@ namespace UpgradeWork
             string name = Path.GetFileName(fileName);
             if (name.Split('.').Length > 1)
             {
-                if (name.Split('.')[1].ToLower() == "zip")
+                if (name.Split('.')[name.Split('.').Length - 1].ToLower() == "zip")
                 { result = true; }
             }
 
@@ -75,7 +75,8 @@ namespace UpgradeWork
                     //解压Zip包
                     Unzip();
 
-                    CopyDirectory(mDownLoadPath, mCurrentPath, true);//将文件从下载文件夹移动到执行程序目录下
+                    if (!CopyDirectory(mDownLoadPath, mCurrentPath, true))//将文件从下载文件夹移动到执行程序目录下
+                        throw new IOException("复制文件失败");
                     DeleteDir(mDownLoadPath);//删除下载文件夹
 
                     progressBar1.Value = progressBar1.Maximum;
@@ -115,7 +116,8 @@ namespace UpgradeWork
             {
                 if (isZip(mfile))
                 {
-                    UnZipFile(mfile, mDownLoadPath);
+                    if (!UnZipFile(mfile, mDownLoadPath))
+                        throw new IOException("解压失败");
                 }
             }
         }
