@@ -77,19 +77,19 @@ namespace FendaRo.App
                         p.weighType = fooddetail.weighType;
                     }
                 );
-                // Each InsertOrUpdate overwrites rs, and true is returned whatever the results
-                // are. Only an exception makes the method return false, after showing the message.
+                // The results of all InsertOrUpdate calls are combined in rs and returned. An
+                // exception also makes the method return false, after showing the message.
                 bool rs = new weldetofoodServices().InsertOrUpdate(model);
                 if (specs.Count > 0)
-                    rs = new weldetofoodspecServices().InsertOrUpdate(specs);
+                    rs &= new weldetofoodspecServices().InsertOrUpdate(specs);
                 if (foodPost.feedlist != null && foodPost.feedlist.Count > 0)
-                    rs = new weldetofooddetailfeedServices().InsertOrUpdate(foodPost.feedlist);
+                    rs &= new weldetofooddetailfeedServices().InsertOrUpdate(foodPost.feedlist);
                 if (foodPost.tasklist != null && foodPost.tasklist.Count > 0)
-                    rs = new weldetofooddetailtaskServices().InsertOrUpdate(foodPost.tasklist);
+                    rs &= new weldetofooddetailtaskServices().InsertOrUpdate(foodPost.tasklist);
                 //套餐
                 if (foodPost.packlist != null && foodPost.packlist.Count > 0)
                 {
-                    rs = new weldetofoodpackServices().InsertOrUpdate(foodPost.packlist);
+                    rs &= new weldetofoodpackServices().InsertOrUpdate(foodPost.packlist);
                     List<weldetofoodpackdetail> list = new List<weldetofoodpackdetail>();
                     // Set-meal details are collected from every meal and saved in one batch after
                     // the meals themselves.
@@ -99,9 +99,9 @@ namespace FendaRo.App
                             list.AddRange(p.packdetails);
                     }
                     if (list != null && list.Count > 0)
-                        rs = new weldetofoodpackdetailServices().InsertOrUpdate(list);
+                        rs &= new weldetofoodpackdetailServices().InsertOrUpdate(list);
                 }
-                return true;
+                return rs;
             }
             catch (Exception ex)
             {
