@@ -633,7 +633,7 @@ namespace FendaRo.App
             // The quantity box shows up to three decimals, and the button state then follows the
             // row's itemStatus.
             pnl_left_number.Text = orderingSelected.quantity.ToString("0.###");
-            orderingSelected.quantity =pnl_left_number.Text.ObjToInt();
+            orderingSelected.quantity =pnl_left_number.Text.ObjToDecimal(0);
             GetItemStatus(orderingSelected);
         }
 
@@ -863,7 +863,7 @@ namespace FendaRo.App
                 // The order cannot be cancelled if any of its rows has itemStatus 1. Otherwise
                 // every row of the order is deleted after confirmation, and any exception is shown
                 // as a message.
-                var orderId =orderingSelected.orderId;
+                var orderId =orderingSelected?.orderId ?? orderingMaster.orderId;
                 
                 var wx = Expressionable.Create<weldetofoodordering>();
                 wx = wx.And(p => p.orderId == orderId).And(p => p.itemStatus ==1);
