@@ -465,6 +465,7 @@ namespace FendaRo.App
                 SaveOrdering(1, 1);
                 ShowInfoTip("修改成功。");
             }
+            frm.Dispose();
         }
 
 
