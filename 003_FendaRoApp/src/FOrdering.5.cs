@@ -469,6 +469,7 @@ namespace FendaRo.App
             if (AppConstVars.IsSummation && ordering != null && ordering.itemType == 1 && ordering.weighType == 0 && orderingDetail.Exists(p => p.foodSpecId == ordering.foodSpecId && p.itemStatus == 0))
             {
                 orderingSelected = orderingDetail.Find(p => p.foodSpecId == ordering.foodSpecId && p.itemStatus == 0);
+                this.pnl_left_number.Text = orderingSelected.quantity.ToString("0.###");
                 btnCutQty_Click(null, null);
                 return;
             }
