@@ -384,7 +384,7 @@ namespace FendaRo.App
                     btnFoodTypePre.Enabled = false;
                     btnFoodTypeNext.Enabled = true;
                 }
-                else if (mTypePageIndex * mTypePageSize > mTypeRowCount)
+                else if (mTypePageIndex * mTypePageSize >= mTypeRowCount)
                 {
                     btnFoodTypePre.Enabled = true;
                     btnFoodTypeNext.Enabled = false;
@@ -614,13 +614,13 @@ namespace FendaRo.App
                 //优先查找缩略图如果缩略图不存在则返回菜品图片
                 if (File.Exists(newImagePath))
                 {
-                    item.Image = Image.FromFile(newImagePath);
+                    SetItemImageFromFile(item, newImagePath);
                 }
                 else
                 {
                     if (File.Exists(mImagePath))
                     {
-                        item.Image = Image.FromFile(mImagePath);
+                        SetItemImageFromFile(item, mImagePath);
                     }
                     else
                     {
@@ -633,6 +633,16 @@ namespace FendaRo.App
             catch
             {
             }
+        }
+
+        private void SetItemImageFromFile(UIDishItem item, string path)
+        {
+            Image old = item.Image;
+            using (Image img = Image.FromFile(path))
+            {
+                item.Image = new Bitmap(img);
+            }
+            if (old != null) old.Dispose();
         }
 
         /// <summary>
@@ -682,7 +692,7 @@ namespace FendaRo.App
                     btnFoodListPre.Enabled = false;
                     btnFoodListNext.Enabled = true;
                 }
-                else if (mFoodPageIndex * mFoodPageSize > mFoodRowCount)
+                else if (mFoodPageIndex * mFoodPageSize >= mFoodRowCount)
                 {
                     btnFoodListPre.Enabled = true;
                     btnFoodListNext.Enabled = false;

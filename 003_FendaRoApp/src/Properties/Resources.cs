@@ -4,7 +4,8 @@ namespace FendaRo.App.Properties
 {
     /// <summary>
     /// The program's pictures. The originals are not part of the project: each one is a blank
-    /// placeholder of a fitting size, made once.
+    /// placeholder of a fitting size, made anew on each read, as a resource file's pictures
+    /// are, so a user may dispose the one it got.
     /// </summary>
     internal static class Resources
     {
@@ -15,13 +16,12 @@ namespace FendaRo.App.Properties
             return bmp;
         }
 
-        private static Bitmap _addprinter, _NoImage, _tx, _edit, _p1, _p2, _Loading;
-        internal static Bitmap addprinter => _addprinter ?? (_addprinter = Blank(120, 90));
-        internal static Bitmap NoImage => _NoImage ?? (_NoImage = Blank(120, 90));
-        internal static Bitmap tx => _tx ?? (_tx = Blank(48, 48));
-        internal static Bitmap edit => _edit ?? (_edit = Blank(32, 32));
-        internal static Bitmap p1 => _p1 ?? (_p1 = Blank(64, 64));
-        internal static Bitmap p2 => _p2 ?? (_p2 = Blank(64, 64));
-        internal static Bitmap Loading => _Loading ?? (_Loading = Blank(64, 64));
+        internal static Bitmap addprinter => Blank(120, 90);
+        internal static Bitmap NoImage => Blank(120, 90);
+        internal static Bitmap tx => Blank(48, 48);
+        internal static Bitmap edit => Blank(32, 32);
+        internal static Bitmap p1 => Blank(64, 64);
+        internal static Bitmap p2 => Blank(64, 64);
+        internal static Bitmap Loading => Blank(64, 64);
     }
 }
