@@ -13,6 +13,8 @@ namespace FendaRo
     {
         protected GridppReport Report = new grproLib.GridppReport();
 
+        private bool commandFailed = false;
+
         /// <summary>
         /// Reads the schema version from the lastNumber of weldetonumberdetail row 13. If that row
         /// is missing, the version is 0, which sends every upgrade step through.
@@ -33,6 +35,7 @@ namespace FendaRo
         /// </summary>
         public void SetUpgradeVersion(int sVersion)
         {
+            if (commandFailed) return;
             try
             {
                 weldetonumberdetailService weldetonumberdetail = new weldetonumberdetailService();
@@ -236,7 +239,7 @@ namespace FendaRo
                 msql = "ALTER TABLE weldetofoodordering ADD billerId bigint;";
                 ExecuteCommand(msql);
             }
-            if (!CheckColumn("weldetosystemsetup", "isCustomKeyboard"))
+            if (!CheckColumn("weldetosystemsetup", "showKeyboard"))
             {
                 msql = "ALTER TABLE weldetosystemsetup ADD showKeyboard tinyint;";
                 ExecuteCommand(msql);
@@ -1234,8 +1237,8 @@ namespace FendaRo
             }
 
             msql = "SELECT * FROM weldetopayments where id = 100";
-            // Only id 100 is tested. Ids 100 and 101 are written from the same object, with each
-            // insert started before the fields are changed for the next one.
+            // Only id 100 is tested. Ids 100 and 101 are written from separate copies of
+            // payment 7.
             if (!CheckDataRow(msql))
             {
                 weldetopayments corePayment = new weldetopaymentsService().GetById(7);
@@ -1249,6 +1252,7 @@ namespace FendaRo
                 corePayment.storeId = 0;
                 new weldetopaymentsService().InsertOrUpdateAsync(corePayment);
 
+                corePayment = new weldetopaymentsService().GetById(7);
                 corePayment.id = 101;
                 corePayment.name = "饿了么外卖";
                 corePayment.code = "eleme";
@@ -1275,6 +1279,7 @@ namespace FendaRo
                 corePayment.storeId = 0;
                 new weldetopaymentsService().InsertOrUpdateAsync(corePayment);
 
+                corePayment = new weldetopaymentsService().GetById(7);
                 corePayment.id = 103;
                 corePayment.name = "抖音";
                 corePayment.code = "Tiktok";
@@ -1316,7 +1321,7 @@ namespace FendaRo
 
             ExecuteCommand(msql);
 
-            if (!CheckColumn("weldetofoodorderfeed", "costPrice"))
+            if (!CheckColumn("weldetofoodorderfeed", "costPirce"))
             {
                 msql = "ALTER TABLE `fendaro_poscy`.`weldetofoodorderfeed`  ADD COLUMN `costPirce` decimal(10, 2) NULL AFTER `price`;";
                 ExecuteCommand(msql);
@@ -1382,7 +1387,7 @@ namespace FendaRo
         /// <summary>
         /// Entry point for the upgrade. The stored version is read once into sVersion and is not
         /// reread, so when it is below 250819 all four dated steps run in the same start. Each step
-        /// writes 250819 when it finishes. Only the work below the four calls runs on every start,
+        /// writes 250819 when it finishes and no command has failed. Only the work below the four calls runs on every start,
         /// and it relies on column and row checks to stay repeatable.
         /// </summary>
         public void SetDataUpgrade()
@@ -1510,6 +1515,7 @@ ADD COLUMN `writtenOffTime` datetime(0) NULL DEFAULT NULL COMMENT '核销时间'
             }
             catch
             {
+                commandFailed = true;
             }
         }
 
