@@ -34,8 +34,9 @@ namespace FendaRo.App
                     return false;
                 case 1:
                     frmMobilePay frm = new frmMobilePay(orderpayment);
-                    frm.ShowDialog();
-                    if (frm.DialogResult == DialogResult.OK)
+                    DialogResult result = frm.ShowDialog();
+                    frm.Dispose();
+                    if (result == DialogResult.OK)
                     {
                         return true;
                     }
