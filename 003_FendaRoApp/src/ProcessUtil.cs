@@ -158,9 +158,9 @@ namespace FendaRo.App
         /// </summary>
         public static void GetSystemPayment()
         {
-            // C# && binds tighter than ||, so this reads as (this store and enabled) or storeId 0.
-            // Rows with storeId 0 are included whatever their isEnable value.
-            AppConstVars.sysPayments = new weldetopaymentsService().AsQueryable().Where(p => p.storeId == AppConstVars.sysUser.storeId && p.isEnable == true || p.storeId == 0).ToList();
+            // This reads as (this store or storeId 0) and enabled.
+            // Rows with storeId 0 are included only when enabled.
+            AppConstVars.sysPayments = new weldetopaymentsService().AsQueryable().Where(p => (p.storeId == AppConstVars.sysUser.storeId || p.storeId == 0) && p.isEnable == true).ToList();
         }
 
         /// <summary>
@@ -742,11 +742,12 @@ namespace FendaRo.App
             {
                 model = null;
                 frmFoodSpecSelect frmSea = new frmFoodSpecSelect(lsFoodSpec, food, false);
-                // This branch returns without disposing the dialog. Cancelling the dialog returns
+                // This branch disposes the dialog before returning. Cancelling the dialog returns
                 // null.
                 if (frmSea.ShowDialog() == DialogResult.OK)
                 {
                     model = frmSea.specModel;
+                    frmSea.Dispose();
                     return model;
                 }
                 frmSea.Dispose();
@@ -834,8 +835,8 @@ namespace FendaRo.App
                 foreach (var item in expression)
                 {
                     UserRole.isClassOff = expression.Any(p => p.isClassOff == true);
-                    // Inside this loop, every flag is an Any over all roles and every limit is a
-                    // Max over all roles, so the user gets the union of their roles. The return on
+                    // Inside this loop, every flag is an Any over all roles and every limit is the
+                    // most permissive over all roles, so the user gets the union of their roles. The return on
                     // the first pass means the loop body runs exactly once.
                     UserRole.isFoodRefund = expression.Any(p => p.isFoodRefund == true);
                     UserRole.isFoodDiscount = expression.Any(p => p.isFoodDiscount == true);
@@ -847,10 +848,10 @@ namespace FendaRo.App
                     UserRole.isSettlementUn = expression.Any(p => p.isSettlementUn == true);
                     UserRole.isUserDepositRefund = expression.Any(p => p.isUserDepositRefund == true);
                     UserRole.isClearData = expression.Any(p => p.isClearData == true);
-                    // The highest limit across roles is kept. Case 12 passes when the limit is no
+                    // The most permissive limit across roles is kept. Case 12 passes when the limit is no
                     // greater than the value asked for, while case 13 passes when the limit is at
                     // least the value, so these two comparisons face opposite ways.
-                    UserRole.maxDiscountValue = expression.Select(p => p.maxDiscountValue).Max();
+                    UserRole.maxDiscountValue = expression.Select(p => p.maxDiscountValue).Min();
                     UserRole.maxReduceAmount = expression.Select(p => p.maxReduceAmount).Max();
                     UserRole.isAddUserInfo = expression.Any(p => p.isAddUserInfo == true);
                     UserRole.isAddFoodInfo = expression.Any(p => p.isAddFoodInfo == true);
