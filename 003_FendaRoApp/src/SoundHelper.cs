@@ -9,7 +9,6 @@ namespace FendaRo.App
     public class SoundHelper
     {
 
-        private static dynamic _comTts = null;
         /// <summary>
         /// Runs the late-bound COM voice on a thread-pool task so the caller is never blocked while
         /// it speaks. A failure, such as the ProgID not being registered, is swallowed and nothing
@@ -22,9 +21,9 @@ namespace FendaRo.App
             {
                 try
                 {
-                    _comTts = Activator.CreateInstance(type);
-                    _comTts.Rate = AppConstVars.systemsetup.speechRate;
-                    _comTts.Speak(text);
+                    dynamic comTts = Activator.CreateInstance(type);
+                    comTts.Rate = AppConstVars.systemsetup.speechRate;
+                    comTts.Speak(text);
                 }
                 catch (Exception)
                 {
@@ -39,11 +38,13 @@ namespace FendaRo.App
         {
             try
             {
-                System.Speech.Synthesis.SpeechSynthesizer speech = new System.Speech.Synthesis.SpeechSynthesizer();
-                speech.Rate = AppConstVars.systemsetup.speechRate;
-                speech.Volume = 100;
-                speech.Speak(sStr);
-                speech.SetOutputToDefaultAudioDevice();
+                using (System.Speech.Synthesis.SpeechSynthesizer speech = new System.Speech.Synthesis.SpeechSynthesizer())
+                {
+                    speech.Rate = AppConstVars.systemsetup.speechRate;
+                    speech.Volume = 100;
+                    speech.Speak(sStr);
+                    speech.SetOutputToDefaultAudioDevice();
+                }
             }
             catch (Exception)
             {
