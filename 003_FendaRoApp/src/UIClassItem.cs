@@ -118,7 +118,7 @@ namespace FendaRo.App
             }
             else
             {
-                GraphicsEx.DrawString(e.Graphics, Text, Font, ForeColor, new Rectangle(10, 0, 80, ItemHeight), ContentAlignment.MiddleLeft);
+                GraphicsEx.DrawString(e.Graphics, Text, Font, ForeColor, new Rectangle(15, 0, 80, ItemHeight), ContentAlignment.MiddleLeft);
                 if (!Info.Field2.IsNullOrEmpty()) GraphicsEx.DrawString(e.Graphics, Info.Field2, Font, ForeColor, new Rectangle(95, 0, 90, ItemHeight), ContentAlignment.MiddleLeft);
                 if (!Info.Field3.IsNullOrEmpty()) GraphicsEx.DrawString(e.Graphics, Info.Field3, Font, ForeColor, new Rectangle(195 - 10, 0, 80, ItemHeight), ContentAlignment.MiddleLeft);
                 if (!Info.Field4.IsNullOrEmpty()) GraphicsEx.DrawString(e.Graphics, Info.Field4, Font, ForeColor, new Rectangle(285 - 20, 0, 90, ItemHeight), ContentAlignment.MiddleLeft);
