@@ -90,8 +90,8 @@ namespace FendaRo.App
         {
             short keyState = GetKeyState((byte)Key);
             // GetKeyState sets the low bit for a toggled key and the high bit while the key is
-            // held down, so this is true only when caps lock is on and not currently pressed.
-            return keyState == 1;
+            // held down, so only the low bit is tested and a pressed key still reads its toggle.
+            return (keyState & 1) == 1;
         }
 
         public static void SetState(VirtualKeys Key, bool State)
