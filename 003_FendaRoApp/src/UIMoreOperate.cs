@@ -145,10 +145,10 @@ namespace FendaRo.App
             // can select.
             long batchId = YitIdHelper.NextId();
             int billtypeId = 0;
-            // A callType of 0 means the dish is neither held nor released, so the click holds it;
-            // any other value releases it. The load handler disables the button once a dish is
+            // A held dish is released by the click; any other dish is held, as the button text
+            // shown by the load handler says. The load handler disables the button once a dish is
             // released, so a released dish is not released again from here.
-            if (orderingSelected.callType==0)
+            if (orderingSelected.callType != (int)CallType.Await.GetHashCode())
             {
                 billtypeId = (int)PrintbillType.Await.GetHashCode();                                
                 orderingSelected.batchId = batchId;
