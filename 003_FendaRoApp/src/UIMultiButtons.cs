@@ -79,7 +79,7 @@ namespace FendaRo.App
             // measuring 70 px gives a 100 px button. Height stays ItemSize.Height.
             if (AutoWidth)
             {
-                Size size = TextRenderer.MeasureText(text, this.Font);
+                Size size = TextRenderer.MeasureText(text, btn.Font);
 
                 btn.Width = size.Width + 30;
             }
