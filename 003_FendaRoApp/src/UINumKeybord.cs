@@ -85,7 +85,7 @@ namespace FendaRo.App
                 // Only nine digits are allowed, not counting the minus sign, so 999,999,999 stays
                 // under int.MaxValue. Typing over a selection is still allowed.
                 if ((edit.Text.Replace("-", "").Length >= 9) && (selectCount == 0) && (value >= 48 && value <= 57)) return;
-                if (text == "0" && index == 0) return;
+                if (text == "0" && index == 0 && str.IsValid()) return;
             }
 
             if (EditType == UITextBox.UIEditType.Double)
@@ -98,9 +98,9 @@ namespace FendaRo.App
                     }
                     else
                     {
-                        // With a selection, a point is accepted only when the selection contains
-                        // the existing point.
-                        if (!edit.Text.Middle(index, selectCount).Contains(".")) return;
+                        // With a selection, a point is accepted only when no point remains
+                        // outside the selection.
+                        if (str.Contains(".")) return;
                     }
 
                     if (index == 0)
@@ -174,6 +174,11 @@ namespace FendaRo.App
         public event OnOKButtonClick OKButtonClick;
         private void uiSymbolButton2_Click(object sender, EventArgs e)
         {
+            if (edit == null)
+            {
+                UIMessageTip.ShowError("请选择编辑框");
+                return;
+            }
             if (EditType == UITextBox.UIEditType.String)
             {
                 OKButtonClick?.Invoke(edit, edit.Text, 0, 0);
