@@ -77,8 +77,8 @@ namespace FendaRo.App
                 int startnum = 0;
                 foreach (string item in Info.Tags)
                 {
-                    GraphicsEx.DrawString(e.Graphics, item, fonts, Color.Red, new Rectangle(25 + (int)sizef.Width + startnum * 24, 17, Width, 22), ContentAlignment.MiddleLeft);
-                    GraphicsEx.DrawRoundRectangle(e.Graphics, Color.Red, new Rectangle(27 + (int)sizef.Width + startnum * 24, 19, 35, 20), 3);
+                    GraphicsEx.DrawString(e.Graphics, item, fonts, Color.Red, new Rectangle(25 + (int)sizef.Width + startnum * 40, 17, Width, 22), ContentAlignment.MiddleLeft);
+                    GraphicsEx.DrawRoundRectangle(e.Graphics, Color.Red, new Rectangle(27 + (int)sizef.Width + startnum * 40, 19, 35, 20), 3);
                     startnum++;
                 }
 
