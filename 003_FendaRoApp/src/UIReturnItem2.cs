@@ -251,6 +251,7 @@ namespace FendaRo.App
             this.txtRefundQuantity.TextAlignment = ContentAlignment.MiddleCenter;
             this.txtRefundQuantity.Type = Sunny.UI.UITextBox.UIEditType.Double;
             this.txtRefundQuantity.Watermark = "";
+            this.txtRefundQuantity.TextChanged += new EventHandler(this.lblRefundQuantity_TextChanged);
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
             this.Controls.Add(this.txtRefundQuantity);
