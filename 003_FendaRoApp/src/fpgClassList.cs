@@ -54,6 +54,7 @@ namespace FendaRo.App
         {
             try
             {
+                Report.DetailGrid.Recordset.Empty();
                 if (classData == null)
                     return;
                 if (classData.payments.Count == 0)
@@ -166,6 +167,7 @@ namespace FendaRo.App
             }
             catch (Exception)
             {
+                classData = null;
             }
             finally
             {
@@ -223,9 +225,9 @@ namespace FendaRo.App
                 PageTotal["allFoodCount"] = classDataList.Sum(p => p.allFoodCount).ConvertToString();
                 PageTotal["sumShouldAmount"] = classDataList.Sum(p => p.sumShouldAmount).ConvertToString();
                 PageTotal["column6_sumRealAmount"] = classDataList.Sum(p => p.sumRealAmount).ConvertToString();
-                // The business total column is filled from sumRealAmount, the same sum as the real
-                // amount column.
-                PageTotal["column6_sumAllAmount"] = classDataList.Sum(p => p.sumRealAmount).ConvertToString();
+                // The business total column is filled from sumAllAmount, the property bound to that
+                // column.
+                PageTotal["column6_sumAllAmount"] = classDataList.Sum(p => p.sumAllAmount).ConvertToString();
                 PageTotal["sum_posAmount"] = classDataList.Sum(p => p.sum_posAmount).ConvertToString();
                 PageTotal["sum_depAmount"] = classDataList.Sum(p => p.sum_depAmount).ConvertToString();
                 // Only the first row's detail is fetched on load; later rows are fetched when the
