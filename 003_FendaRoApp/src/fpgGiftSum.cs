@@ -55,6 +55,7 @@ namespace FendaRo.App
             //用户点击保存按钮，则获取保存文件的文件名
             dialog.ShowDialog();
             string saveFileName = dialog.FileName;
+            dialog.Dispose();
             // An empty file name means the dialog was cancelled, so nothing is exported.
             if (saveFileName == "")
                 return;
