@@ -30,6 +30,8 @@ namespace FendaRo.App
 
         public int mPageIndex = 0;
 
+        private PosReportRequest mPosReport = null;
+
         private IContainer components = null;
 
         public fpgPaymentSum()
@@ -63,12 +65,21 @@ namespace FendaRo.App
             // without querying again.
             if (posReport.type == 0)
             {
+                mPosReport = posReport;
+                btnPg4.ActivePage = 1;
                 LoadData(posReport);
             }
             else
             {
                 ExportData();
             }
+        }
+
+        private void btnPg4_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            if (mPosReport == null || pageIndex == mPageIndex) return;
+            mPageIndex = pageIndex;
+            LoadData(mPosReport);
         }
 
         private void ExportData()
@@ -104,11 +115,11 @@ namespace FendaRo.App
             dgvFooder.DataGridView = dgvDataList;
             // The footer binds by column name and sums only the rows of the current page, not the
             // whole period; an empty page gives zeros.
-            dgvFooder["column4_orderNo"] = "合计：";
-            dgvFooder["payAmount"] = CommFunc.ConvertToString(list.Sum(p => (p).payAmount));
-            dgvFooder["count"] = CommFunc.ConvertToString(list.Sum(p => (p).count));
-            dgvFooder["refundCount"] = CommFunc.ConvertToString(list.Sum(p => (p).refundCount));
-            dgvFooder["refundAmount"] = CommFunc.ConvertToString(list.Sum(p => (p).refundAmount));
+            dgvFooder["dataGridViewTextBoxColumn10"] = "合计：";
+            dgvFooder["dataGridViewTextBoxColumn11"] = CommFunc.ConvertToString(list.Sum(p => (p).payAmount));
+            dgvFooder["dataGridViewTextBoxColumn12"] = CommFunc.ConvertToString(list.Sum(p => (p).count));
+            dgvFooder["dataGridViewTextBoxColumn14"] = CommFunc.ConvertToString(list.Sum(p => (p).refundCount));
+            dgvFooder["dataGridViewTextBoxColumn13"] = CommFunc.ConvertToString(list.Sum(p => (p).refundAmount));
         }
 
         protected override void Dispose(bool disposing)
@@ -329,7 +340,7 @@ namespace FendaRo.App
             // 
             this.dataGridViewTextBoxColumn12.DataPropertyName = "count";
             dataGridViewCellStyle7.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle7.Format = "N2";
+            dataGridViewCellStyle7.Format = "N0";
             dataGridViewCellStyle7.NullValue = null;
             this.dataGridViewTextBoxColumn12.DefaultCellStyle = dataGridViewCellStyle7;
             this.dataGridViewTextBoxColumn12.HeaderText = "交易笔数";
@@ -353,7 +364,7 @@ namespace FendaRo.App
             // 
             this.dataGridViewTextBoxColumn14.DataPropertyName = "refundCount";
             dataGridViewCellStyle9.Alignment = DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle9.Format = "N2";
+            dataGridViewCellStyle9.Format = "N0";
             dataGridViewCellStyle9.NullValue = null;
             this.dataGridViewTextBoxColumn14.DefaultCellStyle = dataGridViewCellStyle9;
             this.dataGridViewTextBoxColumn14.HeaderText = "退款笔数";
@@ -384,6 +395,7 @@ namespace FendaRo.App
             this.btnPg4.TabIndex = 190;
             this.btnPg4.Text = null;
             this.btnPg4.TextAlignment = ContentAlignment.MiddleCenter;
+            this.btnPg4.PageChanged += this.btnPg4_PageChanged;
             // 
             // dgvFooder
             // 
