@@ -266,14 +266,16 @@ namespace FendaRo.App
             person.Text = EnumHelper.GetEnumByValue<GlobalEnumVars.ordertype>(((int)SelectOrderMaster.ordertype).ObjToInt(0)) + SelectOrderMaster.person.ToString() + "人就餐";
             number.Text = SelectOrderMaster.number.ToString();
 
-            // Looks up the operator by sysUserId; if none is found, the label keeps the previous
-            // order's name.
+            // Looks up the operator by sysUserId; if none is found, the label is cleared.
             FendaRo.Model.sysuser sysUser = new sysuserServices().AsQueryable().Where(p => (p.id == SelectOrderMaster.sysUserId)).First();
             if (sysUser != null)
                 this.sysUserName.Text = sysUser.userName;
+            else
+                this.sysUserName.Text = "";
 
             // 支付信息
             List<weldetofoodorderpayment> list_payment = new weldetofoodorderpaymentServices().AsQueryable().Where(p => (p.orderId == SelectOrderMaster.orderId)).ToList();
+            layPayList.Clear();
             if (list_payment.Count > 0)
             {
                 // Hiding the panel while rows are added avoids redrawing it once per row.
@@ -381,8 +383,8 @@ namespace FendaRo.App
 
         /// <summary>
         /// Refunds the selected order's payments and returns true when the caller may go on to
-        /// change the order. If mobile payments exist, they alone decide the result; otherwise
-        /// control falls through to the member-wallet refund.
+        /// change the order. If mobile payments exist, they are refunded first and the
+        /// member-wallet refund then runs as well; otherwise only the member-wallet refund runs.
         /// </summary>
         private bool SetRefundPayment()
         {
@@ -422,11 +424,11 @@ namespace FendaRo.App
                     };
 
                     // The payment service fills message, which is shown whether the refund
-                    // succeeded or not; its result is returned as the go-ahead.
+                    // succeeded or not; on success the member-wallet refund follows.
                     bool subResult = PaymentUtil.SetRefundMobilePay(dtoOrder, ref message);
                     UIMessageBox.Show(message, "提示:");
 
-                    return subResult;
+                    return subResult && SetRefundMemberPay();
                 }
                 else
                 {
@@ -592,12 +594,8 @@ namespace FendaRo.App
             if (!ShowAskDialog(strMessage))
                 return;
 
-            // 退会员消费 - 移动支付
-            if (!SetRefundPayment())
-                return;
-
-            // The refund step ran before this point, so a failed refund stops the reopen with
-            // nothing changed. The records are then reloaded by orderId.
+            // The records are reloaded by orderId; the refund step runs only after they pass the
+            // check below, so a failed refund stops the reopen with nothing changed.
             var masterRecordOrder = new weldetofoodordermasterServices().GetById(SelectOrderMaster.orderId);
             List<weldetofoodorderdetail> detailS = new weldetofoodorderdetailServices().AsQueryable().Where(p => p.orderId == SelectOrderMaster.orderId).ToList();
             List<weldetofoodorderfeed> weldetofoodorderfeeds = new weldetofoodorderfeedServices().AsQueryable().Where(p => p.orderId == SelectOrderMaster.orderId).ToList();
@@ -612,6 +610,10 @@ namespace FendaRo.App
                 this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                 return;
             }
+
+            // 退会员消费 - 移动支付
+            if (!SetRefundPayment())
+                return;
 
             bool result = false;
             // Each settled record becomes its ordering counterpart through a JSON round trip that
