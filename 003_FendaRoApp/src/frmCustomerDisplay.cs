@@ -135,6 +135,7 @@ namespace FendaRo.App
                     if (item.Name == "browser")
                     {
                         pnl_AdvUrl.Controls.Remove(item);
+                        item.Dispose();
                     }
                 }
 
@@ -180,12 +181,17 @@ namespace FendaRo.App
                         string imgPath = Application.StartupPath + "\\foodimg\\" + fileName;
                         if (File.Exists(imgPath))
                         {
+                            Image oldImg = pic_GoodImg.BackgroundImage;
                             pic_GoodImg.BackgroundImage = Image.FromFile(imgPath);
+                            if (oldImg != null)
+                                oldImg.Dispose();
                             pic_GoodImg.Visible = true;
                         }
                         else
                             pic_GoodImg.Visible = false;
                     }
+                    else
+                        pic_GoodImg.Visible = false;
 
                 }
             }
@@ -220,7 +226,8 @@ namespace FendaRo.App
                 int height = fff.Height + (e.CellStyle.Padding.Top + e.CellStyle.Padding.Bottom);
              
                 //绘制背景  
-                g.FillRectangle(new SolidBrush(backColor), e.CellBounds);
+                using (SolidBrush backBrush = new SolidBrush(backColor))
+                    g.FillRectangle(backBrush, e.CellBounds);
                 //绘制文字  
                 if (e.ColumnIndex > 0)
                 {
@@ -233,6 +240,8 @@ namespace FendaRo.App
                           TextFormatFlags.EndEllipsis | TextFormatFlags.Right | TextFormatFlags.PreserveGraphicsClipping);
                     }
                 }
+                headerFont.Dispose();
+                hxfont.Dispose();
                 e.Handled = true;
             }
 
