@@ -106,7 +106,7 @@ namespace FendaRo.App
             // someBillData replaces it with the picker value.
             DateTime dt = DateTime.Now.AddDays(3650);
             if (someBillData.Checked) dt = startDate.Value;
-            if (allBillData.Checked)
+            if (allBillData.Checked || someBillData.Checked)
             {
                 isDel = new weldetofoodorderclassServices().Delete(p => p.starDate < dt);
                 isDel = new weldetofoodorderingmasterServices().Delete(p => p.orderDate < dt);
