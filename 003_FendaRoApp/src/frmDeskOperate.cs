@@ -300,9 +300,19 @@ namespace FendaRo.App
 
                 //设置新桌台ID
                 this.orderingMaster.deskId = selectDesk.id;
-                var result = new weldetofoodorderingmasterServices().Update(this.orderingMaster);
+                bool result;
+                try
+                {
+                    result = new weldetofoodorderingmasterServices().Update(this.orderingMaster);
+                }
+                catch
+                {
+                    this.orderingMaster.deskId = orgDeskId;
+                    throw;
+                }
                 if (result == false)
                 {
+                    this.orderingMaster.deskId = orgDeskId;
                     Sunny.UI.UIMessageBox.Show("转台失败。", "提示:", Sunny.UI.UIStyle.Green);
                     return;
                 }
