@@ -99,12 +99,12 @@ namespace FendaRo.App
             // one dish shares it.
             dt.Columns.Add("food", typeof(string));
 
-            NPOI.HSSF.UserModel.HSSFWorkbook workbook;
+            NPOI.SS.UserModel.IWorkbook workbook;
             // The stream is closed as soon as the workbook has been built; all later reads use the
             // in-memory workbook.
-            using (System.IO.FileStream fs = new System.IO.FileStream(toFileFullPath, System.IO.FileMode.Open))//打开资源文件
+            using (System.IO.FileStream fs = new System.IO.FileStream(toFileFullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))//打开资源文件
             {
-                workbook = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+                workbook = NPOI.SS.UserModel.WorkbookFactory.Create(fs);
             }
             // Rows from every sheet go into one table, so the duplicate and category checks apply
             // across sheets as well.
