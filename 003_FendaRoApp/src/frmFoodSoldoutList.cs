@@ -227,7 +227,7 @@ namespace FendaRo.App
         private void SetFoodTypePageState()
         {
             // A category list that fits on one page disables both arrows. Otherwise Next turns off
-            // once pageIndex * pageSize passes the row count, e.g. 25 rows at 11 per page turn it
+            // once pageIndex * pageSize reaches the row count, e.g. 25 rows at 11 per page turn it
             // off on page 3.
             if (mTypeRowCount <= mTypePageSize)
             {
@@ -241,7 +241,7 @@ namespace FendaRo.App
                     btnFoodTypePre.Enabled = false;
                     btnFoodTypeNext.Enabled = true;
                 }
-                else if (mTypePageIndex * mTypePageSize > mTypeRowCount)
+                else if (mTypePageIndex * mTypePageSize >= mTypeRowCount)
                 {
                     btnFoodTypePre.Enabled = true;
                     btnFoodTypeNext.Enabled = false;
@@ -372,7 +372,7 @@ namespace FendaRo.App
                     btnFoodListPre.Enabled = false;
                     btnFoodListNext.Enabled = true;
                 }
-                else if (mFoodPageIndex * mFoodPageSize > mFoodRowCount)
+                else if (mFoodPageIndex * mFoodPageSize >= mFoodRowCount)
                 {
                     btnFoodListPre.Enabled = true;
                     btnFoodListNext.Enabled = false;
@@ -503,7 +503,7 @@ namespace FendaRo.App
         private void btnAllType_Click(object sender, EventArgs e)
         {
             SetFoodTypeUnSelect();
-            mTypePageIndex = 1;
+            mFoodPageIndex = 1;
             this.mFoodTypeId = 0;
             BindFoodList(0);
         }
@@ -525,6 +525,7 @@ namespace FendaRo.App
         private void btnFoodType_1_Click(object sender, EventArgs e)
         {
             var mBtn = (UIButton)sender;
+            SetFoodTypeUnSelect();
             mBtn.Selected = true;
             // A new category always starts from its first page.
             mFoodPageIndex = 1;
@@ -613,8 +614,9 @@ namespace FendaRo.App
 
         private void txtInput_ValueChanged(object sender, string value)
         {
-            // A new search always starts from its first page.
+            // A new search always starts from its first page, across all categories.
             this.mFoodPageIndex = 1;
+            this.mFoodTypeId = 0;
             this.BindFoodList(0);
         }
 
