@@ -76,8 +76,8 @@ namespace FendaRo.App {
                 int iFunName1Val = CommFunc.ConvertToInt32(IniFiles.ReadIniData("Weight", "GetWeighMode"));
                 if (1 == iFunName1Val)
                     numPad_OKButtonClick(null, null,0,0);
-            } catch {
-
+            } catch (Exception ex) {
+                UIMessageBox.Show(ex.Message, "出错:", UIStyle.Green);
             }
         }
 
