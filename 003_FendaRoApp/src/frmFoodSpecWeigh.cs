@@ -46,9 +46,9 @@ namespace FendaRo.App
                 {
                     this.ShowInfoTip("foodspec is null", 1000, true);
                 }
-                // Format "0.##" trims trailing zeros, so 2.50 shows as "2.5". Setting Text also
+                // Format "0.###" trims trailing zeros, so 2.50 shows as "2.5". Setting Text also
                 // raises TextChanged, which fills the amount.
-                lblScaleQty.Text = ordering.quantity.ToString("0.##");
+                lblScaleQty.Text = ordering.quantity.ToString("0.###");
                 if (foodspec != null && foodspec.weighType.ObjToInt() == 1)
                 {
                     if (AppConstVars.mConvert == 2 && AppConstVars.mScaleType > 0)
@@ -186,7 +186,11 @@ namespace FendaRo.App
                 txtBox.SelectionStart = cleanedInput.Length;  // 光标定位到末尾
             }
             //把中文句号过滤掉
-            txtBox.Text = cleanedInput.Replace("。", ".");
+            if (cleanedInput.Contains("。"))
+            {
+                txtBox.Text = cleanedInput.Replace("。", ".");
+                txtBox.SelectionStart = txtBox.Text.Length;
+            }
             txtBox.Focus();
 
             // The amount is price times quantity, e.g. 12.5 × 1.234 gives "15.425" and 25 × 2
