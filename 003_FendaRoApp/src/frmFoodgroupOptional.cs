@@ -248,8 +248,7 @@ namespace FendaRo.App
                     addItem.rowId = rowId;
                     // quantity is the per-component pack amount times how many were picked, so 2
                     // picked with foodPackQuantity 3 gives 6. foodPackQuantity is then overwritten
-                    // with that total, which means running this twice on the same objects
-                    // multiplies the amount again.
+                    // with that total, and is put back below if saving fails.
                     addItem.quantity = addItem.itemCount * addItem.foodPackQuantity;
                     addItem.foodPackQuantity = addItem.quantity;
                     addItem.amount = addItem.quantity * addItem.price;
@@ -263,6 +262,10 @@ namespace FendaRo.App
             var isOk = new weldetofoodorderingServices().InsertRange(addedItem);
             if (!isOk)
             {
+                foreach (var addItem in addedItem.Skip(1))
+                {
+                    addItem.foodPackQuantity = addItem.quantity / addItem.itemCount;
+                }
                 UIMessageBox.Show("保存失败。", "系统出错-SaveOrderingFeed:");
             }
             else
