@@ -95,6 +95,7 @@ namespace FendaRo.App
                 return;
             }
 
+            string oldPassWord = user.passWord;
             user.passWord = CommonHelper.Md5For32(txtSendKey1.Text);
             string retMsg = string.Empty;
             var ret = new PosRemoteServices(AppConstVars.sUrl).DoChangUserPassword(user, AppConstVars.sysUser.ccessToken, ref retMsg);
@@ -112,6 +113,7 @@ namespace FendaRo.App
             }
             else
             {
+                user.passWord = oldPassWord;
                 UIMessageBox.Show("保存失败" + retMsg, "系统提示", UIStyle.Red, UIMessageBoxButtons.OK, true, true);
                 return;
             }
