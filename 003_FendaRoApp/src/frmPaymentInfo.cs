@@ -148,9 +148,10 @@ namespace FendaRo.App
                 {
                     DoCreate();
                 }
-                // Runs after either save path returns, whether that path succeeded or showed an
+                // Runs after the create path returns, whether that path succeeded or showed an
                 // error.
-                this.SetControlClear();
+                if (payment.id <= 0)
+                    this.SetControlClear();
             }
             catch (Exception)
             {
