@@ -17,8 +17,8 @@ namespace FendaRo.App
     public partial class frmSelectFoods : UIForm
     {
         /// <summary>
-        /// Static, so only the first frmSelectFoods instance creates the timer. Its Elapsed handler
-        /// stays bound to that instance and fires every 200 ms.
+        /// Static, so only one frmSelectFoods instance at a time creates the timer. Its Elapsed handler
+        /// stays bound to that instance and fires every 200 ms until that instance closes.
         /// </summary>
         private static System.Timers.Timer timer_focus;
         /// <summary>
@@ -37,6 +37,7 @@ namespace FendaRo.App
                 timer_focus.Interval = 200;
                 timer_focus.Elapsed += Timer_Elapsed;
                 timer_focus.Enabled = true;
+                this.FormClosed += (s, ev) => { timer_focus.Stop(); timer_focus.Elapsed -= Timer_Elapsed; timer_focus.Dispose(); timer_focus = null; };
             }
         }
         /// <summary>
@@ -259,7 +260,7 @@ namespace FendaRo.App
                 btnFoodTypePre.Enabled = false;
                 btnFoodTypeNext.Enabled = true;
             }
-            else if (mTypePageIndex * mTypePageSize > mTypeRowCount)
+            else if (mTypePageIndex * mTypePageSize >= mTypeRowCount)
             {
                 btnFoodTypePre.Enabled = true;
                 btnFoodTypeNext.Enabled = false;
@@ -448,7 +449,9 @@ namespace FendaRo.App
                 string sFileName = sFilePath + System.IO.Path.GetFileName(food.image);
                 if (System.IO.File.Exists(sFileName))
                 {
-                    item.Image = System.Drawing.Image.FromFile(sFileName);
+                    var oldImage = item.Image;
+                    using (var img = System.Drawing.Image.FromFile(sFileName)) item.Image = new Bitmap(img);
+                    if (oldImage != null) oldImage.Dispose();
                 }
                 else
                 {
@@ -481,7 +484,7 @@ namespace FendaRo.App
                 btnFoodListPre.Enabled = false;
                 btnFoodListNext.Enabled = true;
             }
-            else if (mFoodPageIndex * mFoodPageSize > mFoodRowCount)
+            else if (mFoodPageIndex * mFoodPageSize >= mFoodRowCount)
             {
                 btnFoodListPre.Enabled = true;
                 btnFoodListNext.Enabled = false;
@@ -783,11 +786,12 @@ namespace FendaRo.App
 
         private void btnAllType_Click(object sender, EventArgs e)
         {
+            mTypePageIndex = 1; mFoodPageIndex = 1;
             BindFoodType();
             SetFoodTypeUnSelect();
             // Clears the category filter (mFoodTypeId 0) after the category buttons are rebound
             // and unselected.
-            mTypePageIndex = 1; mFoodTypeId = 0;
+            mFoodTypeId = 0;
             BindFoodList(0);
         }
 
@@ -885,7 +889,7 @@ namespace FendaRo.App
 
         private void txtInput_OkButtonClick(object sender, string value)
         {
-            this.mFoodPageIndex = 1; this.BindFoodList(0);
+            this.mFoodPageIndex = 1; this.mFoodTypeId = 0; this.BindFoodList(0);
         }
 
 
@@ -921,6 +925,7 @@ namespace FendaRo.App
                 SaveOrdering(1, 1);
                 ShowInfoTip("修改成功。", 1000);
             }
+            _foodSpecWeigh.Dispose();
         }
         private DateTime dLastTime = DateTime.Now;
         private void txtInput_TextChanged(object sender, EventArgs e)
@@ -933,7 +938,7 @@ namespace FendaRo.App
             {
                 // A search always restarts at page 1 and lists across all categories, ignoring the
                 // chosen one.
-                this.mFoodPageIndex = 1; this.BindFoodList(0);
+                this.mFoodPageIndex = 1; this.mFoodTypeId = 0; this.BindFoodList(0);
             }
             this.dLastTime = dNew;
         }
