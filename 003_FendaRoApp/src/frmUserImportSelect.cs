@@ -70,16 +70,18 @@ namespace FendaRo.App
             dt.Columns.Add("用户等级", typeof(string));
             dt.Columns.Add("折扣", typeof(int));
 
-            using (System.IO.FileStream fs = new System.IO.FileStream(toFileFullPath, System.IO.FileMode.Open))
+            try
             {
-            NPOI.HSSF.UserModel.HSSFWorkbook workBook = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+            using (System.IO.FileStream fs = new System.IO.FileStream(toFileFullPath, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+            NPOI.SS.UserModel.IWorkbook workBook = NPOI.SS.UserModel.WorkbookFactory.Create(fs);
             for (int numSheet = 0; numSheet < workBook.NumberOfSheets; numSheet++)
             {
                 NPOI.SS.UserModel.ISheet sheet = workBook.GetSheetAt(numSheet);
                 // LastRowNum is zero-based. Hitting this limit on any sheet aborts the whole
                 // import before validation, and rows already read from earlier sheets are
                 // discarded.
-                if (sheet.LastRowNum > 50000)
+                if (sheet.LastRowNum > 500)
                 {
                     UIMessageBox.Show("单次导入不能超过500条", "系统提示");
                     return;
@@ -109,6 +111,12 @@ namespace FendaRo.App
 
             }
             }
+            }
+            catch (Exception ex)
+            {
+                UIMessageBox.Show("读取Excel文件失败：" + ex.Message, "系统提示");
+                return;
+            }
 
             //检查Excel文件是否符合标准.
             if (!CheckExcelFile(dt)) return;
@@ -118,9 +126,10 @@ namespace FendaRo.App
             frmUserImport frm = new frmUserImport(dt);
             // Only an OK result from the review screen closes this form with OK. A cancelled
             // review leaves this form open for another file.
-            if (frm.ShowDialog() == DialogResult.OK)
+            DialogResult result = frm.ShowDialog();
+            frm.Dispose();
+            if (result == DialogResult.OK)
             {
-                frm.Dispose();
                 this.DialogResult = DialogResult.OK;
             }
         }      
