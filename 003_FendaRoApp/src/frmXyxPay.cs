@@ -46,7 +46,7 @@ namespace FendaRo.App
             this.txtPayCode.Text = PaymentModel.paymentCode;
 
             // This runs after txtPayCode has been filled from paymentCode. The type is therefore
-            // derived from that value, not from payCode, which Shown loads later.
+            // derived from that value here, and again from the code itself when it is submitted.
             SetAutoPayType();
             this.txtPayType.Text = EnumHelper.GetDescByValue<GlobalEnumVars.Payment>(PaymentModel.paymentId);
         }
@@ -579,6 +579,8 @@ namespace FendaRo.App
                 txtPayCode.Focus();
                 return;
             }
+            SetAutoPayType();
+            this.txtPayType.Text = EnumHelper.GetDescByValue<GlobalEnumVars.Payment>(PaymentModel.paymentId);
 
 
             // Id 104, which comes from a short code, goes to the card service whatever
@@ -603,7 +605,7 @@ namespace FendaRo.App
 
         /// <summary>
         /// Gateway payment run on the UI thread through Invoke from A_SetPaySDK_SXF_ThreadPay. It
-        /// follows the same steps as A_SetPaySDK_SXF but does not start polling itself.
+        /// follows the same steps as A_SetPaySDK_SXF, including polling when the trade is pending or fails.
         /// </summary>
         void lo()
         {
@@ -638,6 +640,7 @@ namespace FendaRo.App
                 this.btnQueryAgin.Visible = true;
                 if (retCode == "2002")   //处理中msg
                 {
+                    btnQueryAgin_Click(null, null);
                 }
                 else
                 {
@@ -657,6 +660,8 @@ namespace FendaRo.App
 
                 this.btnQueryAgin.Enabled = true;
                 this.btnQueryAgin.Visible = true;
+
+                btnQueryAgin_Click(null, null);
             }
         }
     }
