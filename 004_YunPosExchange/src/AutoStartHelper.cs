@@ -31,12 +31,14 @@ namespace YunPosExchange
                 // "YunPosExchange.exe". With no backslash the index is -1 and the whole path is
                 // kept. This local hides the shortcut-name field.
                 string fileName = RunPath_File.Substring(RunPath_File.LastIndexOf('\\') + 1);
-                // This is the 32-bit view of the machine-wide Run key; opening it with full
-                // control normally needs administrator rights.
-                RegistryKey asxd = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Microsoft\Windows\CurrentVersion\Run", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
-                if ((asxd != null) && (asxd.GetValue(fileName) != null))
+                // This is the 32-bit view of the machine-wide Run key; opening it read-only
+                // does not need administrator rights.
+                using (RegistryKey asxd = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Microsoft\Windows\CurrentVersion\Run", false))
                 {
-                    return true;
+                    if ((asxd != null) && (asxd.GetValue(fileName) != null))
+                    {
+                        return true;
+                    }
                 }
             }
             catch
@@ -48,7 +50,7 @@ namespace YunPosExchange
         }
 
         /// <summary>
-        /// Stores this executable's path under its file name in the Run key. It returns true even
+        /// Stores this executable's path under its file name in the Run key. It returns false
         /// when the catch swallowed a failure.
         /// </summary>
         public bool SetAutoRun(string keyName, string filePath, bool AddOrCancel)
@@ -79,10 +81,15 @@ namespace YunPosExchange
                 {
                     asxd.SetValue(fileName, RunPath_File);
                 }
+                if (asxd != null)
+                {
+                    asxd.Close();
+                }
             }
             catch
             {
                 //不用处理
+                return false;
             }
             return true;
         }
