@@ -379,7 +379,7 @@ namespace YunPosExchange
                 {
                     flag_success = false;
                     SetLog(DateTime.Now.ToString() + string.Format("  下载出错004：{0}\r\n", p.Message));
-                    return;
+                    continue;
                 }
                 finally
                 {
