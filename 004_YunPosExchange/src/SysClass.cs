@@ -82,7 +82,7 @@ namespace YunPosExchange
                 {
                     Directory.CreateDirectory(dir);
                 }
-                logFilename = dir + "\\" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".txt";
+                logFilename = dir + "\\" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".txt";
                 using (StreamWriter sw = File.AppendText(logFilename))
                 {
                     sw.Write(input);
