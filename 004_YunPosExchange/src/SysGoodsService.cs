@@ -43,7 +43,9 @@ namespace YunPosExchange
                 ps = new EncoderParameters(1);
                 p = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, Qty);
                 ps.Param[0] = p;
-                bmp.Save(FileName, format);
+                ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == format.Guid);
+                if (codec != null) bmp.Save(FileName, codec, ps);
+                else bmp.Save(FileName, format);
                 return true;
             }
             catch
@@ -120,14 +122,15 @@ namespace YunPosExchange
 
             try
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(sourcePath);
-                Bitmap bitmap = new Bitmap(img, new Size(200, 200));
+                Bitmap bitmap;
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(sourcePath))
+                    bitmap = new Bitmap(img, new Size(200, 200));
 
-                SaveAsJPEG(bitmap, prevPath, 100);
+                bool saved = SaveAsJPEG(bitmap, prevPath, 100);
 
                 bitmap.Dispose();
                 GC.Collect();
-                return true;
+                return saved;
             }
             catch (Exception e)
             {
@@ -142,23 +145,23 @@ namespace YunPosExchange
 
             try
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(sourcePath);
-                Bitmap bitmap = new Bitmap(img, new Size(200, 200));
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(sourcePath))
+                using (Bitmap bitmap = new Bitmap(img, new Size(200, 200)))
+                {
+                    if (imgTag == "jpg")
+                    {
+                        SaveAsJPEG(bitmap, targetPath, 100);
+                    }
+                    else if (imgTag == "png")
+                    {
+                        SaveAsFormat(bitmap, System.Drawing.Imaging.ImageFormat.Png, targetPath, 100);
+                    }
+                    else if (imgTag == "jpeg")
+                    {
+                        SaveAsFormat(bitmap, System.Drawing.Imaging.ImageFormat.Jpeg, targetPath, 100);
+                    }
+                }
 
-                if (imgTag == "jpg")
-                {
-                    SaveAsJPEG(bitmap, targetPath, 100);
-                }
-                else if (imgTag == "png")
-                {
-                    SaveAsFormat(bitmap, System.Drawing.Imaging.ImageFormat.Png, targetPath, 100);
-                }
-                else if (imgTag == "jpeg")
-                {
-                    SaveAsFormat(bitmap, System.Drawing.Imaging.ImageFormat.Jpeg, targetPath, 100);
-                }
-
-                bitmap.Dispose();
                 GC.Collect();
                 return true;
             }
