@@ -113,6 +113,11 @@ namespace FendaRo.Library
             uint dwPhysicalMonitorArraySize, [Out] PhysicalMonitor[] pPhysicalMonitorArray);
         [DllImport("user32.dll")]
         public static extern IntPtr MonitorFromWindow([In] IntPtr hwnd, uint dwFlags);
+        [DllImport("dxva2.dll", EntryPoint = "GetMonitorBrightness")]
+        private static extern bool GetMonitorBrightnessDword([In] IntPtr hMonitor, ref uint pdwMinimumBrightness,
+            ref uint pdwCurrentBrightness, ref uint pdwMaximumBrightness);
+        [DllImport("dxva2.dll")]
+        private static extern bool DestroyPhysicalMonitors(uint dwPhysicalMonitorArraySize, [In] PhysicalMonitor[] pPhysicalMonitorArray);
         #endregion
         #region 静态基础类型    
         /// <summary>
@@ -316,8 +321,10 @@ namespace FendaRo.Library
             // resize. The +1 keeps the right and bottom pixel rows, which the region's lower-right
             // bound excludes. rgnRadius is used as both the corner ellipse width and height.
             hRgn = CreateRoundRectRgn(0, 0, form.Width + 1, form.Height + 1, rgnRadius, rgnRadius);
-            SetWindowRgn(form.Handle, hRgn, true);
-            DeleteObject(hRgn);
+            if (SetWindowRgn(form.Handle, hRgn, true) == 0)
+            {
+                DeleteObject(hRgn);
+            }
         }
         /// <summary>
         /// 使用杀死
@@ -393,10 +400,15 @@ namespace FendaRo.Library
                 foreach (ManagementObject process in searchChilds.Get())
                 {
                     int processId = Convert.ToInt32(process["ProcessId"]);
-                    // GetProcessById throws ArgumentException if a child exits between the query
-                    // and this lookup, which ends the whole search.
-                    Process processToStop = Process.GetProcessById(processId);
-                    processList.Add(processToStop);
+                    // A child that exits between the query and this lookup is skipped.
+                    try
+                    {
+                        Process processToStop = Process.GetProcessById(processId);
+                        processList.Add(processToStop);
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                 }
                 return processList.ToArray();
             }
@@ -505,15 +517,25 @@ namespace FendaRo.Library
             // returns false.
             GetNumberOfPhysicalMonitorsFromHMONITOR(intPtr, ref num);
             PhysicalMonitor[] array = new PhysicalMonitor[num];
-            GetPhysicalMonitorsFromHMONITOR(intPtr, num, array);
+            bool gotMonitors = GetPhysicalMonitorsFromHMONITOR(intPtr, num, array);
 
-            if (array.Length > 0)
+            try
             {
-                // Only the first physical monitor behind the handle is changed. The value is meant
-                // to lie in the min..max range that GetBrightness reports.
-                return SetMonitorBrightness(array[0].hPhysicalMonitor, brightness);
+                if (array.Length > 0)
+                {
+                    // Only the first physical monitor behind the handle is changed. The value is meant
+                    // to lie in the min..max range that GetBrightness reports.
+                    return SetMonitorBrightness(array[0].hPhysicalMonitor, brightness);
+                }
+                return false;
             }
-            return false;
+            finally
+            {
+                if (gotMonitors && num > 0)
+                {
+                    DestroyPhysicalMonitors(num, array);
+                }
+            }
         }
         /// <summary>
         /// 获得屏幕的当前亮度
@@ -533,13 +555,31 @@ namespace FendaRo.Library
             IntPtr intPtr = MonitorFromWindow(handle, 1U);
             GetNumberOfPhysicalMonitorsFromHMONITOR(intPtr, ref num);
             PhysicalMonitor[] array = new PhysicalMonitor[num];
-            GetPhysicalMonitorsFromHMONITOR(intPtr, num, array);
-            if (array.Length > 0)
+            bool gotMonitors = GetPhysicalMonitorsFromHMONITOR(intPtr, num, array);
+            try
             {
-                // Reads from the same first physical monitor that SetBrightness writes to.
-                return GetMonitorBrightness(array[0].hPhysicalMonitor, ref minBrightness, ref currentBrightness, ref maxBrightness);
+                if (array.Length > 0)
+                {
+                    // Reads from the same first physical monitor that SetBrightness writes to.
+                    uint minValue = 0U, currentValue = 0U, maxValue = 0U;
+                    bool ok = GetMonitorBrightnessDword(array[0].hPhysicalMonitor, ref minValue, ref currentValue, ref maxValue);
+                    if (ok)
+                    {
+                        minBrightness = (short)minValue;
+                        currentBrightness = (short)currentValue;
+                        maxBrightness = (short)maxValue;
+                    }
+                    return ok;
+                }
+                return false;
             }
-            return false;
+            finally
+            {
+                if (gotMonitors && num > 0)
+                {
+                    DestroyPhysicalMonitors(num, array);
+                }
+            }
         }
 
     }
