@@ -1277,7 +1277,7 @@ namespace FendaRo.Library
             /// <summary>
             /// 推送中台
             /// </summary>
-            [Description("确认收货")] SendInterface = 20
+            [Description("推送中台")] SendInterface = 20
         }
         /// <summary>
         /// 订单语音设置
