@@ -165,7 +165,7 @@ namespace FendaRo.Library
                 IDictionary<string, object> retDic = null;
                 retDic= JsonConvert.DeserializeObject<Dictionary<string, object>>(strResponse);
                 // A missing code or respData key throws and is caught below. The result is false,
-                // and msg is left as the caller passed it.
+                // and msg carries the exception text.
                 if (retDic["code"].ToString()=="0000")//请求成功
                 {
                     string sret= retDic["respData"].ToString();
@@ -203,10 +203,11 @@ namespace FendaRo.Library
                 }
                 return false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Network and parse errors end up here, and callers see the same false as a failed
                 // payment.
+                msg = ex.Message;
                 return false;
             }
         }
@@ -401,6 +402,7 @@ namespace FendaRo.Library
             {
                 while (true)
                 {                
+                    strRequestMsgBodyBeforeSign = getPayMessage(ht);
                     strResponse = RequestClient.Post("https://openapi.tianquetech.com/query/refundQuery", strRequestMsgBodyBeforeSign);
                     IDictionary<string, object> retDic = null;
                     retDic = JsonConvert.DeserializeObject<Dictionary<string, object>>(strResponse);
@@ -436,10 +438,11 @@ namespace FendaRo.Library
                     return false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // An exception on any pass, including one after several REFUNDING replies, ends
                 // polling with false.
+                msg = ex.Message;
                 return false;
             }
         }
