@@ -267,9 +267,9 @@ namespace FendaRo.Library
         /// <returns></returns>
         public static int ToMil(this float dec)
         {
-            // Only works when dec * 1000 prints as a whole number. 1.5 gives 1500, but 1.2345
-            // prints with a fraction and int.Parse throws.
-            return int.Parse((dec * 1000).ToString());
+            // Scales by 1000 and rounds to the nearest whole number. 1.5 gives 1500; a product with
+            // a fraction is rounded.
+            return Convert.ToInt32(dec * 1000);
         }
 
         /// <summary>
