@@ -53,7 +53,7 @@ namespace FendaRo.Model
         /// Default:
         /// Nullable:False
         /// </summary> 
-        [SugarColumn(ColumnDescription = "发放时间", SerializeDateTimeFormat = "YYYY-MM-DD", IsNullable = true)]
+        [SugarColumn(ColumnDescription = "发放时间", SerializeDateTimeFormat = "yyyy-MM-dd", IsNullable = true)]
         public DateTime createTime { get; set; }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace FendaRo.Model
         /// Default:
         /// Nullable:True
         /// </summary> 
-        [SugarColumn(ColumnDescription = "发放时间", SerializeDateTimeFormat = "YYYY-MM-DD", IsNullable = true)]
+        [SugarColumn(ColumnDescription = "发放时间", SerializeDateTimeFormat = "yyyy-MM-dd", IsNullable = true)]
         public DateTime? distributionDate { get; set; }
 
 
@@ -126,7 +126,7 @@ namespace FendaRo.Model
         /// Default:
         /// Nullable:True
         /// </summary> 
-        [SugarColumn(ColumnDescription = "领取时间", SerializeDateTimeFormat = "YYYY-MM-DD", IsNullable = true)]
+        [SugarColumn(ColumnDescription = "领取时间", SerializeDateTimeFormat = "yyyy-MM-dd", IsNullable = true)]
         public DateTime? collectionTime { get; set; }
 
         /// <summary>
