@@ -29,7 +29,7 @@ namespace FendaRo.PrintService
             try
             {
                 if (classData == null) return;
-                if (classData.payments.Count == 0) return;
+                if (classData.payments == null || classData.payments.Count == 0) return;
                 // Properties are read once from the first payment and reused for every row, so
                 // every item is expected to share that type.
                 var isclass = classData.payments.First();
@@ -99,7 +99,7 @@ namespace FendaRo.PrintService
             }
             catch
             {
-
+                throw;
             }
 
         }
@@ -182,7 +182,7 @@ namespace FendaRo.PrintService
             }
             catch
             {
-
+                throw;
             }
 
         }
@@ -314,11 +314,13 @@ namespace FendaRo.PrintService
             string strFilePath = Application.StartupPath + "\\Report\\" + reportFileName;
             GridppReport mReport = new GridppReport();
             mReport.LoadFromFile(strFilePath);
-            frmDesignForm frm = new frmDesignForm();
-            frm.AttachReport(mReport);
-            // The designer is shown modally, so this call returns only after the designer window
-            // is closed.
-            frm.ShowDialog();
+            using (frmDesignForm frm = new frmDesignForm())
+            {
+                frm.AttachReport(mReport);
+                // The designer is shown modally, so this call returns only after the designer window
+                // is closed.
+                frm.ShowDialog();
+            }
         }
 
         #endregion
