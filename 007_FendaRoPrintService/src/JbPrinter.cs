@@ -64,7 +64,7 @@ namespace FendaRo.PrintService
             // fed line to match the surrounding text.
             LoadPOSDll.POS_S_TextOut(" ", 0, nWidthTimes, nHeightTimes, 0, 0);
             LoadPOSDll.POS_FeedLine();
-            return false;
+            return true;
         }
 
        
