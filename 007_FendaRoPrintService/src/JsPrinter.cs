@@ -75,6 +75,7 @@ namespace FendaRo.PrintService
             UInt16 fs = (UInt16)m_Inited;
             byte[] queryCommand = { 0x1D, 0x6B, 0x01 };
             byte[] Command = new byte[3 + s.Length + 1];
+            Array.Copy(queryCommand, 0, Command, 0, queryCommand.Length);
             UInt16 length = (UInt16)Command.Length;
 
             int ret = WriteToNetPort(fs, Command, length);
