@@ -143,11 +143,12 @@ namespace FendaRo.PrintService
             }
             catch (Exception)
             {
+                ret = false;
             }
             finally
             {
-                // The connection is closed even after an exception, which the empty catch
-                // swallows. The method then returns the ret value reached so far.
+                // The connection is closed even after an exception, which the catch turns
+                // into a false result.
                 if (isOpenPrinter) CloseNetPrint();
             }
             return ret;
@@ -190,6 +191,8 @@ namespace FendaRo.PrintService
                         else
                             newRet = SetPrintKitchenByOne(dataDetails, billtemplate);
                     }
+                    else if (printscheme.sendPrintWay == 3)
+                        new KDSService().SendToKDS(dataDetails, this.printscheme);
                     else
                         new ReportServices().SetPrinKitchen(dataDetails, this.printscheme, false);
 
@@ -198,6 +201,7 @@ namespace FendaRo.PrintService
             }
             catch (Exception)
             {
+                ret = false;
             }
             finally
             {
@@ -234,6 +238,8 @@ namespace FendaRo.PrintService
                         else
                             newRet = SetPrintKitchenByOne(dataDetails, billtemplate);
                     }
+                    else if (printscheme.sendPrintWay == 3)
+                        new KDSService().SendToKDS(dataDetails, this.printscheme);
                     else
                         new ReportServices().SetPrinKitchen(dataDetails, this.printscheme, false);
 
@@ -242,6 +248,7 @@ namespace FendaRo.PrintService
             }
             catch (Exception)
             {
+                ret = false;
             }
             return ret;
         }
@@ -293,13 +300,15 @@ namespace FendaRo.PrintService
         {
             try
             {
-                Ping pingSender = new Ping();
-                // Waits 200 ms. A timeout or any exception counts as unreachable.
-                PingReply reply = pingSender.Send(ipAddr, 200);
-                if (reply.Status == IPStatus.Success)
-                    return true;
-                else
-                    return false;
+                using (Ping pingSender = new Ping())
+                {
+                    // Waits 200 ms. A timeout or any exception counts as unreachable.
+                    PingReply reply = pingSender.Send(ipAddr, 200);
+                    if (reply.Status == IPStatus.Success)
+                        return true;
+                    else
+                        return false;
+                }
             }
             catch
             {
@@ -483,6 +492,7 @@ namespace FendaRo.PrintService
                             if (!OpenNetPrint()) return false;
                             if (PrinterManager.jsPrinter.m_Inited > 0) PrinterManager.jsPrinter.PrintTestPage();
                             if (PrinterManager.jsPrinter.m_Inited > 0) ret = true;
+                            CloseNetPrint();
                             break;
                         }
                 }
@@ -1334,8 +1344,8 @@ namespace FendaRo.PrintService
             catch
             {
             }
-            // Unlike the list mode, an exception here still returns true.
-            return true;
+            // As in the list mode, an exception here returns false.
+            return false;
         }
         /// <summary>
         /// 预结账小票-后付款
