@@ -319,9 +319,12 @@ namespace FendaRo.PrintService
             else
             {
                 byte[] cmd = null;
-                // The conversion result is overwritten, so only the outcome of the send is
-                // returned.
+                // A failed conversion returns false without sending anything.
                 bool result = Processor.HexStringToBytes(hexstrcmd, out cmd, true);
+                if (!result)
+                {
+                    return false;
+                }
                 result = SendCommand(cmd);
                 return result;
             }
@@ -537,6 +540,14 @@ namespace FendaRo.PrintService
             if (length > Const_MaxFeedLength)
             {
                 length = Const_MaxFeedLength;
+            }
+            while (length > 255)
+            {
+                if (!SendCommand(Const_FeedForward + "FF"))
+                {
+                    return false;
+                }
+                length -= 255;
             }
             string cmdlength = length.ToString("X2");
             string cmd = Const_FeedForward + cmdlength;
