@@ -313,6 +313,8 @@ namespace FendaRo.PrintService
                 return false;
             byte[] data = null;
             bool flag = Processor.HexStringToBytes(hexstrcmd, out data, true);
+            if (!flag)
+                return false;
             flag = SendCommand(data);
             return flag;
         }
@@ -487,16 +489,24 @@ namespace FendaRo.PrintService
         public bool Feed(int length)
         {
             // The length is clamped to the range 1 to Const_MaxFeedLength and is sent as hex after
-            // the feed command.
+            // the feed command, in steps of at most 255 because the command takes a single byte.
             if (length < 1)
                 length = 1;
             if (length > Const_MaxFeedLength)
             {
                 length = Const_MaxFeedLength;
             }
-            string strlength = length.ToString("X2");
-            string data = Const_FeedForward + strlength;
-            bool flag = SendCommand(data);
+            bool flag = false;
+            while (length > 0)
+            {
+                int step = Math.Min(length, 255);
+                string strlength = step.ToString("X2");
+                string data = Const_FeedForward + strlength;
+                flag = SendCommand(data);
+                if (flag == false)
+                    return false;
+                length -= step;
+            }
             return flag;
         }
 
