@@ -237,6 +237,7 @@ namespace FendaRo.PrintService
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -415,13 +416,14 @@ namespace FendaRo.PrintService
             if (printbilltemplate.foodPrintType == 0
                  || printbilltemplate.foodPrintType == 3)
             {
-                // Assigns the caller's list directly, so the per-row branch later clears that same
-                // list object when it is reused.
+                // Assigns the caller's list directly; the per-row branch fills its own list and
+                // leaves the caller's list untouched.
                 taskdetails = _taskdetails;
                 SetPrinKitchenReport(printscheme, isPrintPreview);
             }
             else
             {
+                taskdetails = new List<weldetoprinttaskdetail>();
                 foreach (weldetoprinttaskdetail printtaskdetail in _taskdetails)
                 {
                     // Clearing and refilling the shared list reuses it for each single-row ticket.
@@ -447,6 +449,7 @@ namespace FendaRo.PrintService
                 _orderMaster.sysUserNumber = sysUser.userName;
             }
 
+            weldetouser = null;
             if (orderMaster.userId > 0) weldetouser = new weldetouserServices().GetById(orderMaster.userId);
 
             List<weldetoprinttaskdetail> printtaskdetails = new weldetoprinttaskdetailServices().QueryFromOrderLabel(_orderMaster);
@@ -467,9 +470,8 @@ namespace FendaRo.PrintService
                         nowPrinttaskdetail.pageName = (number + 1) + "/" + System.Convert.ToInt32(nowPrinttaskdetail.quantity);
                         nowPrinttaskdetail.sumQuantity = nowPrinttaskdetail.quantity;
                         // The line totals are saved into the sum fields before amount is replaced
-                        // by the unit price; on later iterations the sum amount already holds the
-                        // price.
-                        nowPrinttaskdetail.sumAmount = nowPrinttaskdetail.amount;
+                        // by the unit price; the sum amount is taken only on the first iteration.
+                        if (number == 0) nowPrinttaskdetail.sumAmount = nowPrinttaskdetail.amount;
                         nowPrinttaskdetail.sumAllAmount = nowPrinttaskdetail.realAmount;
                         nowPrinttaskdetail.amount = nowPrinttaskdetail.price;
                         nowPrinttaskdetail.allAmount = nowPrinttaskdetail.realAmount;
