@@ -109,6 +109,8 @@ namespace FendaRo.PrintService
         {
             if (line == null) line = new MenuLine();
             line.VerAlign = VerAlign;
+            line.IsLine = rbLine.Checked;
+            line.IsBlank = rbBlank.Checked;
             // Divider and blank lines return without touching FontSize or Items, so any earlier
             // column data stays on the line.
             if (rbLine.Checked)
