@@ -34,8 +34,8 @@ namespace FendaRo.Repository
         }
 
         /// <summary>
-        /// Any failure, including a bad command or connection, is swallowed, so callers cannot tell
-        /// whether it ran.
+        /// Any failure, including a bad command or connection, is passed on to the caller, so callers
+        /// can tell whether it ran.
         /// </summary>
         public void ExecuteCommand(string msql)
         {
@@ -43,7 +43,7 @@ namespace FendaRo.Repository
             {
                 var client = GetInstance();
                 client.Ado.ExecuteCommand(msql);
-            } catch { }
+            } catch { throw; }
         }
     }
 }
