@@ -448,7 +448,7 @@ namespace FendaRo.Services
                 foodTypeId = f.foodTypeId,
                 rowId = 0,
                 foodId = f.id,
-                foodSpecId = f.foodSpecId,
+                foodSpecId = p.foodSpecId,
                 quantity = 0,
                 itemType = 5,
                 itemCount = 0,

@@ -402,7 +402,7 @@ namespace FendaRo.Services
 
                 // Set-based update evaluated per child row from its own columns: a child with
                 // foodPackQuantity 2 under a parent quantity of 3 gets quantity 6, amount 6 ×
-                // price, realAmount 6 × realPrice, and allAmount 6 × price plus 2 × taskAmount
+                // price, realAmount 6 × realPrice, and allAmount 6 × realPrice plus 2 × taskAmount
                 // plus 2 × feedAmount. Only children with itemType 5 or 7 that share the parent's
                 // sourceId are changed.
                 return Change<weldetofoodordering>().Update(a => new weldetofoodordering
@@ -410,7 +410,7 @@ namespace FendaRo.Services
                     quantity = a.foodPackQuantity * entity.quantity,
                     amount = a.foodPackQuantity * entity.quantity * a.price,
                     realAmount = a.foodPackQuantity * entity.quantity * a.realPrice,
-                    allAmount = a.foodPackQuantity * entity.quantity * a.price + a.foodPackQuantity * a.taskAmount + a.foodPackQuantity * a.feedAmount,
+                    allAmount = a.foodPackQuantity * entity.quantity * a.realPrice + a.foodPackQuantity * a.taskAmount + a.foodPackQuantity * a.feedAmount,
                 }, a => a.sourceId == entity.sourceId && (a.itemType == 5 || a.itemType == 7));
             }
             else
@@ -584,7 +584,7 @@ namespace FendaRo.Services
                     foodId = f.id,
                     rowId = 0,
                     quantity = d.quantity,
-                    foodSpecId = f.foodSpecId,
+                    foodSpecId = d.foodSpecId,
                     itemType = 5,
                     itemCount = 0,
                     dataType = 1,
@@ -650,7 +650,7 @@ namespace FendaRo.Services
                     foodId = f.id,
                     rowId = 0,
                     quantity = 0,
-                    foodSpecId = f.foodSpecId,
+                    foodSpecId = g.foodSpecId,
                     itemType = 5,
                     itemCount = 0,
                     dataType = 1,
@@ -838,6 +838,7 @@ namespace FendaRo.Services
                     // minDiscount 80 and discountValue 70 give realPrice 40.
                     discount = orderInfo.minDiscount > member.discountValue ? orderInfo.minDiscount : member.discountValue;
                     realPrice = (orderInfo.price * discount) / 100;
+                    discount = discount / 100;
                     break;
                 case 1:
                     discount = orderInfo.minDiscount > member.discountValue ? orderInfo.minDiscount : member.discountValue;

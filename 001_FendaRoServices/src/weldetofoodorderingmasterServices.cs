@@ -176,11 +176,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // An empty array returns true, and only the last delete decides the result.
+            // An empty array returns true; any failed delete makes the result false.
             bool result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofoodorderingmaster>().DeleteById(id);
+                result &= Change<weldetofoodorderingmaster>().DeleteById(id);
             }
             return result;
         }
@@ -204,14 +204,15 @@ namespace FendaRo.Services
                 }
                 else
                 {
-                    // An order left over from an earlier day is renumbered. orderDate itself is
-                    // not changed.
+                    // An order left over from an earlier day is renumbered, and its orderDate is
+                    // moved to now.
                     if (orderMaster.orderDate.Date < DateTime.Now.Date)
                     {
                         // The string round trip gives today's midnight. Only orders after it are
                         // counted, so 12 such orders give number "0013".
                         var num = Change<FendaRo.Model.weldetofoodordermaster>().Count(a => a.orderDate > Convert.ToDateTime(DateTime.Now.ToShortDateString()));
                         orderMaster.number = (num + 1).ToString().PadLeft(4, '0');
+                        orderMaster.orderDate = DateTime.Now;
                         Change<weldetofoodorderingmaster>().Update(orderMaster);
                     }
                 }

@@ -134,11 +134,11 @@ namespace FendaRo.Services
                 expressionable.And(a => a.number.Contains(sName));
             }
             var exp = expressionable.ToExpression();
-            // Paging applies only when the index is at least 1 and the size is above 0. The number
-            // sort then applies to the fetched page alone, in memory.
+            // Paging applies only when the index is at least 1 and the size is above 0. The rows
+            // are sorted by number before the page is cut.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = base.AsQueryable().WhereIF(true, exp).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.number).ToList();
+                list = base.AsQueryable().WhereIF(true, exp).OrderBy(a => a.number).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -674,8 +674,13 @@ namespace FendaRo.Services
                     {
                         item.feedCostAmount = orderFeed.Where(p => p.detailId == item.id).Sum(p => p.costPirce * p.quantity);
                     }
-                    // New ids carry the store id through GetCorpNextId.
+                    // New ids carry the store id through GetCorpNextId; feeds, tasks and tags
+                    // follow their detail to its new id.
+                    var oldDetailId = item.id;
                     item.id = CommFunc.GetCorpNextId(sysUser.storeId, YitIdHelper.NextId());
+                    orderFeed.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
+                    orderTask.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
+                    orderTag.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
                     item.orderNo = orderMaster.orderNo;
                     var specInfo = foodSpecList.Find(p => p.id == item.foodSpecId);
                     if (specInfo != null)
@@ -723,11 +728,12 @@ namespace FendaRo.Services
 
                 base.Context.Ado.CommitTran();
                 //处理桌台标签
-                new weldetofooddesktagServices().UpdateDeskTag(orderingMaster.deskId);
+                try { new weldetofooddesktagServices().UpdateDeskTag(orderingMaster.deskId); } catch { }
             }
             catch (Exception ex)
             {
                 base.Context.Ado.RollbackTran();
+                result = false;
             }
 
             return result;

@@ -542,12 +542,12 @@ namespace FendaRo.Services
                     if (temp == null)
                     {
                         //新增
-                        weldetofoodorderclass classItem=new weldetofoodorderclassServices().AsQueryable().OrderByDescending(p => p.createTime).Where(p => p.classOff == false).First();//如果没有班次会报错
+                        weldetofoodorderclass classItem=new weldetofoodorderclassServices().AsQueryable().OrderByDescending(p => p.createTime).Where(p => p.classOff == false).First();
                         // The system setup row decides how GetNumberPos builds the number.
                         weldetosystemsetup setup = new weldetosystemsetupService().SelectDataFirst();
                         // Source types 2 and 3 keep the orderNo they came with. Any other source
                         // takes the next bill number, which advances the shared counter.
-                        if (item.sourceType!=2 && item.sourceType!=3) item.orderNo = GetNumberPos(setup,classItem.id);//外卖订单不进行取单操作
+                        if (item.sourceType!=2 && item.sourceType!=3) item.orderNo = GetNumberPos(setup,classItem?.id ?? 0);//外卖订单不进行取单操作
 
                         var detailList = model.orderDetailList.Where(q => q.orderId == item.orderId).ToList();
                         // Points are computed from this order's details as they stand after the
@@ -753,7 +753,7 @@ namespace FendaRo.Services
             var foodSoldout= new weldetofoodsoldoutServices();//沽清
             // Sold-out rows for the ordered foods, lowered further down.
             var foodSoldouts = foodSoldout.QueryFoodSoldoutByIds(foodIds);//获取沽清数据
-            var roomDesk = new weldetofooddeskServices().GetById(orderMaster.deskId);
+            var roomDesk = new weldetofooddeskServices().GetById(orderMaster.deskId) ?? new weldetofooddesk();
             // For source types 2 and 3, the desk name in memory is replaced by the source type's
             // enum description, and lines and tasks carry that label; the desk record is not saved
             // here.
@@ -912,6 +912,7 @@ namespace FendaRo.Services
                     item.id = CommFunc.GetCorpNextId(sysUser.storeId, YitIdHelper.NextId());
                     orderFeed.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
                     orderTask.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
+                    orderTags.Where(p => p.detailId == oldDetailId).ToList().ForEach(p => p.detailId = item.id);
                     item.orderNo = orderMaster.orderNo;
 
                     //记录成本价
@@ -939,7 +940,7 @@ namespace FendaRo.Services
                 if (data)
                 {
                     data = new weldetofoodorderdetailServices().InsertOrUpdate(orderDetail);//详情
-                    data = new weldetofoodorderpaymentServices().InsertOrUpdate(orderPayment);
+                    data = new weldetofoodorderpaymentServices().InsertOrUpdate(orderPayment) && data;
                     new weldetofoodorderfeedServices().InsertOrUpdate(orderFeed);
                     new weldetofoodordertaskServices().InsertOrUpdate(orderTask);
                     new weldetofoodordertagServices().InsertOrUpdate(orderTags);
