@@ -189,7 +189,7 @@ namespace FendaRo.App
         {
             AppConstVars.sysPayments = new weldetopaymentsService().
                 AsQueryable().
-                Where(p => (p.storeId == AppConstVars.sysUser.storeId && p.isEnable == true) || p.storeId == 0).
+                Where(p => (p.storeId == AppConstVars.sysUser.storeId || p.storeId == 0) && p.isEnable == true).
                 ToList();
         }
 
@@ -644,7 +644,7 @@ namespace FendaRo.App
                     ToList();
                 if (list.Count == 0) return rolePos;
                 // A single role is returned as loaded. With several roles, each flag is granted if
-                // any role has it, and each limit takes the highest value.
+                // any role has it, and each limit takes the most permissive value.
                 if (list.Count == 1)
                 {
                     rolePos = list.First();
@@ -661,7 +661,7 @@ namespace FendaRo.App
                 rolePos.isSettlementUn = list.Any(p => p.isSettlementUn);
                 rolePos.isUserDepositRefund = list.Any(p => p.isUserDepositRefund);
                 rolePos.isClearData = list.Any(p => p.isClearData);
-                rolePos.maxDiscountValue = list.Select(p => p.maxDiscountValue).Max();
+                rolePos.maxDiscountValue = list.Select(p => p.maxDiscountValue).Min();
                 rolePos.maxReduceAmount = list.Select(p => p.maxReduceAmount).Max();
                 rolePos.isAddUserInfo = list.Any(p => p.isAddUserInfo);
                 rolePos.isAddFoodInfo = list.Any(p => p.isAddFoodInfo);

@@ -23,7 +23,7 @@ namespace FendaRo.App
         {
             try
             {
-                var orderId = orderingSelected.orderId;
+                var orderId = orderingSelected?.orderId ?? orderingMaster.orderId;
                 // Only lines with itemStatus 1 block cancelling. If any line has already been
                 // placed, the whole order stays.
                 var orderingWhere = Expressionable.Create<weldetofoodordering>()
@@ -376,6 +376,7 @@ namespace FendaRo.App
                 Program.frmMainWin.ShowLog();
 
             this.mFoodPageIndex = 1;
+            mFoodTypeId = 0;
             BindFoodList(0, 0);
         }
 
@@ -455,6 +456,7 @@ namespace FendaRo.App
                 SaveOrdering(1, 1);
                 ShowInfoTip("修改成功。", 1000);
             }
+            frmNumber.Dispose();
         }
 
         private void FOrdering_FormClosed(object sender, FormClosedEventArgs e)
@@ -481,6 +483,7 @@ namespace FendaRo.App
             if (now.Subtract(dLastTime).TotalMilliseconds > 100)
             {
                 this.mFoodPageIndex = 1;
+                mFoodTypeId = 0;
                 BindFoodList(0, 0);
             }
             dLastTime = now;
@@ -545,6 +548,7 @@ namespace FendaRo.App
             var foodId = 0L;
             var foodCount = 0;
             this.mFoodPageIndex = 1;
+            mFoodTypeId = 0;
             BindFoodList(0, 0);
             // After Enter the list is rebound from page 1. If exactly one dish is visible, it is
             // added with quantity 1.

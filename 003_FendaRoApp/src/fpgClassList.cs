@@ -30,6 +30,8 @@ namespace FendaRo.App
 
         bool isLoadData = false;
 
+        PosReportRequest mPosReport = null;
+
         public fpgClassList()
         {
             axGRPrintViewer1 = new AxgrproLib.AxGRPrintViewer();
@@ -44,9 +46,20 @@ namespace FendaRo.App
             // type 0 runs the query; any other value exports whatever the grid currently shows
             // without querying again.
             if (posReport.type == 0)
+            {
+                mPosReport = posReport;
+                btnPg6.ActivePage = 1;
                 LoadData(posReport);
+            }
             else
                 ExportData();
+        }
+
+        private void btnPg6_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            if (mPosReport == null || pageIndex == mPageIndex) return;
+            mPageIndex = pageIndex;
+            LoadData(mPosReport);
         }
 
         //加载Report JRP报表函数
@@ -451,6 +464,7 @@ namespace FendaRo.App
             this.btnPg6.TabIndex = 129;
             this.btnPg6.Text = null;
             this.btnPg6.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnPg6.PageChanged += new Sunny.UI.UIPagination.OnPageChangeEventHandler(this.btnPg6_PageChanged);
             // 
             // PageTotal
             // 

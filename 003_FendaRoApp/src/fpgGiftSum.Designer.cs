@@ -112,6 +112,7 @@ namespace FendaRo.App
             btnPg3.TabIndex = 129;
             btnPg3.Text = null;
             btnPg3.TextAlignment = ContentAlignment.MiddleCenter;
+            btnPg3.PageChanged += btnPg3_PageChanged;
             // 
             // dgvFooter
             // 

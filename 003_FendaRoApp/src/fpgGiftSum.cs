@@ -20,6 +20,8 @@ namespace FendaRo.App
         /// </summary>
         public int mPageIndex = 0;
 
+        private PosReportRequest mPosReport = null;
+
         public fpgGiftSum()
         {
             InitializeComponent();
@@ -34,12 +36,21 @@ namespace FendaRo.App
             // reloading it.
             if (posReport.type == 0)
             {
+                mPosReport = posReport;
+                btnPg3.ActivePage = 1;
                 LoadData(posReport);
             }
             else
             {
                 ExportData();
             }
+        }
+
+        private void btnPg3_PageChanged(object sender, object pagingSource, int pageIndex, int count)
+        {
+            if (mPosReport == null || pageIndex == mPageIndex) return;
+            mPageIndex = pageIndex;
+            LoadData(mPosReport);
         }
 
         void ExportData()

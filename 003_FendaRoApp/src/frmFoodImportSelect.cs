@@ -111,7 +111,7 @@ namespace FendaRo.App
             for (int i = 0; i < workbook.NumberOfSheets; i++) //循环sheet个数
             {
                 NPOI.SS.UserModel.ISheet sheet = workbook.GetSheetAt(i);
-                if (sheet.LastRowNum > 50000)
+                if (sheet.LastRowNum > 500)
                 {
                     Sunny.UI.UIMessageBox.Show("单次导入不能超过500条", "系统提示", Sunny.UI.UIStyle.Red, Sunny.UI.UIMessageBoxButtons.OK, true, true);
                     // Returning here drops the whole import, including rows already read from

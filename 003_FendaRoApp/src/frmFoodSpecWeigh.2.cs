@@ -36,7 +36,7 @@ namespace FendaRo.App {
                 if (null == foodspec) {
                     ShowInfoTip("foodspec is null");
                 }
-                lblScaleQty.Text = ordering.quantity.ToString("0.##");
+                lblScaleQty.Text = ordering.quantity.ToString("0.###");
 
                 if (null != foodspec && foodspec.weighType.ObjToInt() == 1) {
                     if (AppConstVars.mConvert == 2 && AppConstVars.mScaleType > 0) {
