@@ -62,7 +62,7 @@ namespace FendaRo.Services
             {
                 // Unlike the single-entity update, isDelete is not in this list, so a batch update
                 // leaves the delete flag as stored.
-                result = Change<weldetofoodcategory>().Update(a => new weldetofoodcategory
+                result &= Change<weldetofoodcategory>().Update(a => new weldetofoodcategory
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -77,7 +77,7 @@ namespace FendaRo.Services
                     modifyTime = item.modifyTime,
                 }, a => a.id == item.id);
             }
-            // Holds the outcome of the last item only. An empty list returns true without touching
+            // False if any item's update fails. An empty list returns true without touching
             // the database.
             return result;
         }
@@ -102,7 +102,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofoodcategory>().Update(a => new weldetofoodcategory { isDelete = true }, a => a.id == id);
+                result &= Change<weldetofoodcategory>().Update(a => new weldetofoodcategory { isDelete = true }, a => a.id == id);
             }
             return result;
         }

@@ -71,12 +71,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddesk> entity)
         {
-            // t holds only the last row's result, so an earlier row that failed is not reported.
+            // t turns false if any row fails, so an earlier row that failed is still reported.
             // An empty list returns true.
             var t = true;
             foreach (var item in entity)
             {
-                t = this.Change<weldetofooddesk>().Update(a => new weldetofooddesk()
+                t &= this.Change<weldetofooddesk>().Update(a => new weldetofooddesk()
                 {
                     number = item.number,
                     name = item.name,
@@ -118,13 +118,13 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // As in the batch update, only the last id's result is returned, and an empty array
+            // As in the batch update, the result is false if any id fails, and an empty array
             // returns true.
             var t = true;
 
             foreach (int id in ids)
             {
-                t = this.Change<weldetofooddesk>().Update(a => new weldetofooddesk()
+                t &= this.Change<weldetofooddesk>().Update(a => new weldetofooddesk()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now,

@@ -54,7 +54,7 @@ namespace FendaRo.Services
             foreach (var item in entity)
             {
                 // Each item is its own update statement, and each gets its own DateTime.Now.
-                result = Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory
+                result &= Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -64,7 +64,7 @@ namespace FendaRo.Services
                     modifyBy = item.modifyBy
                 }, a => a.id == item.id);
             }
-            // Holds the outcome of the last item only. An empty list returns true.
+            // False if any item's update fails. An empty list returns true.
             return result;
         }
 
@@ -88,7 +88,7 @@ namespace FendaRo.Services
             foreach (var id in ids)
             {
                 // An empty ids array changes nothing and returns true.
-                result = Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory { isDelete = true, updateTime = DateTime.Now }, a => a.id == id);
+                result &= Change<weldetofooddeskcategory>().Update(a => new weldetofooddeskcategory { isDelete = true, updateTime = DateTime.Now }, a => a.id == id);
             }
             return result;
         }

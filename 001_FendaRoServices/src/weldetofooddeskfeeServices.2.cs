@@ -45,8 +45,8 @@ namespace FendaRo.Services
             return obj;
         }
         /// <summary>
-        /// Each row is updated separately with no transaction; the result reflects only the last
-        /// item, and an empty list returns true.
+        /// Each row is updated separately with no transaction; the result is false if any update
+        /// fails, and an empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetofooddeskfee> entity)
         {
@@ -54,7 +54,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = this.Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
+                result &= this.Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
                 {
                     name = item.name,
                     price = item.price,
@@ -80,14 +80,14 @@ namespace FendaRo.Services
             return obj;
         }
         /// <summary>
-        /// The result reflects only the last id; an empty array returns true.
+        /// The result is false if any id's update fails; an empty array returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
+                result &= this.Change<weldetofooddeskfee>().Update(a => new weldetofooddeskfee
                 {
 
                     isDelete = true,

@@ -62,12 +62,12 @@ namespace FendaRo.Services
 
 		public bool UpdateAsync(List<weldetofooddesktag> entity)
 		{
-			// Only the last update result is returned; an empty list returns true. Rows are
+			// The result is false if any update fails; an empty list returns true. Rows are
 			// matched by deskId, not id.
 			bool result = true;
 			foreach (weldetofooddesktag m in entity)
 			{
-				result = Change<weldetofooddesktag>().Update(a => new weldetofooddesktag
+				result &= Change<weldetofooddesktag>().Update(a => new weldetofooddesktag
 				{
 					modifyTime = m.modifyTime
 				}, a => a.deskId == m.deskId);
@@ -85,7 +85,7 @@ namespace FendaRo.Services
 			bool result = true;
 			foreach (var id in ids)
 			{
-				result = Change<weldetofooddesktag>().DeleteById(id);
+				result &= Change<weldetofooddesktag>().DeleteById(id);
 			}
 			return result;
 		}
@@ -123,8 +123,8 @@ namespace FendaRo.Services
 			where = where.And(a => a.modifyTime > lastId);
 			list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.deskId).ToList();
 
-			// Returns the modifyTime values, not desk ids, in deskId order.
-			return list.Select(p => p.modifyTime).ToList(); ;
+			// Returns the desk ids, in deskId order.
+			return list.Select(p => p.deskId).ToList(); ;
 
 		}
 

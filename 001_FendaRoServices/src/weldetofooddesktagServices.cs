@@ -82,7 +82,7 @@ namespace FendaRo.Services
             var flag = true;
             foreach(var item in entity)
             {
-                flag = Change<weldetofooddesktag>().Update(a => new weldetofooddesktag()
+                flag &= Change<weldetofooddesktag>().Update(a => new weldetofooddesktag()
                 {
                     modifyTime = item.modifyTime
                 }, a => a.deskId == item.deskId);
@@ -113,7 +113,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var id in ids)
             {
-                flag = Change<weldetofooddesktag>().DeleteById(id);
+                flag &= Change<weldetofooddesktag>().DeleteById(id);
             }
             return flag;
         }

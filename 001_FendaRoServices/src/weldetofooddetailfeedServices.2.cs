@@ -63,11 +63,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddetailfeed> entity)
         {
-            // Per-row updates; the result reflects only the last row, and an empty list returns
+            // Per-row updates; the result is false if any update fails, and an empty list returns
             // true. selectType and the quantity limits are not written here.
             bool isSuccess = true;
             foreach (var item in entity) {
-                isSuccess = Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
+                isSuccess &= Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -108,11 +108,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Only the last id's result is returned; an empty array returns true.
+            // The result is false if any id's update fails; an empty array returns true.
             var isSuccess = true;
             foreach (var id in ids)
             {
-                isSuccess = Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
+                isSuccess &= Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

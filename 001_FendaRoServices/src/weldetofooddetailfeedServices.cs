@@ -125,12 +125,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Only the last id's result is returned. An empty array returns true.
+            // The result is false if any id's update fails. An empty array returns true.
             var t = true;
 
             foreach (int id in ids)
             {
-                t = this.Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
+                t &= this.Change<weldetofooddetailfeed>().Update(a => new weldetofooddetailfeed()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now,

@@ -49,8 +49,8 @@ namespace FendaRo.Services
             return obj;
         }
         /// <summary>
-        /// Each row is updated separately with no transaction; the result is that of the last item
-        /// only, and an empty list gives true.
+        /// Each row is updated separately with no transaction; the result is false if any update
+        /// fails, and an empty list gives true.
         /// </summary>
         public bool UpdateAsync(List<weldetofooddetailgroup> entity)
         {
@@ -58,7 +58,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = this.Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
+                result &= this.Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -88,14 +88,14 @@ namespace FendaRo.Services
             return obj;
         }
         /// <summary>
-        /// The result is that of the last id only; an empty array gives true.
+        /// The result is false if any id's update fails; an empty array gives true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
+                result &= this.Change<weldetofooddetailgroup>().Update(a => new weldetofooddetailgroup
                 {
 
                     isDelete = true,

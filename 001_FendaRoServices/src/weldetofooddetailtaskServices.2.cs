@@ -120,11 +120,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Earlier failures are overwritten by later results; an empty array returns true.
+            // The result is false if any update fails; an empty array returns true.
             var isSuccess = true;
             foreach (var id in ids)
             {
-                isSuccess = Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
+                isSuccess &= Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

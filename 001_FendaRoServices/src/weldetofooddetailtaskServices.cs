@@ -82,12 +82,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofooddetailtask> entity)
         {
-            // Copies the same fields as the single-row update. t keeps only the last row's result,
+            // Copies the same fields as the single-row update. t turns false if any row fails,
             // and an empty list returns true.
             var t = true;
             foreach (var item in entity)
             {
-                t = this.Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
+                t &= this.Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
                 {
                     corpId = item.corpId,//所属企业
                     storeId = item.storeId,//所属门店
@@ -140,12 +140,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Only the last id's result is returned. An empty array returns true.
+            // The result is false if any id's update fails. An empty array returns true.
             var t = true;
 
             foreach (int id in ids)
             {
-                t = this.Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
+                t &= this.Change<weldetofooddetailtask>().Update(a => new weldetofooddetailtask()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now,

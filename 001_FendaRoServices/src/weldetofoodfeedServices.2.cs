@@ -52,15 +52,15 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Same column set as the single-row update except isDelete; the result reflects only the
-        /// last row, and an empty list gives true.
+        /// Same column set as the single-row update except isDelete; the result is false if any
+        /// update fails, and an empty list gives true.
         /// </summary>
         public Boolean UpdateAsync(List<weldetofoodfeed> entity)
         {
             bool bo = true;
             foreach(var item in entity)
             {
-                bo = Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
+                bo &= Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -100,14 +100,14 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Each id is soft-deleted separately; only the last update's result is returned.
+        /// Each id is soft-deleted separately; the result is false if any update fails.
         /// </summary>
         public Boolean DeleteByIdsAsync(int[] ids)
         {
             bool bo = true;
             foreach (var id in ids)
             {
-                bo = Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
+                bo &= Change<weldetofoodfeed>().Update(a => new weldetofoodfeed()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

@@ -46,12 +46,11 @@ namespace FendaRo.Services
         /// </summary>
         public Boolean UpdateAsync(List<weldetofoodfeedcategory> entity)
         {
-            // Holds only the last row's result, so an earlier failure is masked by a later
-            // success; an empty list returns true.
+            // The result is false if any row fails; an empty list returns true.
             bool bo = true;
             foreach(var item in entity)
             {
-                bo = Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
+                bo &= Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -74,15 +73,15 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Soft-deletes each id in turn; an empty array returns true, and only the last update
-        /// decides the result.
+        /// Soft-deletes each id in turn; an empty array returns true, and any failed update
+        /// makes the result false.
         /// </summary>
         public Boolean DeleteByIdsAsync(int[] ids)
         {
             bool bo = true;
             foreach (var id in ids)
             {
-                bo = Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
+                bo &= Change<weldetofoodfeedcategory>().Update(a => new weldetofoodfeedcategory()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -127,11 +126,10 @@ namespace FendaRo.Services
             // unpaged.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The page is cut before sorting by name, so the page content follows the
-                // database's order and only the rows within it are sorted.
+                // The query sorts by name before the page is cut, so pages follow name order.
                 feedCategoryList = base.AsQueryable().WhereIF(true, Where.ToExpression())
-
-                 .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a=>a.name).ToList();
+                 .OrderBy(a => a.name, OrderByType.Asc)
+                 .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

@@ -56,7 +56,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = this.Change<weldetofoodorderclass>().Update(a => new weldetofoodorderclass
+                result &= this.Change<weldetofoodorderclass>().Update(a => new weldetofoodorderclass
                 {
 
                     classNumber = item.classNumber,
@@ -81,7 +81,7 @@ namespace FendaRo.Services
             return obj;
         }
         /// <summary>
-        /// Rows are deleted one by one; the result is that of the last id only, and an empty array
+        /// Rows are deleted one by one; the result is false if any delete fails, and an empty array
         /// gives true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -89,7 +89,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetofoodorderclass>().DeleteById(id);
+                result &= this.Change<weldetofoodorderclass>().DeleteById(id);
             }
 
             return result;
@@ -117,8 +117,8 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
 
-                // The page is fetched first and then sorted by id in memory.
-                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The rows are sorted by id before the page is cut.
+                list = this.AsQueryable().WhereIF(true, expressionable.ToExpression()).OrderBy(a => a.id, SqlSugar.OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

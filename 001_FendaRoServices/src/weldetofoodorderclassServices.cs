@@ -67,11 +67,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofoodorderclass> entity)
         {
-            // res holds only the last item's result, and an empty list returns true.
+            // res is false if any item's update fails, and an empty list returns true.
             bool res = true;
             foreach (var item in entity)
             {
-                res = Change<weldetofoodorderclass>().Update(a => new weldetofoodorderclass
+                res &= Change<weldetofoodorderclass>().Update(a => new weldetofoodorderclass
                 {
                     classNumber = item.classNumber,
                     sysUserId = item.sysUserId,
@@ -103,12 +103,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Each id is deleted separately. bl reflects only the last delete, and an empty array
+            // Each id is deleted separately. bl is false if any delete fails, and an empty array
             // returns true.
             bool bl = true;
             foreach (int id in ids)
             {
-                bl = Change<weldetofoodorderclass>().DeleteById(id);
+                bl &= Change<weldetofoodorderclass>().DeleteById(id);
             }
             return bl;
         }
@@ -139,11 +139,11 @@ namespace FendaRo.Services
                 where = where.And(a => a.classNumber.Contains(sName));
             }
             // Paging applies only when pageIndex is at least 1 and pageSize is positive. Then
-            // count receives the total number of matches, and the OrderBy sorts just the fetched
-            // page in memory.
+            // count receives the total number of matches, and the rows are sorted by id before the
+            // page is cut.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                list = AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                list = AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

@@ -37,12 +37,12 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetofoodorderfeed> entity)
         {
-            // Each pass overwrites the flag, so the result reflects only the last update; an empty
+            // Each pass folds into the flag, so the result is false if any update fails; an empty
             // list returns true.
             var reault = true;
             foreach (var item in entity)
             {
-                reault = Change<weldetofoodorderfeed>().Update(m => new weldetofoodorderfeed
+                reault &= Change<weldetofoodorderfeed>().Update(m => new weldetofoodorderfeed
                 {
                     detailId = item.detailId,
                     orderId  = item.orderId,
@@ -64,9 +64,9 @@ namespace FendaRo.Services
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
-            // Ids arrive as int and are widened per call; the result is that of the last delete
-            // only, and an empty array returns true.
-            foreach (int i in ids) result = Change<weldetofoodorderfeed>().DeleteById(i);
+            // Ids arrive as int and are widened per call; the result is false if any delete fails,
+            // and an empty array returns true.
+            foreach (int i in ids) result &= Change<weldetofoodorderfeed>().DeleteById(i);
             return result;
         }
 

@@ -36,12 +36,12 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetofoodorderingfeed> entity)
         {
-            // The flag keeps only the last row's outcome, so an earlier failed update can still
+            // The flag is false if any row's update fails, so an earlier failed update cannot
             // end in true; an empty list gives true.
             var reault = true;
             foreach (var item in entity)
             {
-                reault = Change<weldetofoodorderingfeed>().Update(m => new weldetofoodorderingfeed
+                reault &= Change<weldetofoodorderingfeed>().Update(m => new weldetofoodorderingfeed
                 {
                     detailId = item.detailId,
                     stockId  = item.stockId,
@@ -61,9 +61,9 @@ namespace FendaRo.Services
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
-            // Each int id is widened to long for the lookup; the returned value comes from the
-            // final delete, and an empty array yields true.
-            foreach (int i in ids) result = Change<weldetofoodorderingfeed>().DeleteById(i);
+            // Each int id is widened to long for the lookup; the returned value is false if any
+            // delete fails, and an empty array yields true.
+            foreach (int i in ids) result &= Change<weldetofoodorderingfeed>().DeleteById(i);
             return result;
         }
 

@@ -43,12 +43,12 @@ namespace FendaRo.Services
 
 		public bool UpdateAsync(List<weldetofoodorderingtag> entity)
 		{
-			// Only the last row's update result is returned, so an earlier failure is hidden when
+			// The result is false if any row's update fails, so an earlier failure is not hidden when
 			// the last update succeeds. An empty list returns true.
 			bool result = true;
 			foreach (weldetofoodorderingtag m in entity)
 			{
-				result = Change<weldetofoodorderingtag>().Update(a => new weldetofoodorderingtag
+				result &= Change<weldetofoodorderingtag>().Update(a => new weldetofoodorderingtag
 				{
 					orderId = m.orderId,
 					detailId = m.detailId,
@@ -66,12 +66,12 @@ namespace FendaRo.Services
 
 		public bool DeleteByIdsAsync(int[] ids)
 		{
-			// Only the last delete result is returned; an empty array returns true. Ids arrive as
+			// The result is false if any delete fails; an empty array returns true. Ids arrive as
 			// int and are widened to the long key.
 			bool result = true;
 			foreach (var id in ids)
 			{
-				result = Change<weldetofoodorderingtag>().DeleteById(id);
+				result &= Change<weldetofoodorderingtag>().DeleteById(id);
 			}
 			return result;
 		}
@@ -97,12 +97,12 @@ namespace FendaRo.Services
 			{
 				where = where.And(a => a.tagContent.Contains(sName));
 			}
-			// The page is taken in the database before ordering by id, so rows inside one page are
-			// sorted but the page boundaries follow the database's default order. A null, zero or
+			// The rows are sorted by id before the page is cut, so the page boundaries follow id
+			// order across the whole result. A null, zero or
 			// negative page index or size returns every matching row, and count is then left
 			// unchanged.
 			if (pageIndex >= 1 && pageSize > 0)
-				list = base.AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
 			else
 				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToList();
 			

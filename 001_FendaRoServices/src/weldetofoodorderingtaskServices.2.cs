@@ -38,7 +38,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                isTrue = Change<weldetofoodorderingtask>().Update(a => new weldetofoodorderingtask() { detailId = item.detailId, tastId = item.tastId }, a => a.id == item.id);
+                isTrue &= Change<weldetofoodorderingtask>().Update(a => new weldetofoodorderingtask() { detailId = item.detailId, tastId = item.tastId }, a => a.id == item.id);
             }
 
             return isTrue;
@@ -56,7 +56,7 @@ namespace FendaRo.Services
             var r = true;
             foreach (var item in ids)
             {
-                r = Change<weldetofoodorderingtask>().DeleteById(item);
+                r &= Change<weldetofoodorderingtask>().DeleteById(item);
             }
 
             return r;

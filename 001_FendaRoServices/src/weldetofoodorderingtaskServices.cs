@@ -39,13 +39,13 @@ namespace FendaRo.Services
         }
         public bool UpdateAsync(List<weldetofoodorderingtask> entity)
         {
-            // The result is that of the last update only, and an empty list gives true.
+            // The result is false if any update fails, and an empty list gives true.
             var falg = true;
             foreach (var item in entity)
             {
                 var _db = base.Change<weldetofoodorderingtask>();
 
-                falg = _db.Update(a => new weldetofoodorderingtask { detailId = item.detailId, tastId = item.tastId }, a => a.id == item.id);
+                falg &= _db.Update(a => new weldetofoodorderingtask { detailId = item.detailId, tastId = item.tastId }, a => a.id == item.id);
             }
             return falg;
         }
@@ -69,12 +69,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // The result is that of the last delete only, and an empty array gives true.
+            // The result is false if any delete fails, and an empty array gives true.
             bool falg = true;
             foreach (int id in ids)
             {
                 var _db = base.Change<weldetofoodorderingtask>();
-                falg = _db.DeleteById(id);
+                falg &= _db.DeleteById(id);
             }
             return falg;
         }

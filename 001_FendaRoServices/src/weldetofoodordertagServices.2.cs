@@ -36,12 +36,12 @@ namespace FendaRo.Services
 
 		public bool UpdateAsync(List<weldetofoodordertag> entity)
 		{
-			// Only the last update result is returned, so an earlier failure is hidden when the
+			// The result is false if any update fails, so an earlier failure is not hidden when the
 			// last row succeeds. An empty list returns true.
 			bool result = true;
 			foreach (weldetofoodordertag m in entity)
 			{
-				result=Change<weldetofoodordertag>().Update(a => new weldetofoodordertag
+				result&=Change<weldetofoodordertag>().Update(a => new weldetofoodordertag
 				{
 					orderId = m.orderId,
 					detailId = m.detailId,
@@ -59,11 +59,11 @@ namespace FendaRo.Services
 
 		public bool DeleteByIdsAsync(int[] ids)
 		{
-			// Only the last delete result is returned; an empty array returns true.
+			// The result is false if any delete fails; an empty array returns true.
 			bool result = true;
 			foreach (var id in ids)
 			{
-				result = Change<weldetofoodordertag>().DeleteById(id);
+				result &= Change<weldetofoodordertag>().DeleteById(id);
 			}
 			return result;
 		}
@@ -82,10 +82,10 @@ namespace FendaRo.Services
 			{
 				where = where.And(a => a.tagContent.Contains(sName));
 			}
-			// Paging happens in the database before the in-memory sort by id. Without a valid page
+			// The rows are sorted by id before the page is cut. Without a valid page
 			// index and size, all matching rows are returned and count is not set.
 			if (pageIndex >= 1 && pageSize > 0)
-				list = base.AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
 			else
 				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToList();
 			

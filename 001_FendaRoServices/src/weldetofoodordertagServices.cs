@@ -74,7 +74,7 @@ namespace FendaRo.Services
             {
                 // One update per item, matched on item.id and writing the same four fields as the
                 // single-row overload.
-                flag = Change<weldetofoodordertag>().Update(a => new weldetofoodordertag()
+                flag &= Change<weldetofoodordertag>().Update(a => new weldetofoodordertag()
                 {
                     orderId = item.orderId,
                     detailId = item.detailId,
@@ -109,7 +109,7 @@ namespace FendaRo.Services
             foreach (var id in ids)
             {
                 // DeleteById removes the row outright rather than marking it.
-                flag = Change<weldetofoodordertag>().DeleteById(id);
+                flag &= Change<weldetofoodordertag>().DeleteById(id);
             }
             return flag;
         }

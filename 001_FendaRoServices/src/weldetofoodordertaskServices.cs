@@ -39,7 +39,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Updates are issued one per item. The result reflects the last item only, and it is true
+        /// Updates are issued one per item. The result is false if any update fails, and it is true
         /// for an empty list.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodordertask> entity)
@@ -47,7 +47,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetofoodordertask>().Update(a => new weldetofoodordertask() {detailId = item.detailId ,orderId= item.orderId,tasteId = item.tasteId,price= item.price},a => a.id == item.id);
+                result &= Change<weldetofoodordertask>().Update(a => new weldetofoodordertask() {detailId = item.detailId ,orderId= item.orderId,tasteId = item.tasteId,price= item.price},a => a.id == item.id);
             }
             return result;
         }
@@ -69,12 +69,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Hard delete per id. The result reflects the last id only, and it is true for an
+            // Hard delete per id. The result is false if any delete fails, and it is true for an
             // empty array.
             var result = true;
             foreach (var item in ids)
             {
-                result = Change<weldetofoodordertask>().DeleteById(item);
+                result &= Change<weldetofoodordertask>().DeleteById(item);
             }
             return result;
         }

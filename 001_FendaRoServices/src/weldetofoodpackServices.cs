@@ -39,7 +39,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Updates are issued one per item. The result reflects the last item only, and it is true
+        /// Updates are issued one per item. The result is false if any update fails, and it is true
         /// for an empty list.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodpack> entity)
@@ -47,7 +47,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetofoodpack>().Update(a => new weldetofoodpack() {foodId = item.foodId ,corpId= item.corpId,storeId = item.storeId,name= item.name,selectType = item.selectType,plateType= item.plateType,quantityStar = item.quantityStar,quantityEnd= item.quantityEnd,isSelectSame = item.isSelectSame},a => a.id == item.id);
+                result &= Change<weldetofoodpack>().Update(a => new weldetofoodpack() {foodId = item.foodId ,corpId= item.corpId,storeId = item.storeId,name= item.name,selectType = item.selectType,plateType= item.plateType,quantityStar = item.quantityStar,quantityEnd= item.quantityEnd,isSelectSame = item.isSelectSame},a => a.id == item.id);
             }
             return result;
         }
@@ -70,12 +70,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Flags each id in turn. The result reflects the last id only, and it is true for an
+            // Flags each id in turn. The result is false if any update fails, and it is true for an
             // empty array.
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofoodpack>().Update(a => new FendaRo.Model.weldetofoodpack() {isDelete = true}, a => a.id == id);
+                result &= Change<weldetofoodpack>().Update(a => new FendaRo.Model.weldetofoodpack() {isDelete = true}, a => a.id == id);
             }
             return result;
         }

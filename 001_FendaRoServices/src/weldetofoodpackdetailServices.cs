@@ -40,7 +40,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Updates are issued one per item. The result reflects the last item only, and it is true
+        /// Updates are issued one per item. The result is false if any update fails, and it is true
         /// for an empty list.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodpackdetail> entity)
@@ -48,7 +48,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetofoodpackdetail>().Update(a => new weldetofoodpackdetail() {corpId = item.corpId ,storeId= item.storeId,foodId = item.foodId,foodSpecId= item.foodSpecId,packId = item.packId,quantity= item.quantity,setPrice = item.setPrice,addPrice= item.addPrice,cutPrice = item.cutPrice,sort= item.sort},a => a.id == item.id);
+                result &= Change<weldetofoodpackdetail>().Update(a => new weldetofoodpackdetail() {corpId = item.corpId ,storeId= item.storeId,foodId = item.foodId,foodSpecId= item.foodSpecId,packId = item.packId,quantity= item.quantity,setPrice = item.setPrice,addPrice= item.addPrice,cutPrice = item.cutPrice,sort= item.sort},a => a.id == item.id);
             }
             return result;
         }
@@ -72,12 +72,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Flags each id in turn. The result reflects the last id only, and it is true for an
+            // Flags each id in turn. The result is false if any update fails, and it is true for an
             // empty array.
             var result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofoodpackdetail>().Update(a => new FendaRo.Model.weldetofoodpackdetail() {isDelete = true}, a => a.id == id);
+                result &= Change<weldetofoodpackdetail>().Update(a => new FendaRo.Model.weldetofoodpackdetail() {isDelete = true}, a => a.id == id);
             }
             return result;
         }

@@ -36,7 +36,7 @@ namespace FendaRo.Services
             }, a => a.id == entity.id);
         }
         /// <summary>
-        /// Each item is updated separately. The result reflects only the last item's update, and an
+        /// Each item is updated separately. The result is false if any item's update fails, and an
         /// empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodprintscheme> entity)
@@ -44,7 +44,7 @@ namespace FendaRo.Services
             var rflag = true;
             foreach (var item in entity)
             {
-                rflag = base.Change<weldetofoodprintscheme>().Update(a => new weldetofoodprintscheme()
+                rflag &= base.Change<weldetofoodprintscheme>().Update(a => new weldetofoodprintscheme()
                 {
                     foodId = item.foodId,
                     foodSpecId = item.foodSpecId,
@@ -61,7 +61,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Deletes one id at a time. The returned flag reflects only the last delete, and an empty
+        /// Deletes one id at a time. The returned flag is false if any delete fails, and an empty
         /// array returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -69,7 +69,7 @@ namespace FendaRo.Services
             var blag = true;
             foreach (var item in ids)
             {
-                blag = base.Change<weldetofoodprintscheme>().DeleteById(item);
+                blag &= base.Change<weldetofoodprintscheme>().DeleteById(item);
             }
             return blag;
         }
@@ -92,7 +92,7 @@ namespace FendaRo.Services
             var predicate = Expressionable.Create<weldetofoodprintscheme>();
             if (pageIndex>=1&&pageSize>0)
             {
-                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

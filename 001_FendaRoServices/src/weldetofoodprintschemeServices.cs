@@ -40,13 +40,13 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetofoodprintscheme> entity)
         {
-            // Starts true, so an empty list reports success; each pass overwrites it, so the value
-            // returned is the outcome of the last update alone.
+            // Starts true, so an empty list reports success; a failed pass clears it, so the value
+            // returned is false if any update fails.
             bool isSuc = true;
 
             foreach (var item in entity)
             {
-                isSuc = Change<weldetofoodprintscheme>().Update(a => new weldetofoodprintscheme()
+                isSuc &= Change<weldetofoodprintscheme>().Update(a => new weldetofoodprintscheme()
                 {
                     foodId = item.foodId,
                     foodSpecId = item.foodSpecId,
@@ -63,12 +63,12 @@ namespace FendaRo.Services
 
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // As in the batch update, an empty array returns true and the result reflects only the
-            // final DeleteById.
+            // As in the batch update, an empty array returns true and the result is false if any
+            // DeleteById fails.
             bool isSuc = true;
             foreach (int Id in ids)
             {
-                isSuc = Change<weldetofoodprintscheme>().DeleteById(Id);
+                isSuc &= Change<weldetofoodprintscheme>().DeleteById(Id);
             }
             return isSuc;
         }

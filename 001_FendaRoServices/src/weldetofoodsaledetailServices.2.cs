@@ -66,7 +66,7 @@ namespace FendaRo.Services
 		}
 
 		/// <summary>
-		/// Runs row by row with no transaction and returns only the last update's result; an empty
+		/// Runs row by row with no transaction and returns false if any update fails; an empty
 		/// list returns true.
 		/// </summary>
 		public bool UpdateAsync(List<weldetofoodsaledetail> entity)
@@ -74,7 +74,7 @@ namespace FendaRo.Services
 			var dbEntity = true;
 			foreach (var item in entity)
 			{
-				dbEntity =  base.Change<weldetofoodsaledetail>().Update(a => new weldetofoodsaledetail
+				dbEntity &=  base.Change<weldetofoodsaledetail>().Update(a => new weldetofoodsaledetail
 				{
                     orderId=item.orderId,
                     orderDate=item.orderDate,
@@ -120,14 +120,14 @@ namespace FendaRo.Services
 		}
 
 		/// <summary>
-		/// Returns only the last delete's result; an empty array returns true.
+		/// Returns false if any delete fails; an empty array returns true.
 		/// </summary>
 		public bool DeleteByIdsAsync(int[] ids)
 		{
 			var dbEntity = true;
 			foreach (var item in ids)
 			{
-				dbEntity = base.Change<weldetofoodsaledetail>().DeleteById(item);
+				dbEntity &= base.Change<weldetofoodsaledetail>().DeleteById(item);
 			}
 			return dbEntity;
 		}

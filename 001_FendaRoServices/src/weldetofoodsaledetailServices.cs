@@ -82,12 +82,12 @@ namespace FendaRo.Services
         /// </summary>
         public bool UpdateAsync(List<weldetofoodsaledetail> entity)
         {
-            // Starts as true, so an empty list returns true. Each pass overwrites it, so the value
-            // returned is the outcome of the last item only.
+            // Starts as true, so an empty list returns true. A failed pass clears it, so the value
+            // returned is false if any update fails.
             bool result = true;
             foreach (var item in entity)
             {
-                result = this.Change<weldetofoodsaledetail>().Update(a => new weldetofoodsaledetail()
+                result &= this.Change<weldetofoodsaledetail>().Update(a => new weldetofoodsaledetail()
                 {
 
                     orderId = item.orderId,
@@ -135,12 +135,12 @@ namespace FendaRo.Services
 
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Starts as true, so an empty array returns true. Each delete overwrites it, so only
-            // the last id's outcome is returned.
+            // Starts as true, so an empty array returns true. A failed delete clears it, so the
+            // result is false if any delete fails.
             bool result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetofoodsaledetail>().DeleteById(id);
+                result &= this.Change<weldetofoodsaledetail>().DeleteById(id);
             }
 
             return result;

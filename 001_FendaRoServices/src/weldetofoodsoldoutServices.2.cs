@@ -47,15 +47,15 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Every item is updated on its own. Only the last item's outcome is returned, so an
-        /// earlier failure is hidden when the final update succeeds. An empty list returns true.
+        /// Every item is updated on its own. The result is false if any item's update fails, so an
+        /// earlier failure is not hidden when the final update succeeds. An empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodsoldout> entity)
         {
             var result = true;
             foreach (var item in entity)
             {
-                result = base.Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout()
+                result &= base.Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -87,7 +87,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Each id is marked on its own, and the result reflects only the last id. An empty array
+        /// Each id is marked on its own, and the result is false if any update fails. An empty array
         /// returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -95,7 +95,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var id in ids)
             {
-                result = base.Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout()
+                result &= base.Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout()
                 {
                     deleted = -1
                 }, a => a.id == id);

@@ -65,13 +65,13 @@ namespace FendaRo.Services
         public bool UpdateAsync(List<weldetofoodsoldout> entity)
         
         {
-            // Each row is a separate update with no shared transaction. The result reflects only
-            // the last row, and an empty list returns true.
+            // Each row is a separate update with no shared transaction. The result is false if any
+            // update fails, and an empty list returns true.
             bool _updateResult = true;
             foreach(var item in entity)
             {
                 long _modifyTime = DateTime.Now.Ticks;
-                _updateResult= Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout
+                _updateResult&= Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout
                 {
                    corpId = item.corpId,
                    storeId = item.storeId,
@@ -108,11 +108,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // The result reflects only the last id, and an empty array returns true.
+            // The result is false if any update fails, and an empty array returns true.
             bool _delResult = true;
             foreach (int id in ids)
             {
-                _delResult=Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout { deleted = -1 }, a => a.id == id);
+                _delResult&=Change<weldetofoodsoldout>().Update(a => new weldetofoodsoldout { deleted = -1 }, a => a.id == id);
             }
             return _delResult;
         }

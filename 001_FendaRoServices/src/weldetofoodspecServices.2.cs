@@ -43,7 +43,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Updates run one at a time, and only the last result is returned. An empty list returns
+        /// Updates run one at a time, and the result is false if any fails. An empty list returns
         /// true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodspec> entity)
@@ -51,7 +51,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = base.Change<weldetofoodspec>().Update(a => new weldetofoodspec()
+                result &= base.Change<weldetofoodspec>().Update(a => new weldetofoodspec()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -76,14 +76,14 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Each id is soft-deleted on its own. The return value reflects only the last id.
+        /// Each id is soft-deleted on its own. The return value is false if any update fails.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
             foreach (var id in ids)
             {
-                result = base.Change<weldetofoodspec>().Update(a => new weldetofoodspec()
+                result &= base.Change<weldetofoodspec>().Update(a => new weldetofoodspec()
                 {
                     isDelete = true,
                 }, a => a.id == id);

@@ -55,12 +55,12 @@ namespace FendaRo.Services
         /// <param name="entity"></param>
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofoodspec> entity) {
-            // Each row is a separate update. The result reflects only the last row, and an empty
+            // Each row is a separate update. The result is false if any update fails, and an empty
             // list returns true.
             bool _updateResult = true;
             foreach(var item in entity)
             {
-                _updateResult= Change<weldetofoodspec>().Update(a => new weldetofoodspec
+                _updateResult&= Change<weldetofoodspec>().Update(a => new weldetofoodspec
                 {
                    corpId = item.corpId,
                    storeId = item.storeId,
@@ -99,7 +99,7 @@ namespace FendaRo.Services
             foreach (int id in ids)
             {
 
-                _delResult = Change<weldetofoodspec>().Update(a => new weldetofoodspec { isDelete = true }, a => a.id == id);
+                _delResult &= Change<weldetofoodspec>().Update(a => new weldetofoodspec { isDelete = true }, a => a.id == id);
             }
             return _delResult;
         }

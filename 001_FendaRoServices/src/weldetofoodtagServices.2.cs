@@ -51,7 +51,7 @@ namespace FendaRo.Services
 			bool result = true;
 			foreach (weldetofoodtag m in entity)
 			{
-				result=Change<weldetofoodtag>().Update(a => new weldetofoodtag
+				result&=Change<weldetofoodtag>().Update(a => new weldetofoodtag
 				{
 					type = m.type,
 					content = m.content,
@@ -76,11 +76,11 @@ namespace FendaRo.Services
 
 		public bool DeleteByIdsAsync(int[] ids)
 		{
-			// Only the last update result is returned; an empty array returns true.
+			// The result is false if any update fails; an empty array returns true.
 			bool result = true;
 			foreach (var id in ids)
 			{
-				result = Change<weldetofoodtag>().Update(a => new weldetofoodtag
+				result &= Change<weldetofoodtag>().Update(a => new weldetofoodtag
 				{
 
 					isDelete = true
@@ -101,10 +101,10 @@ namespace FendaRo.Services
 			List<weldetofoodtag> list = new List<weldetofoodtag>();
 			var where = Expressionable.Create<weldetofoodtag>();
 			where = where.And(a => a.isDelete==false);
-			// The page is ordered only after it is fetched. An invalid page index or size returns
+			// The rows are sorted by id before the page is cut. An invalid page index or size returns
 			// all rows and leaves count untouched.
 			if (pageIndex >= 1 && pageSize > 0)
-				list = base.AsQueryable().WhereIF(true, where.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToPageList(pageIndex.Value, pageSize.Value, ref count);
 			else
 				list = base.AsQueryable().WhereIF(true, where.ToExpression()).OrderBy(a => a.id).ToList();
 			return list;

@@ -68,7 +68,7 @@ namespace FendaRo.Services
             var flag = true;
             foreach(var item in entity)
             {
-                flag = Change<weldetofoodtag>().Update(a => new weldetofoodtag()
+                flag &= Change<weldetofoodtag>().Update(a => new weldetofoodtag()
                 {
                     type = item.type,
                     content = item.content,
@@ -109,7 +109,7 @@ namespace FendaRo.Services
             var flag = true;
             foreach (var id in ids)
             {
-                flag = Change<weldetofoodtag>().Update(a => new weldetofoodtag()
+                flag &= Change<weldetofoodtag>().Update(a => new weldetofoodtag()
                 {
                     isDelete = true
                 }, a => a.id == id);

@@ -75,7 +75,7 @@ namespace FendaRo.Services
             {
                 // This list overload writes the same columns as the single update except isDelete,
                 // so a batch update never restores or deletes a row.
-                b = Change<weldetofoodtask>().Update(a => new weldetofoodtask()
+                b &= Change<weldetofoodtask>().Update(a => new weldetofoodtask()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -121,7 +121,7 @@ namespace FendaRo.Services
             {
                 // Each id is updated in its own statement, so ids that match no row are passed
                 // over and do not stop the loop.
-                t = Change<weldetofoodtask>().Update(a => new weldetofoodtask()
+                t &= Change<weldetofoodtask>().Update(a => new weldetofoodtask()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

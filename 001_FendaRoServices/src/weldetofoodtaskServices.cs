@@ -54,15 +54,15 @@ namespace FendaRo.Services
 
         /// <summary>
         /// Uses the same columns as the single-item overload except isDelete, which keeps its
-        /// stored value. result is overwritten on each pass, so only the last item's outcome is
-        /// returned, and an empty list returns true.
+        /// stored value. result is false if any item's update fails, and an empty list returns
+        /// true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodtask> entity)
         {
             bool result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetofoodtask>().Update(a => new weldetofoodtask
+                result &= Change<weldetofoodtask>().Update(a => new weldetofoodtask
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -93,7 +93,7 @@ namespace FendaRo.Services
             }, a => a.id == id);
         }
         /// <summary>
-        /// Runs one soft-delete update per id. Only the last id's result is returned, and an empty
+        /// Runs one soft-delete update per id. The result is false if any update fails, and an empty
         /// array returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -101,7 +101,7 @@ namespace FendaRo.Services
             bool result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetofoodtask>().Update(a => new weldetofoodtask()
+                result &= Change<weldetofoodtask>().Update(a => new weldetofoodtask()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

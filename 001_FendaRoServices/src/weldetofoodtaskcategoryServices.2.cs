@@ -36,7 +36,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Updates each category separately, and only the last result is returned. An empty list
+        /// Updates each category separately, and the result is false if any fails. An empty list
         /// returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodtaskcategory> entity)
@@ -44,7 +44,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = base.Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory()
+                result &= base.Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -66,14 +66,14 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Soft-deletes each id separately, and the outcome of the last id decides the result.
+        /// Soft-deletes each id separately, and the result is false if any update fails.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
             var result = true;
             foreach (var id in ids)
             {
-                result = base.Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory()
+                result &= base.Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now
@@ -97,8 +97,8 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// sName is a substring match on name. With paging, the name sort is applied only within
-        /// the fetched page. Without paging, the database orders all rows and count stays
+        /// sName is a substring match on name. With paging, the rows are sorted by name before
+        /// the page is cut. Without paging, the database orders all rows and count stays
         /// unchanged.
         /// </summary>
         public List<weldetofoodtaskcategory> QueryPageAsync(ref int count, int? pageIndex = null, int? pageSize = 20, string sName = null)
@@ -118,8 +118,8 @@ namespace FendaRo.Services
             {
                 dto = base.AsQueryable()
                     .WhereIF(true, predicate.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count)
-                    .OrderBy(a => a.name).ToList();
+                    .OrderBy(a => a.name, OrderByType.Asc)
+                    .ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

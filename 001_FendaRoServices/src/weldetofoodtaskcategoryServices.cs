@@ -52,12 +52,12 @@ namespace FendaRo.Services
         /// <param name="entity"></param>
         /// <returns></returns>
         public bool UpdateAsync(List<weldetofoodtaskcategory> entity) {
-            // Each row is a separate update. The result reflects only the last row, and an empty
+            // Each row is a separate update. The result is false if any update fails, and an empty
             // list returns true.
             bool _updateResult = true;
             foreach(var item in entity)
             {
-                _updateResult= Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory
+                _updateResult&= Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory
                 {
                    corpId = item.corpId,
                    storeId = item.storeId,
@@ -93,7 +93,7 @@ namespace FendaRo.Services
             foreach (int id in ids)
             {
 
-                _delResult = Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory { isDelete = true, updateTime = DateTime.Now }, a => a.id == id);
+                _delResult &= Change<weldetofoodtaskcategory>().Update(a => new weldetofoodtaskcategory { isDelete = true, updateTime = DateTime.Now }, a => a.id == id);
             }
             return _delResult;
         }
@@ -136,10 +136,10 @@ namespace FendaRo.Services
             // category.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The database cuts the page before sorting, so name order holds only inside the
-                // returned page.
-                _fixList = AsQueryable().WhereIF(true, whereLambda.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value,
-                    ref count).OrderBy((a) => a.name).ToList();
+                // The rows are sorted by name before the page is cut, so name order holds across
+                // pages.
+                _fixList = AsQueryable().WhereIF(true, whereLambda.ToExpression()).OrderBy((a) => a.name).ToPageList(pageIndex.Value, pageSize.Value,
+                    ref count);
             }
             else
             {

@@ -70,7 +70,7 @@ namespace FendaRo.Services
             bool b = true;
             foreach (var item in entity)
             {
-                b = Change<weldetofoodtotal>().Update(a => new weldetofoodtotal()
+                b &= Change<weldetofoodtotal>().Update(a => new weldetofoodtotal()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,

@@ -46,7 +46,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Writes the same columns for each item in turn. result keeps only the last item's outcome
+        /// Writes the same columns for each item in turn. result is false if any item's update fails
         /// and stays true for an empty list.
         /// </summary>
         public bool UpdateAsync(List<weldetofoodtotal> entity)
@@ -54,7 +54,7 @@ namespace FendaRo.Services
             bool result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetofoodtotal>().Update(a => new weldetofoodtotal
+                result &= Change<weldetofoodtotal>().Update(a => new weldetofoodtotal
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,

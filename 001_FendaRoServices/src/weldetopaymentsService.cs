@@ -46,9 +46,8 @@ namespace FendaRo.Services
         }
         public weldetopayments SelectDataByNumber(string number)
         {
-            // Contains matches number anywhere in code, so "01" matches both "01" and "1001", and
-            // just one matching row is returned.
-            weldetopayments returnValue = base.GetFirst(a => a.code.Contains(number));
+            // Matches code exactly; returns null when no row matches.
+            weldetopayments returnValue = base.GetFirst(a => a.code == number);
             return returnValue;
         }
 

@@ -40,7 +40,7 @@ namespace FendaRo.Services
             }, a => a.id == entity.id);
         }
         /// <summary>
-        /// Updates run one per item. Only the last item's result is returned, and an empty list
+        /// Updates run one per item. The result is false if any update fails, and an empty list
         /// yields true.
         /// </summary>
         public bool UpdateAsync(List<weldetoprintbilltemplate> entity)
@@ -48,7 +48,7 @@ namespace FendaRo.Services
             var rflag = true;
             foreach (var item in entity)
             {
-                rflag = base.Change<weldetoprintbilltemplate>().Update(a => new weldetoprintbilltemplate()
+                rflag &= base.Change<weldetoprintbilltemplate>().Update(a => new weldetoprintbilltemplate()
                 {
                     billtypeId = item.billtypeId,
                     name = item.name,
@@ -68,7 +68,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Deletes run one per id. The flag comes from the last delete only, and an empty array
+        /// Deletes run one per id. The flag is false if any delete fails, and an empty array
         /// returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -76,7 +76,7 @@ namespace FendaRo.Services
             var blag = true;
             foreach (var item in ids)
             {
-                blag = base.Change<weldetoprintbilltemplate>().DeleteById(item);
+                blag &= base.Change<weldetoprintbilltemplate>().DeleteById(item);
             }
             return blag;
         }
@@ -97,7 +97,7 @@ namespace FendaRo.Services
             var predicate = Expressionable.Create<weldetoprintbilltemplate>();
             if (pageIndex>=1&&pageSize>0)
             {
-                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

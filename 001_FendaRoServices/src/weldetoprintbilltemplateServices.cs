@@ -47,13 +47,13 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetoprintbilltemplate> entity)
         {
-            // An empty list returns true; otherwise the value is the outcome of the last update
-            // only.
+            // An empty list returns true; otherwise the value is false if any update
+            // fails.
             bool isSuc = true;
 
             foreach (var item in entity)
             {
-                isSuc = Change<weldetoprintbilltemplate>().Update(a => new weldetoprintbilltemplate()
+                isSuc &= Change<weldetoprintbilltemplate>().Update(a => new weldetoprintbilltemplate()
                 {
                     billtypeId = item.billtypeId,
                     name = item.name,
@@ -75,12 +75,12 @@ namespace FendaRo.Services
 
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // The same rule as the batch update: an empty array gives true, and earlier delete
-            // results are overwritten.
+            // The same rule as the batch update: an empty array gives true, and the result is false
+            // if any delete fails.
             bool isSuc = true;
             foreach (int Id in ids)
             {
-                isSuc = Change<weldetoprintbilltemplate>().DeleteById(Id);
+                isSuc &= Change<weldetoprintbilltemplate>().DeleteById(Id);
             }
             return isSuc;
         }

@@ -40,11 +40,11 @@ namespace FendaRo.Services
         /// </summary>
         public bool UpdateAsync(List<weldetoprintbilltype> entity)
         {
-            // Only the last update's result is returned, and an empty list returns true.
+            // The result is false if any update fails, and an empty list returns true.
             bool result = true;
 
             foreach (var item in entity)
-                result = Change<weldetoprintbilltype>().Update(a => new weldetoprintbilltype
+                result &= Change<weldetoprintbilltype>().Update(a => new weldetoprintbilltype
                 {
                     name = item.name
                 }, a => a.id == item.id);
@@ -66,11 +66,11 @@ namespace FendaRo.Services
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Only the last delete's result is returned, and an empty array returns true.
+            // The result is false if any delete fails, and an empty array returns true.
             bool result = true;
 
             foreach (var id in ids)
-                result = Change<weldetoprintbilltype>().DeleteById(id);
+                result &= Change<weldetoprintbilltype>().DeleteById(id);
 
             return result;
         }

@@ -42,11 +42,11 @@ namespace FendaRo.Services
         public bool UpdateAsync(List<weldetoprintbilltype> entity)
         {
             var isok = true;
-            // Each rename is a separate call, and isok ends up holding only the last one's result;
+            // Each rename is a separate call, and isok is false if any of them fails;
             // an empty list returns true.
             foreach (var item in entity)
             {
-                isok = Change<weldetoprintbilltype>().Update(a => new weldetoprintbilltype
+                isok &= Change<weldetoprintbilltype>().Update(a => new weldetoprintbilltype
                 {
                     name = item.name,
                                  
@@ -61,11 +61,11 @@ namespace FendaRo.Services
         public bool DeleteByIdsAsync(int[] ids)
         {
             var isok = true;
-            // Ids are removed in array order, and the last delete alone decides the returned
-            // value.
+            // Ids are removed in array order, and the returned value is false if any delete
+            // fails.
             foreach (var item in ids)
             {
-                isok = Change<weldetoprintbilltype>().DeleteById(item);
+                isok &= Change<weldetoprintbilltype>().DeleteById(item);
             }
             return isok;
         }

@@ -36,7 +36,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetoprintdeskcategory>().Update(a => new weldetoprintdeskcategory
+                result &= Change<weldetoprintdeskcategory>().Update(a => new weldetoprintdeskcategory
                 {
                     deskCategoryId = item.deskCategoryId,                //台位类型Id
                     selectedFlag = item.selectedFlag,                //套餐内菜品是否需要单独打印【0:允许打印1:不允许打印】
@@ -57,7 +57,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (int id in ids)
             {
-                result = Change<weldetoprintdeskcategory>().DeleteById(id);
+                result &= Change<weldetoprintdeskcategory>().DeleteById(id);
             }
             return result;
         }

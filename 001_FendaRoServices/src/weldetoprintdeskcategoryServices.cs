@@ -34,7 +34,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var item in entity)
             {
-                flag = Change<weldetoprintdeskcategory>().Update(a => new weldetoprintdeskcategory()
+                flag &= Change<weldetoprintdeskcategory>().Update(a => new weldetoprintdeskcategory()
                 {
                     deskCategoryId = item.deskCategoryId,
                     selectedFlag = item.selectedFlag,
@@ -54,7 +54,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var item in ids)
             {
-                flag = Change<weldetoprintdeskcategory>().DeleteById(item);
+                flag &= Change<weldetoprintdeskcategory>().DeleteById(item);
             }
             return flag;
         }

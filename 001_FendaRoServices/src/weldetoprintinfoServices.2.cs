@@ -46,15 +46,15 @@ namespace FendaRo.Services
             }, a => a.id == entity.id);
         }
         /// <summary>
-        /// Each printer is updated with its own statement. The return value is the last update's
-        /// result, and true for an empty list.
+        /// Each printer is updated with its own statement. The return value is false if any update
+        /// fails, and true for an empty list.
         /// </summary>
         public bool UpdateAsync(List<weldetoprintinfo> entity)
         {
             var rflag = true;
             foreach (var item in entity)
             {
-                rflag = base.Change<weldetoprintinfo>().Update(a => new weldetoprintinfo()
+                rflag &= base.Change<weldetoprintinfo>().Update(a => new weldetoprintinfo()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -79,7 +79,7 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Ids are deleted one by one. Only the last delete's outcome is returned, and an empty
+        /// Ids are deleted one by one. The result is false if any delete fails, and an empty
         /// array returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -87,7 +87,7 @@ namespace FendaRo.Services
             var blag = true;
             foreach (var item in ids)
             {
-                blag = base.Change<weldetoprintinfo>().DeleteById(item);
+                blag &= base.Change<weldetoprintinfo>().DeleteById(item);
             }
 
             return blag;
@@ -117,7 +117,7 @@ namespace FendaRo.Services
             // to 20 of the matches.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                rList = base.AsQueryable().WhereIF(true, predicate.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

@@ -51,13 +51,13 @@ namespace FendaRo.Services
 
         public bool UpdateAsync(List<weldetoprintinfo> entity)
         {
-            // Empty input returns true; otherwise only the last update's result is returned and
-            // earlier outcomes are discarded.
+            // Empty input returns true; otherwise the result is false if any update fails, so
+            // earlier failures are not discarded.
             bool isSuc = true;
 
             foreach (var item in entity)
             {
-                isSuc = Change<weldetoprintinfo>().Update(a => new weldetoprintinfo()
+                isSuc &= Change<weldetoprintinfo>().Update(a => new weldetoprintinfo()
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -83,12 +83,12 @@ namespace FendaRo.Services
 
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Each id is deleted on its own; an empty array returns true, and the result reflects
-            // only the final call.
+            // Each id is deleted on its own; an empty array returns true, and the result is false
+            // if any call fails.
             bool isSuc = true;
             foreach (int Id in ids)
             {
-                isSuc = Change<weldetoprintinfo>().DeleteById(Id);
+                isSuc &= Change<weldetoprintinfo>().DeleteById(Id);
             }
             return isSuc;
         }

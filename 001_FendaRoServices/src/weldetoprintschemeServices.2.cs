@@ -63,12 +63,12 @@ namespace FendaRo.Services
         /// </summary>
         public bool UpdateAsync(List<weldetoprintscheme> entity)
         {
-            // Only the last update's result is returned, and an empty list returns true. Unlike
+            // The result is false if any update fails, and an empty list returns true. Unlike
             // the single update, this list never writes status, address or linkPhone.
             bool result = true;
 
             foreach (var item in entity)
-                result = Change<weldetoprintscheme>().Update(a => new weldetoprintscheme
+                result &= Change<weldetoprintscheme>().Update(a => new weldetoprintscheme
                 {
                     gearName = item.gearName,
                     region = item.region,
@@ -107,12 +107,12 @@ namespace FendaRo.Services
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Deletes run one by one. Only the last result counts, and an empty array returns
+            // Deletes run one by one. The result is false if any fails, and an empty array returns
             // true.
             bool result = true;
 
             foreach (var id in ids)
-                result = Change<weldetoprintscheme>().DeleteById(id);
+                result &= Change<weldetoprintscheme>().DeleteById(id);
 
             return result;
         }

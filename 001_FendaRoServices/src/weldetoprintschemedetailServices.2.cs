@@ -48,14 +48,14 @@ namespace FendaRo.Services
         /// </summary>
         public bool UpdateAsync(List<weldetoprintschemedetail> entity)
         {
-            // This holds the result of the last update only. An earlier failure is overwritten,
+            // This is false if any update fails. An earlier failure is not overwritten,
             // and an empty list returns true.
             bool result = true;
 
             // Each item is its own update call with no shared transaction, so a failure partway
             // leaves the earlier rows already changed.
             foreach (var item in entity)
-                result = Change<weldetoprintschemedetail>().Update(a => new weldetoprintschemedetail
+                result &= Change<weldetoprintschemedetail>().Update(a => new weldetoprintschemedetail
                 {
                     printSchemeId = item.printSchemeId,
                     templateId = item.templateId,
@@ -79,12 +79,12 @@ namespace FendaRo.Services
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // As with the list update, only the last delete decides the result, and an empty array
+            // As with the list update, the result is false if any delete fails, and an empty array
             // returns true.
             bool result = true;
 
             foreach (var id in ids)
-                result = Change<weldetoprintschemedetail>().DeleteById(id);
+                result &= Change<weldetoprintschemedetail>().DeleteById(id);
 
             return result;
         }
@@ -111,9 +111,9 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // The paged rows are sorted by id only in memory after the page is fetched, so
-                // which rows land on each page follows the database's default order.
-                list = AsQueryable().WhereIF(true, queryEx.ToExpression()).ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                // The rows are sorted by id before the page is cut, so
+                // which rows land on each page follows id order.
+                list = AsQueryable().WhereIF(true, queryEx.ToExpression()).OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {
@@ -157,8 +157,6 @@ namespace FendaRo.Services
         public List<weldetoprintschemedetail> QueryPrintBilltemplate(weldetoprintscheme printscheme, int billTypeTag)
         {
             var asquery = Expressionable.Create<weldetoprintschemedetail>();
-            // asquery is built here but never applied to any query below, so selectedFlag does not
-            // filter the main list.
             asquery = asquery.And(a => a.printSchemeId == printscheme.id);
             asquery = asquery.And(a => a.selectedFlag == true);
             var printbilltypeServices = new weldetoprintbilltypeServices();
@@ -167,9 +165,8 @@ namespace FendaRo.Services
             var billtypes = printbilltypeServices.AsQueryable().Where(p => p.tagId == billTypeTag).ToList();
             var billtypeIds = billtypes.Select(p => p.id).ToList();
             var weldetoPrintschemedetailServices =new weldetoprintschemedetailServices();
-            // This list holds details of the scheme for those bill types whether or not they are
-            // selected.
-            List<weldetoprintschemedetail> list = weldetoPrintschemedetailServices.AsQueryable().Where(p => p.printSchemeId == printscheme.id && billtypeIds.Contains(p.billtypeId)).ToList();
+            // Only selected rows of this scheme for those bill types are kept.
+            List<weldetoprintschemedetail> list = weldetoPrintschemedetailServices.AsQueryable().Where(asquery.ToExpression()).Where(p => billtypeIds.Contains(p.billtypeId)).ToList();
            
             var templateIds = list.Select(p => p.templateId).ToList();
 

@@ -69,8 +69,8 @@ namespace FendaRo.Services
 		}
 
 		/// <summary>
-		/// Each item is updated on its own with no transaction. Only the last item's result is
-		/// returned, so an earlier failure is hidden if the last update succeeds. An empty list
+		/// Each item is updated on its own with no transaction. The result is false if any update
+		/// fails, so an earlier failure is not hidden if the last update succeeds. An empty list
 		/// returns true.
 		/// </summary>
 		public bool UpdateAsync(List<weldetoprinttaskdetail> entity)
@@ -78,7 +78,7 @@ namespace FendaRo.Services
 			var dbEntity = true;
 			foreach (var item in entity)
 			{
-				dbEntity =  base.Change<weldetoprinttaskdetail>().Update(a => new weldetoprinttaskdetail
+				dbEntity &=  base.Change<weldetoprinttaskdetail>().Update(a => new weldetoprinttaskdetail
 				{
                     batchId=item.batchId,
                     detailId=item.detailId,
@@ -124,7 +124,7 @@ namespace FendaRo.Services
 		}
 
 		/// <summary>
-		/// Deletes one id at a time and returns only the last result. An empty array returns true
+		/// Deletes one id at a time and returns false if any delete fails. An empty array returns true
 		/// without touching the database.
 		/// </summary>
 		public bool DeleteByIdsAsync(int[] ids)
@@ -132,7 +132,7 @@ namespace FendaRo.Services
 			var dbEntity = true;
 			foreach (var item in ids)
 			{
-				dbEntity = base.Change<weldetoprinttaskdetail>().DeleteById(item);
+				dbEntity &= base.Change<weldetoprinttaskdetail>().DeleteById(item);
 			}
 			return dbEntity;
 		}

@@ -92,7 +92,7 @@ namespace FendaRo.Services
             {
                 // The batch update copies the same full column set for each store, one statement
                 // per item.
-                b = Change<weldetostore>().Update(a => new weldetostore()
+                b &= Change<weldetostore>().Update(a => new weldetostore()
                 {
                     mainStore = item.mainStore,
                     corpId = item.corpId,
@@ -154,7 +154,7 @@ namespace FendaRo.Services
             bool t = true;
             foreach (var id in ids)
             {
-                t = Change<weldetostore>().Update(a => new weldetostore()
+                t &= Change<weldetostore>().Update(a => new weldetostore()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

@@ -68,15 +68,15 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// Applies the same full-column copy to each item by its id. The return value is the last
-        /// item's result, and an empty list yields true.
+        /// Applies the same full-column copy to each item by its id. The return value is false if
+        /// any item's update fails, and an empty list yields true.
         /// </summary>
         public bool UpdateAsync(List<weldetostore> entity)
         {
             bool result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetostore>().Update(a => new weldetostore
+                result &= Change<weldetostore>().Update(a => new weldetostore
                 {
                     mainStore = item.mainStore,
                     corpId = item.corpId,
@@ -125,7 +125,7 @@ namespace FendaRo.Services
             }, a => a.id == id);
         }
         /// <summary>
-        /// Soft-deletes each id with its own update. Only the last id's result is returned, and an
+        /// Soft-deletes each id with its own update. The result is false if any update fails, and an
         /// empty array returns true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
@@ -133,7 +133,7 @@ namespace FendaRo.Services
             bool result = true;
             foreach (var id in ids)
             {
-                result = Change<weldetostore>().Update(a => new weldetostore()
+                result &= Change<weldetostore>().Update(a => new weldetostore()
                 {
                     isDelete = true,
                     updateTime = DateTime.Now

@@ -18,9 +18,10 @@ namespace FendaRo.Services
 
 		public weldetotakeoutdetail QueryById(long id)
 		{
-			// The lookup is by orderId. When no row matches, data is null and the next line
-			// throws.
+			// The lookup is by orderId. When no row matches, null is returned.
 			weldetotakeoutdetail data = Change<weldetotakeoutdetail>().GetSingle(a => a.orderId == id);
+			if (data == null)
+				return null;
 			// A deliveryTime of 0 means deliver immediately; any other value is parsed by
 			// CommFunc.ToDateTime and shown as month-day hour:minute.
 			data.deliveryTimeStr = data.deliveryTime == 0 ? "立即送达" : CommFunc.ToDateTime(data.deliveryTime.ToString()).ToString("MM-dd HH:mm");

@@ -156,11 +156,11 @@ namespace FendaRo.Services
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Returns true for an empty array. Otherwise it reflects only the last id's update.
+            // Returns true for an empty array. Otherwise it is false if any id's update fails.
             var result = true;
             foreach (var id in ids)
             {
-                result = this.Change<weldetouser>().Update(a => new weldetouser
+                result &= this.Change<weldetouser>().Update(a => new weldetouser
                 {
                         isDelete = true
                 }, a => a.id == id);

@@ -39,12 +39,11 @@ namespace FendaRo.Services
 
         public new bool UpdateAsync(List<weldetouser> entity)
         {
-            // The flag is overwritten on each pass, so the method returns the result of the last
-            // update only. An empty list returns true.
+            // The flag turns false if any update fails. An empty list returns true.
             var reslutAll = true;
             foreach (var item in entity)
             {
-                reslutAll = Change<weldetouser>().Update(a => new weldetouser { userName = item.userName, staffId = item.staffId, creatorId = item.creatorId, sysUserId = item.sysUserId, passWord = item.passWord, mobile = item.mobile, sex = item.sex, birthday = item.birthday, avatarImage = item.avatarImage, nickName = item.nickName, balance = item.balance, giftBalance = item.giftBalance, point = item.point, grade = item.grade, createTime = item.createTime, updataTime = item.updataTime, status = item.status, parentId = item.parentId, userWx = item.userWx, isDelete = item.isDelete, quantity = item.quantity, storeId = item.storeId, corpId = item.corpId, userCategoryId = item.userCategoryId, source = item.source, shareFlag = item.shareFlag, modifyTime = item.modifyTime, starDate = item.starDate, endDate = item.endDate, number = item.number }, a => a.id == item.id);
+                reslutAll &= Change<weldetouser>().Update(a => new weldetouser { userName = item.userName, staffId = item.staffId, creatorId = item.creatorId, sysUserId = item.sysUserId, passWord = item.passWord, mobile = item.mobile, sex = item.sex, birthday = item.birthday, avatarImage = item.avatarImage, nickName = item.nickName, balance = item.balance, giftBalance = item.giftBalance, point = item.point, grade = item.grade, createTime = item.createTime, updataTime = item.updataTime, status = item.status, parentId = item.parentId, userWx = item.userWx, isDelete = item.isDelete, quantity = item.quantity, storeId = item.storeId, corpId = item.corpId, userCategoryId = item.userCategoryId, source = item.source, shareFlag = item.shareFlag, modifyTime = item.modifyTime, starDate = item.starDate, endDate = item.endDate, number = item.number }, a => a.id == item.id);
             }
             return reslutAll;
         }
@@ -58,12 +57,11 @@ namespace FendaRo.Services
 
         public new bool DeleteByIdsAsync(int[] ids)
         {
-            // As in the list update, only the last id's result is returned. An empty array returns
-            // true.
+            // As in the list update, any failed id gives false. An empty array returns true.
             var reslutAll = true;
             foreach (var id in ids)
             {
-                reslutAll = Change<weldetouser>().Update(a => new weldetouser { isDelete = true }, a => a.id == id);
+                reslutAll &= Change<weldetouser>().Update(a => new weldetouser { isDelete = true }, a => a.id == id);
             }
             return reslutAll;
         }

@@ -75,10 +75,10 @@ namespace FendaRo.Services
 			bool result=true;
 			foreach (var item in entity)
 			{
-				// Each item is a separate update, and result is overwritten each time, so the
-				// return value reflects only the last item. Unlike the single-item update,
+				// Each item is a separate update, and a failure is never overwritten, so the
+				// return value is false if any update fails. Unlike the single-item update,
 				// payStatus and status are not written here and keep their stored values.
-				result= Change<weldetouserbalance>().Update(a=>new weldetouserbalance() {
+				result&= Change<weldetouserbalance>().Update(a=>new weldetouserbalance() {
 					orderId = item.orderId,
 					userId = item.userId,
 					type = item.type,
@@ -121,9 +121,9 @@ namespace FendaRo.Services
             var result=true;
             foreach (var id in ids)
             {
-                // Each id is deleted separately and result is overwritten, so only the last delete
-                // decides the return value.
-                result = Change<weldetouserbalance>().DeleteById(id);
+                // Each id is deleted separately and a failure is never overwritten, so the result
+                // is false if any delete fails.
+                result &= Change<weldetouserbalance>().DeleteById(id);
             }
             return result;
         }

@@ -68,9 +68,9 @@ namespace FendaRo.Services
 			bool result=true;
 			foreach (var item in entity)
 			{
-				// One update per item; result is overwritten each time, so only the last item's
-				// outcome is returned.
-				result= Change<weldetousercategory>().Update(a=>new weldetousercategory() {
+				// One update per item; a failure is never overwritten, so the result is false if any
+				// item's update fails.
+				result&= Change<weldetousercategory>().Update(a=>new weldetousercategory() {
 					corpId = item.corpId,
 					storeId = item.storeId,
 					name = item.name,
@@ -108,8 +108,8 @@ namespace FendaRo.Services
             bool result=true;
             foreach (var id in ids)
             {
-               // Flags each id separately; the return value reflects only the last one.
-               result= Change<weldetousercategory>().Update(a=> new weldetousercategory() { isDelete =true}, a => a.id ==id);
+               // Flags each id separately; the return value is false if any update fails.
+               result&= Change<weldetousercategory>().Update(a=> new weldetousercategory() { isDelete =true}, a => a.id ==id);
             }
             return result;
         }

@@ -60,8 +60,8 @@ namespace FendaRo.Services
         }
        
         /// <summary>
-        /// Writes the same columns as the single update, one Update per item. flag keeps only the
-        /// last item's result, and an empty list returns true.
+        /// Writes the same columns as the single update, one Update per item. flag is false if any
+        /// item's update fails, and an empty list returns true.
         /// </summary>
         public bool UpdateAsync(List<weldetousercategory> entity)
         {
@@ -69,7 +69,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                flag = Change<weldetousercategory>().Update(a => new weldetousercategory
+                flag &= Change<weldetousercategory>().Update(a => new weldetousercategory
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,
@@ -109,8 +109,8 @@ namespace FendaRo.Services
         }
       
         /// <summary>
-        /// Applies the same soft delete to each id in turn; the returned value reflects the last id
-        /// only, and an empty array gives true.
+        /// Applies the same soft delete to each id in turn; the returned value is false if any
+        /// update fails, and an empty array gives true.
         /// </summary>
         public bool DeleteByIdsAsync(int[] ids)
         {
@@ -118,7 +118,7 @@ namespace FendaRo.Services
 
             foreach (var id in ids)
             {
-                flag = Change<weldetousercategory>().Update(a => new weldetousercategory
+                flag &= Change<weldetousercategory>().Update(a => new weldetousercategory
                 {
                     isDelete = true
                 },

@@ -74,8 +74,8 @@ namespace FendaRo.Services
 			bool result=true;
 			foreach (var item in entity)
 			{
-				// Each rule is updated on its own; result keeps only the last item's outcome.
-				result= Change<weldetouserdepositrules>().Update(a=>new weldetouserdepositrules() {
+				// Each rule is updated on its own; result is false if any item's update fails.
+				result&= Change<weldetouserdepositrules>().Update(a=>new weldetouserdepositrules() {
 					corpId = item.corpId,
 					storeId = item.storeId,
 					depositType = item.depositType,
@@ -120,9 +120,9 @@ namespace FendaRo.Services
             bool result=true;
             foreach (var id in ids)
             {
-               // Each id is flagged separately; earlier failures are lost because result is
-               // overwritten.
-               result= Change<weldetouserdepositrules>().Update(a=> new weldetouserdepositrules() { isDelete =true}, a => a.id ==id);
+               // Each id is flagged separately; result is false if any update fails, as a failure
+               // is never overwritten.
+               result&= Change<weldetouserdepositrules>().Update(a=> new weldetouserdepositrules() { isDelete =true}, a => a.id ==id);
             }
             return result;
         }
@@ -167,11 +167,11 @@ namespace FendaRo.Services
             // Null, zero or negative paging values fall back to the unpaged list.
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // Sorting by id happens after the page is fetched, so it orders only the rows of
-                // this page. count gets the total.
+                // The rows are sorted by id before the page is cut, so the order holds across
+                // pages. count gets the total.
                 d = AsQueryable()
                     .WhereIF(true, where.ToExpression())
-                    .ToPageList(pageIndex.Value, pageSize.Value, ref count).OrderBy(a => a.id).ToList();
+                    .OrderBy(a => a.id, OrderByType.Asc).ToPageList(pageIndex.Value, pageSize.Value, ref count);
             }
             else
             {

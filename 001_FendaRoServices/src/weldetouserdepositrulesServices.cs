@@ -3,8 +3,8 @@
  * soft and set isDelete. The money, page and id queries return only rules that are undeleted and
  * have depositRuleStatus 1. Writes go through Change<weldetouserdepositrules>(), and reads go
  * through the base GetList and AsQueryable with Expressionable conditions and optional ToPageList
- * paging. Batch updates and deletes issue one call per item; updates report only the last call's
- * result, and deletes report false if any call failed.
+ * paging. Batch updates and deletes issue one call per item and report false if any call
+ * failed.
  */
 using FendaRo.Model;
 using FendaRo.Repository;
@@ -72,7 +72,7 @@ namespace FendaRo.Services
 
         /// <summary>
         /// Writes the same column list as the single update, item by item. An empty list returns
-        /// true; otherwise the last item's result is returned.
+        /// true; otherwise the result is false if any update fails.
         /// </summary>
         public bool UpdateAsync(List<weldetouserdepositrules> entity)
         {
@@ -81,7 +81,7 @@ namespace FendaRo.Services
 
             foreach (var item in entity)
             {
-                flag = Change<weldetouserdepositrules>().Update(a => new weldetouserdepositrules
+                flag &= Change<weldetouserdepositrules>().Update(a => new weldetouserdepositrules
                 {
                     corpId = item.corpId,
                     storeId = item.storeId,

@@ -51,11 +51,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetousergrade> entity)
         {
-            // bl holds only the result of the last update; earlier failures are not kept. An empty
+            // bl is false if any update fails; earlier failures are kept. An empty
             // list returns true.
             bool bl = true;
             foreach(weldetousergrade item in entity){
-               bl=base.Change<weldetousergrade>().Update(a => new weldetousergrade()
+               bl&=base.Change<weldetousergrade>().Update(a => new weldetousergrade()
             {
                 storeId=item.storeId,
                 corpId=item.corpId,
@@ -93,12 +93,12 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // As with the batch update, the result reflects only the last id; an empty array
+            // As with the batch update, the result is false if any update fails; an empty array
             // returns true.
             bool bl = true;
             foreach (int id in ids)
             {
-                bl = base.Change<weldetousergrade>().Update(a => new weldetousergrade() { isDelete = true }, a => a.id == id);
+                bl &= base.Change<weldetousergrade>().Update(a => new weldetousergrade() { isDelete = true }, a => a.id == id);
             }
             return bl;
         }
@@ -142,12 +142,12 @@ namespace FendaRo.Services
             if (pageIndex >= 1 && pageSize > 0)
             {
                 // ToPageList fetches the page and fills count with the total matching rows; the
-                // OrderBy after it sorts only the fetched page in memory, so page contents follow
-                // the database's default order. Example: pageIndex 2, pageSize 10 returns rows 11
+                // rows are sorted by id before the page is cut, so page contents follow id order
+                // across the whole result. Example: pageIndex 2, pageSize 10 returns rows 11
                 // to 20.
                 list = AsQueryable()
                  .WhereIF(true, query.ToExpression())
-                 .ToPageList((int)pageIndex, (int)pageSize, ref count).OrderBy(a => a.id).ToList();
+                 .OrderBy(a => a.id, OrderByType.Asc).ToPageList((int)pageIndex, (int)pageSize, ref count);
             }
             else
             {

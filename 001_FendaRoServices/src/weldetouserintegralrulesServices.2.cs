@@ -43,7 +43,7 @@ namespace FendaRo.Services
             var result = true;
             foreach (var item in entity)
             {
-                result = Change<weldetouserintegralrules>().Update(a => new weldetouserintegralrules
+                result &= Change<weldetouserintegralrules>().Update(a => new weldetouserintegralrules
                 {
                     corpId = item.corpId,                //公司Id
                     storeId = item.storeId,                //门店Id

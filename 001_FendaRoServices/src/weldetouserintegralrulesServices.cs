@@ -41,7 +41,7 @@ namespace FendaRo.Services
             bool flag = true;
             foreach (var item in entity)
             {
-                flag = Change<weldetouserintegralrules>().Update(a => new weldetouserintegralrules()
+                flag &= Change<weldetouserintegralrules>().Update(a => new weldetouserintegralrules()
                 {
                     corpId = item.corpId ,
                     storeId = item.storeId ,

@@ -57,10 +57,10 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool UpdateAsync(List<weldetouserpoint> entity)
         {
-            // bl reflects only the last update; an empty list returns true.
+            // bl is false if any update fails; an empty list returns true.
             bool bl = true;
             foreach(weldetouserpoint item in entity){
-               bl=base.Change<weldetouserpoint>().Update(a => new weldetouserpoint()
+               bl&=base.Change<weldetouserpoint>().Update(a => new weldetouserpoint()
             {
                 id=item.id,    
                 userId=item.userId,    
@@ -95,11 +95,11 @@ namespace FendaRo.Services
         /// <returns></returns>
         public bool DeleteByIdsAsync(int[] ids)
         {
-            // Only the last delete result is returned; an empty array returns true.
+            // The result is false if any delete fails; an empty array returns true.
             bool bl = true;
             foreach (int id in ids)
             {
-                bl = base.Change<weldetouserpoint>().DeleteById(id);
+                bl &= base.Change<weldetouserpoint>().DeleteById(id);
             }
             return bl;
         }
@@ -141,11 +141,11 @@ namespace FendaRo.Services
 
             if (pageIndex >= 1 && pageSize > 0)
             {
-                // count receives the total row count; the page is re-sorted by id only after it is
-                // fetched.
+                // count receives the total row count; the rows are sorted by id before the page is
+                // cut.
                 list = AsQueryable()
                  .WhereIF(true, query.ToExpression())
-                 .ToPageList((int)pageIndex, (int)pageSize, ref count).OrderBy(a => a.id).ToList();
+                 .OrderBy(a => a.id, OrderByType.Asc).ToPageList((int)pageIndex, (int)pageSize, ref count);
             }
             else
             {
