@@ -80,6 +80,22 @@ namespace FendaRo.Tests
             Assert.NotNull(masters.GetById(keptId));
             Assert.Equal(0, exchanges.GetById(FrontDesk.StoreId).foodTime);
             Assert.Contains("清除成功。", Ui.Messages);
+
+            // Only 之前的销售数据 ticked: the bills before the date go too.
+            masters.Insert(new weldetofoodordermaster { orderId = oldId, storeId = FrontDesk.StoreId, orderDate = new DateTime(2001, 3, 1) });
+            Ui.Run(() => Home.Press("数据清理"), form =>
+            {
+                if (!(form is frmDataClear)) return false;
+                Ui.Find<UICheckBox>(form, "someBillData").Checked = true;
+                Ui.Find<UIDatetimePicker>(form, "startDate").Value = new DateTime(2001, 6, 1);
+                return Home.Later(form, () =>
+                {
+                    Ui.Click(Ui.Find<UIButton>(form, "btnSave"));
+                    form.Close();
+                });
+            });
+            Assert.Null(masters.GetById(oldId));
+            Assert.NotNull(masters.GetById(keptId));
             masters.DeleteById(keptId);
         }
     }

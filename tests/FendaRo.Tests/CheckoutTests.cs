@@ -90,8 +90,10 @@ namespace FendaRo.Tests
             try
             {
                 string due = null;
+                string[] methods = null;
                 long deskId = CheckOutADesk(checkout =>
                 {
+                    methods = Ui.FindAll<UIButton>(checkout).Select(b => b.Text).ToArray();
                     var amount = Ui.Find<UITextBox>(checkout);
                     Press(checkout, "微信");     // mobile pay stops at the vendor's binding check
                     amount.Text = "50";
@@ -103,6 +105,8 @@ namespace FendaRo.Tests
                 }, atCheckout: true);
 
                 Assert.Equal("应收：77.44", due);   // the member prices (78 + 10) at the grade's 88%
+                Assert.Contains("现金", methods);
+                Assert.DoesNotContain("在线支付", methods);   // a shared method (store 0) that is disabled
                 Assert.Contains(Ui.Messages, m => m.StartsWith("未绑定移动支付"));
                 Assert.Contains("找零：72.56", Ui.Messages);
                 Assert.Null(new weldetofoodorderingmasterServices().QueryByDeskId(deskId, 0));

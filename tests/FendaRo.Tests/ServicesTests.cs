@@ -123,6 +123,8 @@ namespace FendaRo.Tests
         {
             var master = OpenDeskWithDish();
             var balance = new weldetouserbalance { id = T * 10L + 1, userId = 1, storeId = T, corpId = T, money = -60, type = 4, createTime = DateTime.Now, paymentTime = DateTime.Now };
+            var dish = Lines(master.orderId).Single(l => l.name == "宫保鸡丁");
+            new weldetofoodorderingtaskServices().Insert(new weldetofoodorderingtask { orderId = master.orderId, detailId = dish.id, tastId = 1, quantity = 1 });
 
             var order = Settle(master, balance);
 
@@ -131,6 +133,8 @@ namespace FendaRo.Tests
             var details = new weldetofoodorderdetailServices().GetList(p => p.orderId == master.orderId);
             Assert.Equal(2, details.Count);
             Assert.Equal(20m, details.Sum(d => d.costAmount));
+            var task = new weldetofoodordertaskServices().GetList(p => p.orderId == master.orderId).Single();
+            Assert.Equal(details.Single(d => d.name == "宫保鸡丁").id, task.detailId.Value);   // the taste follows its line to the line's new id
             Assert.Equal(60m, new weldetofoodorderpaymentServices().GetList(p => p.orderId == master.orderId).Sum(p => p.payAmount));
             Assert.Equal(-60m, new weldetouserbalanceServices().GetById(balance.id).money);
             Assert.Empty(Lines(master.orderId));
