@@ -1,7 +1,7 @@
 namespace FendaRo.App
 {
     /// <summary>
-    /// What UIMoreOperate hands to FOrdering through ValueChanged (FOrdering.2.2.cs
+    /// What UIMoreOperate hands to FOrdering through ValueChanged (FOrdering.Commands.cs
     /// MoreOperate_ValueChanged): 0 rebinds the whole order, 3 cancels it, any other value
     /// refreshes the selected row.
     /// </summary>
