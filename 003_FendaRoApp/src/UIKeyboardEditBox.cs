@@ -32,7 +32,7 @@ namespace FendaRo.App
         [Description("确认按钮点击事件"), Category("Data")]
         public event OnOkButtonClick OkButtonClick;
 
-        public const int WM_CHAR = 0x0100;
+        public const int WM_KEYDOWN = 0x0100;
         private int symbolSize = 24;
 
         public UIKeyboardEditBox()
@@ -171,7 +171,7 @@ namespace FendaRo.App
                 default:
                     // PostMessage only queues the character. The caret is set back to the index
                     // read before typing, so the queued character lands there.
-                    User.PostMessage(edit.Handle, WM_CHAR, (int) value, 0);
+                    User.PostMessage(edit.Handle, WM_KEYDOWN, (int) value, 0);
                     edit.SelectionStart = index;
                     edit.Select(index, 0);
 

@@ -17,7 +17,7 @@ namespace FendaRo.App
     {
         private UIDropDown numPadForm;
 
-        public const int WM_CHAR = 0x100;
+        public const int WM_KEYDOWN = 0x100;
 
         public UIKeyboardTextBox()
         {
@@ -148,7 +148,7 @@ namespace FendaRo.App
                 default:
                     // PostMessage only queues the message, so the caret lines below run before the
                     // edit handles the character.
-                    User.PostMessage(edit.Handle, WM_CHAR, (int)value, 0);
+                    User.PostMessage(edit.Handle, WM_KEYDOWN, (int)value, 0);
                     edit.SelectionStart = positionindex;
                     edit.Select(positionindex, 0);
                     break;
