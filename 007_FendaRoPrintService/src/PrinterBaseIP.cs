@@ -394,7 +394,7 @@ namespace FendaRo.PrintService
         public bool SetRowHeight(int rowType)
         {
             // Only 0 selects zero line spacing; any other value selects the wider spacing.
-            if (rowType == (int)0)
+            if (rowType == 0)
                 return SendCommand(Const_Row0);
             bool flag = SendCommand(Const_Row1);
             return flag;
