@@ -2,6 +2,7 @@ using NAudio.Wave;
 using NAudio.Wave.SampleProviders;
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
@@ -54,8 +55,10 @@ namespace FendaRo.App
 
         /// <summary>
         /// Synthesizes the text to a wave file, then plays that file through NAudio. All calls
-        /// share the same static synthesizer, reader, output device and file path.
+        /// share the same static synthesizer, reader, output device and file path, so the calls run
+        /// one at a time and each waits for the previous announcement to finish playing.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void PlaySpeechVoice(object SeechValue)
         {
             try
@@ -65,7 +68,8 @@ namespace FendaRo.App
                     synthesizer = new SpeechSynthesizer();
                 }
                 // The previous reader still holds the wave file open, so it is released before the
-                // synthesizer overwrites the file.
+                // synthesizer overwrites the file, once the device has played it to the end.
+                while (audioWaveOut != null && audioWaveOut.PlaybackState == PlaybackState.Playing) Thread.Sleep(50);
                 if (audioFileReader != null)
                 {
                     audioFileReader.Dispose();
@@ -99,9 +103,8 @@ namespace FendaRo.App
                 var sampleProvider = audioFileReader.ToSampleProvider();
                 VolumeSampleProvider sampleProviderVolume = new VolumeSampleProvider(sampleProvider);
                 audioWaveOut.Init(sampleProviderVolume);
-                // This is a sample multiplier: 1.0 leaves the level unchanged, so 100 scales every
-                // sample a hundredfold.
-                sampleProviderVolume.Volume = 100f;//可以修改播放系数;
+                // This is a sample multiplier: 1.0 leaves the level unchanged.
+                sampleProviderVolume.Volume = 1f;//可以修改播放系数;
                 audioWaveOut.Play();
 
 
