@@ -50,8 +50,8 @@ namespace YunPosExchange
         }
 
         /// <summary>
-        /// Stores this executable's path under its file name in the Run key. It returns false
-        /// when the catch swallowed a failure.
+        /// Stores this executable's path under its file name in the Run key, or with AddOrCancel
+        /// false removes that value. It returns false when the catch swallowed a failure.
         /// </summary>
         public bool SetAutoRun(string keyName, string filePath, bool AddOrCancel)
         {
@@ -75,9 +75,9 @@ namespace YunPosExchange
                     //当已存在时，重新设置为当前值
                     //先删除再Add
                     asxd.DeleteValue(fileName);
-                    asxd.SetValue(fileName, RunPath_File);
+                    if (AddOrCancel) asxd.SetValue(fileName, RunPath_File);
                 }
-                else if ((asxd != null) && (asxd.GetValue(fileName) == null))
+                else if (AddOrCancel && (asxd != null) && (asxd.GetValue(fileName) == null))
                 {
                     asxd.SetValue(fileName, RunPath_File);
                 }

@@ -81,6 +81,21 @@ namespace FendaRo.Tests
         }
     }
 
+    /// <summary>004 AutoStartHelper: the Run key entry that the console sets at start.</summary>
+    public class YunPosExchangeAutoStartTests
+    {
+        [Fact]
+        public void AutoRunIsSetAndCancelledInTheRunKey()
+        {
+            var helper = new AutoStartHelper();
+            Assert.True(helper.SetAutoRun("YunPosExchange", Application.ExecutablePath, true));
+            Assert.True(helper.GetAutoRun());
+
+            Assert.True(helper.SetAutoRun("YunPosExchange", Application.ExecutablePath, false));
+            Assert.False(helper.GetAutoRun());
+        }
+    }
+
     /// <summary>
     /// 004 DownFile against an update folder served on a free loopback port. DownFile works in the
     /// program's folder, which here is the test runner's: the tests remove what they put there.
