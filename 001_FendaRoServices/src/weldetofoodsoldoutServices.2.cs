@@ -41,7 +41,7 @@ namespace FendaRo.Services
                 soldoutTime = entity.soldoutTime,
                 recoveryTime = entity.recoveryTime,
                 recoveryQty = entity.recoveryQty,
-                modifyTime = System.Convert.ToInt64(System.DateTime.Now),
+                modifyTime = System.DateTime.Now.Ticks,
             },
             a => a.id == entity.id);
         }
@@ -67,7 +67,7 @@ namespace FendaRo.Services
                     soldoutTime = item.soldoutTime,
                     recoveryTime = item.recoveryTime,
                     recoveryQty = item.recoveryQty,
-                    modifyTime = System.Convert.ToInt64(System.DateTime.Now),
+                    modifyTime = System.DateTime.Now.Ticks,
                 },
             a => a.id == item.id);
             }
