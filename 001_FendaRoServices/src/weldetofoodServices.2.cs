@@ -293,7 +293,7 @@ namespace FendaRo.Services
                  sellStatus = f.sellStatus,
                  categoryName = c.name,
                  sort = f.sort
-             }).OrderBy(f => f.sort).ToPageList(pageIndex.Value, pageSize.Value, ref count);
+             }).OrderBy(f => f.sort).ToPageList(pageIndex ?? 1, pageSize ?? int.MaxValue, ref count);
                 
             }
             catch (Exception)
@@ -346,7 +346,8 @@ namespace FendaRo.Services
             List<weldetofood> list = new List<weldetofood>();
             Expressionable<weldetofood> exp1 = Expressionable.Create<weldetofood>();
 
-            // An empty id list adds no filter, so every row, deleted ones included, is returned.
+            // An empty id list matches no row.
+            if (Ids.Count == 0) return list;
             if (Ids.Count > 0)
             {
                 exp1 = exp1.And(a => Ids.Contains(a.id));

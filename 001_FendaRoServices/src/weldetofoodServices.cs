@@ -244,7 +244,7 @@ namespace FendaRo.Services
             List = base.AsQueryable().LeftJoin<weldetofoodspec>((f, s) => f.foodSpecId == s.id)
                     .LeftJoin<weldetofoodcategory>((f, s,c) => f.foodTypeId == c.id).WhereIF(true, query.ToExpression())
                     .Select((f, s, c) => new weldetofood() { id = f.id, number = f.number, name = f.name, byName = f.byName,helpCode=f.helpCode, pinYin=f.pinYin, isChangePrice = f.isChangePrice, isDiscount = f.isDiscount, minDiscount = f.minDiscount, image = f.image, foodSpecName = s.specName, posPrice = s.posPrice,isHeft=f.isHeft,code=s.code,foodSpecIds=s.id, foodSpecId= s.id, vipPrice=s.vipPrice, purPrice=s.purPrice, rmoPrice=s.rmoPrice, type=f.type, sellStatus=f.sellStatus,categoryName=c.name, sort=f.sort})
-                    .OrderBy(f=>f.sort).ToPageList(pageIndex.Value, pageSize.Value, ref count) ;
+                    .OrderBy(f=>f.sort).ToPageList(pageIndex ?? 1, pageSize ?? int.MaxValue, ref count) ;
             return List;
         }
         public List<weldetofood> QueryAsync(long typeId, string foodName)
@@ -271,8 +271,8 @@ namespace FendaRo.Services
         {
             List<weldetofood> List = new List<weldetofood>();
             Expressionable<weldetofood> query = Expressionable.Create<weldetofood>();
-            // An empty Ids list adds no condition, so every row is returned, soft-deleted ones
-            // included.
+            // An empty Ids list matches no row.
+            if (Ids.Count == 0) return List;
             if (Ids.Count > 0)
             {
                 query = query.And(a => Ids.Contains(a.id));

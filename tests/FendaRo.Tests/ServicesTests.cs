@@ -94,6 +94,17 @@ namespace FendaRo.Tests
         }
 
         [Fact]
+        public void DishQueriesFindNoneForNoIdsAndAllWithoutPaging()
+        {
+            var foods = new weldetofoodServices();
+            Assert.Empty(foods.QueryByIdsAsync(new List<long>()));
+
+            int count = 0;
+            var all = foods.QueryPageAsync(ref count, null, null, 0, "", 0, 0, 0, new weldetostore { id = T, corpId = T });
+            Assert.Equal(new[] { "宫保鸡丁", "茶位" }, all.Select(f => f.name).OrderBy(n => n));
+        }
+
+        [Fact]
         public void OpeningADeskBindsItsDefaultDishPerPersonAndTotalsTheLines()
         {
             var master = OpenDeskWithDish();
