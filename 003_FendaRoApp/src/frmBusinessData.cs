@@ -415,12 +415,13 @@ namespace FendaRo.App
                         return false;
 
                     string message = "";
-                    // Only the first mobile payment row is sent, with its orderId and payAmount.
+                    // The refund is made for the order: its orderId with the total of all its
+                    // mobile payment rows.
                     weldetofoodorderpayment orderPayment = list_payment.First();
                     OrderPaymentPost dtoOrder = new OrderPaymentPost
                     {
                         orderId = orderPayment.orderId.ToString(),
-                        payAmount = orderPayment.payAmount
+                        payAmount = list_payment.Sum(p => p.payAmount)
                     };
 
                     // The payment service fills message, which is shown whether the refund
