@@ -658,9 +658,8 @@ namespace FendaRo.Services
         }
 
         /// <summary>
-        /// On success the member that was sent is returned unchanged, not the server's copy. On an
-        /// exception the same member is also returned, so a non-null result does not prove the edit
-        /// succeeded.
+        /// On success the member that was sent is returned unchanged, not the server's copy. A
+        /// refusal or an exception returns null, with msg set.
         /// </summary>
         public weldetouser DoEditUser(weldetouser member, string token, ref string msg)
         {
