@@ -96,14 +96,13 @@ namespace FendaRo.PrintService
 
         public StringBuilder Ordering(List<weldetoprinttaskdetail> printtaskdetail, List<weldetofoodcategory> categoryList)
         {
-            // The operation is declared outside the loop and never reset, so once one row sets it
-            // (refund, call-up or urgent) every later row in the batch keeps that value unless
-            // overwritten.
             GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.即;
 
             StringBuilder content = new StringBuilder();
             foreach (weldetoprinttaskdetail item in printtaskdetail)
             {
+                // Each row starts as 即, so a refund, call-up or urgent row marks only itself.
+                KDSOperation = GlobalEnumVars.KDSOperationType.即;
                 if (item.billtypeId == 5)
                 {
                     KDSOperation = GlobalEnumVars.KDSOperationType.退;
@@ -159,8 +158,8 @@ namespace FendaRo.PrintService
 
         public StringBuilder Notice(List<weldetoprinttaskdetail> printtaskdetail, List<weldetofoodcategory> categoryList)
         {
-            // Bill type 8 switches to the 划菜 notice; as in Ordering, the value persists for the
-            // remaining rows once set.
+            // Bill type 8 switches to the 划菜 notice; the value persists for the remaining rows
+            // once set, as a batch holds one bill type.
             GlobalEnumVars.KDSOperationType KDSOperation = GlobalEnumVars.KDSOperationType.催;
 
             StringBuilder content = new StringBuilder();

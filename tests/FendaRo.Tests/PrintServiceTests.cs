@@ -181,7 +181,9 @@ namespace FendaRo.Tests
         [Fact]
         public void KdsMessageIsAnsweredAndTheRowsMarkedPrinted()
         {
-            tasks.InsertRange(new List<weldetoprinttaskdetail> { Task(3, Scheme + 1, Scheme + 1, "宫保鸡丁", 2, 56) });
+            var held = Task(3, Scheme + 1, Scheme + 1, "宫保鸡丁", 2, 56);
+            held.callType = "叫起";
+            tasks.InsertRange(new List<weldetoprinttaskdetail> { held, Task(4, Scheme + 1, Scheme + 1, "酸辣汤", 1, 18) });
             using (var kds = Printer(Encoding.ASCII.GetBytes("OK")))
             {
                 var printServices = Join(PrintScheme(Scheme + 1, 3, 4, null));
@@ -193,6 +195,10 @@ namespace FendaRo.Tests
                 Assert.Contains("宫保鸡丁", message);
                 Assert.Contains("数量:2.0000大份", message);
                 Assert.EndsWith("[CUT]" + Environment.NewLine, message);
+                // Only the held dish is sent as 叫; the dish after it is cooked now (即).
+                var operations = message.Split(new[] { "[CUT]" + Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(ticket => ticket.Split(new[] { Environment.NewLine }, StringSplitOptions.None)[2]);
+                Assert.Equal(new[] { "叫", "即" }, operations);
             }
             var end = DateTime.Now.AddSeconds(5);
             while (DateTime.Now < end && tasks.GetList(t => t.batchId == Scheme + 1).Any(t => t.printStatus != 1))
